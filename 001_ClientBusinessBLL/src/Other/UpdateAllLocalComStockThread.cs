@@ -1,0 +1,39 @@
+using System;
+using ClassLibrary.Entities;
+using ClientBusinessBLL.Utilities;
+using ClassLibrary.Utilities;
+using System.Threading;
+using ClassLibrary.Httplib;
+using ClassLibrary.Httplib.ResBody.Good;
+using ClassLibrary.Httplib.ParmBody.Good;
+using DataDAL.TableOperation.ClientUpDBOperation;
+using DataDAL.TableOperation.ClientDownDBOperation;
+using ClassLibrary.TableStructure;
+using DataDAL;
+using ClassLibrary.Httplib.ResBody.Version;
+
+namespace ClientBusinessBLL.Other
+{
+    public class UpdateAllLocalComStockThread
+    {
+        public void UpdateAllLocalComStock()
+        {
+            try
+            {
+                //通知本地同步数据
+                LocalDataSyncUtilities.SyncComInfoTypeInfo(GlobalVar.Instance.accountid, GlobalVar.Instance.shopid, GlobalVar.Instance.userloginname, "1");
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteError("UpdateCommodityStockThread", "UpdateCommodityStock error : " + ex.Message);
+                GlobalVar.Instance.addDailyLogToQueue(ex, 1);
+            }
+        }
+
+        public void Start()
+        {
+            Thread newThread = new Thread(UpdateAllLocalComStock);
+            newThread.Start();
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using System.Data.SQLite;
+
+namespace DataDAL.Utilities.ClientUpdateDBPool
+{
+    public class ClientUpdateDBConnPool
+    {
+        private const int CONNECTION_SIZE = 10;
+        private ClientUpdateDBConnCol connCol = new ClientUpdateDBConnCol();
+        private static ClientUpdateDBConnPool instance;
+        public static ClientUpdateDBConnPool Instance
+        {
+            get
+            {
+                if (null == instance)
+                {
+                    instance = new ClientUpdateDBConnPool();
+                }
+                return instance;
+            }
+        }
+        #region 公共方法
+
+        /// <summary>
+        /// 获取一个数据库连接
+        /// </summary>
+        /// <returns></returns>
+        public SQLiteConnection GetConnection()
+        {
+            if (0 == connCol.Count)
+            {
+                AddConnection();
+                return GetConnection();
+            }
+
+            return connCol.GetConnection();
+        }
+
+        /// <summary>
+        /// 释放数据库连接
+        /// </summary>
+        /// <returns></returns>
+        public bool ReleaseConnection(SQLiteConnection conn)
+        {
+            connCol.Add(conn);
+            return true;
+        }
+        #endregion 公共方法
+
+        #region 私有方法
+
+        /// <summary>
+        /// 添加连接
+        /// </summary>
+        /// <returns></returns>
+        private bool AddConnection()
+        {
+            for (int i = 0; i < ClientUpdateDBConnPool.CONNECTION_SIZE; i++)
+            {
+                this.connCol.Add();
+            }
+            return true;
+        }
+        #endregion 私有方法
+    }
+}
