@@ -820,6 +820,16 @@ namespace ClientBusinessBLL
             return iSysManager.UpdateSysLocalParameter(List_SysLocalParameter);
         }
 
+        /// <summary>
+        /// 读取配置项的长整数值（如 ALLOWED_TIMEGAP_SYNCSSERVER 允许的时间差秒数），未配置时为 300
+        /// </summary>
+        /// <param name="itemName"></param>
+        /// <returns></returns>
+        public static long GetLongItemValue(string itemName)
+        {
+            return System.Convert.ToInt64(ClassLibrary.Httplib.HttpConfig.getConfig(itemName, "300"));
+        }
+
         #endregion
 
         #endregion

@@ -260,7 +260,7 @@ namespace ClientBusinessBLL
             try
             {
                 bool isok = false;
-                isok = SQLiteOperation.SQLite_ClientChangeShifts_Op.Add(clientChangeShifts);
+                isok = DataDAL.TableOperation.SQLiteOperation.SQLite_ClientChangeShifts_Op.Add(clientChangeShifts);
                 if (!isok)
                 {
                     return isok;
@@ -277,7 +277,7 @@ namespace ClientBusinessBLL
                 record.CreateTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                 record.LastEditBy = userloginname;
                 record.LastEditTime = DateTime.Now.ToString("yyyyMMddHHmmss");
-                isok = SQLiteOperation.SQLite_ChgShiftRecord_Op.Add(record);
+                isok = DataDAL.TableOperation.SQLiteOperation.SQLite_ChgShiftRecord_Op.Add(record);
                 return isok;
             }
             catch (Exception ex)

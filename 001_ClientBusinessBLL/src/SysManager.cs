@@ -76,7 +76,21 @@ namespace ClientBusinessBLL
         public bool UpdateSysGlobalParameter(SysGlobalParameter sysglobpar,
             string accountid, string shopid, string userloginname, string crylevel)
         {
-            return true;
+            try
+            {
+                string url = HttpConfig.getConfig("ORDERQRY_URL", HttpConfig.ORDERQRY_URL) + HttpConfig.getConfig("SysGlobalParameter_Mapping", HttpConfig.SysGlobalParameter_Mapping) + HttpConfig.getConfig("SysGlobalParameter_Update", HttpConfig.SysGlobalParameter_Update);
+                string result = HttpService.TokenPost(JsonUtil.Object2JsonStringWithDateTimeFormat(sysglobpar), url, GlobalVar.Instance.GetToken(), HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8"), false, 50);
+                if (JsonUtil.JsonString2Object<Respones>(result).code != 200)
+                    return false;
+                return new SQLiteBaseOp().UpdateSysGlobalParameter(new List<SysGlobalParameter>() { sysglobpar });
+            }
+            catch (Exception ex)
+            {
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                GlobalVar.Instance.addDailyLogToQueue(ex, 1);
+                return false;
+            }
         }
 
         /// <summary>

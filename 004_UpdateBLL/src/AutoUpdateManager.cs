@@ -2,8 +2,8 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Diagnostics;
-using UpdateClassLib.Tables;
-using UpdateClassLib.Utilities;
+using ClassLibrary.UpdateTables;
+using ClassLibrary.Utilities;
 using UpdateDataDAL.Utilities;
 using UpdateDataDAL.TableOperation;
 
@@ -40,7 +40,7 @@ namespace UpdateBLL
        {
            try
            {
-               string pathBackup = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "") 
+               string pathBackup = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "") 
                    + "backup\\";
 
                if (!Directory.Exists(pathBackup))
@@ -54,7 +54,7 @@ namespace UpdateBLL
                    for (int i = 0; i < listCurrentClientVersionFiles.Count; i++)
                    {
                        string path1 = pathBackup;
-                       string path2 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "");
+                       string path2 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "");
 
                        //文件类型为0 网站根目录文件 2 数据库文件
                        if (listCurrentClientVersionFiles[i].fileType == "0"
@@ -63,7 +63,7 @@ namespace UpdateBLL
                            path2 = path2 
                                + listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\")
                                + listCurrentClientVersionFiles[i].fileName;
-                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", ""), path2);
+                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, ""), path2);
                            path1 += listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\");
                            ensureInsideFolder(pathBackup, path1);
                            ensureInsideFolder(pathBackup, path1 + listCurrentClientVersionFiles[i].fileName);
@@ -108,7 +108,7 @@ namespace UpdateBLL
        {
            try
            {
-               string pathBackup = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "")
+               string pathBackup = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "")
                    + "backup\\";
 
                if (!Directory.Exists(pathBackup))
@@ -122,7 +122,7 @@ namespace UpdateBLL
                    for (int i = 0; i < listCurrentClientVersionFiles.Count; i++)
                    {
                        string path1 = pathBackup;
-                       string path2 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "");
+                       string path2 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "");
 
                        //文件类型为2 数据库文件
                        if (listCurrentClientVersionFiles[i].fileType == "2")
@@ -130,7 +130,7 @@ namespace UpdateBLL
                            path2 = path2
                                + listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\")
                                + listCurrentClientVersionFiles[i].fileName;
-                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", ""), path2);
+                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, ""), path2);
                            path1 += listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\");
                            ensureInsideFolder(pathBackup, path1);
                            ensureInsideFolder(pathBackup, path1 + listCurrentClientVersionFiles[i].fileName);
@@ -180,8 +180,8 @@ namespace UpdateBLL
                {
                    for (int i = 0; i < listCurrentClientVersionFiles.Count; i++)
                    {
-                       string path1 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "");
-                       string path2 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "")
+                       string path1 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "");
+                       string path2 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "")
                            + "backup\\";
 
                        //文件类型为0 网站根目录文件 2 数据库文件
@@ -196,9 +196,9 @@ namespace UpdateBLL
                                + listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\")
                                + listCurrentClientVersionFiles[i].fileName;
 
-                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "")
+                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "")
                                + "backup\\", path2);
-                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", ""), path1);
+                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, ""), path1);
 
                            if (File.Exists(path1))
                            {
@@ -274,8 +274,8 @@ namespace UpdateBLL
                {
                    for (int i = 0; i < listLatestClientVersionFiles.Count; i++)
                    {
-                       string path1 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "");
-                       string path2 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "") + "temp\\";
+                       string path1 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "");
+                       string path2 = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "") + "temp\\";
 
                        //如果是网站根目录文件
                        if (listLatestClientVersionFiles[i].fileType == "0")
@@ -289,8 +289,8 @@ namespace UpdateBLL
                                + listLatestClientVersionFiles[i].relativePath.Replace("/", "\\")
                                + listLatestClientVersionFiles[i].fileName;
 
-                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", ""), path1);
-                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "") + "temp\\", path2);
+                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, ""), path1);
+                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "") + "temp\\", path2);
 
                            if (File.Exists(path2))
                            {
@@ -316,7 +316,7 @@ namespace UpdateBLL
                              + listLatestClientVersionFiles[i].relativePath.Replace("/", "\\")
                              + listLatestClientVersionFiles[i].fileName;
 
-                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", ""), path1);
+                           ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, ""), path1);
 
                            if (!Directory.Exists(path1))
                            {

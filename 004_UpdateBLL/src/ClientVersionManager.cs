@@ -3,10 +3,11 @@ using System.IO;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using UpdateClassLib.Entities;
-using UpdateClassLib.Tables;
-using UpdateClassLib.Utilities;
-using UpdateClassLib.Httplib;
+using ClassLibrary.Entities;
+using ClassLibrary.UpdateTables;
+using ClassLibrary.Utilities;
+using ClassLibrary.Httplib;
+using ClassLibrary.TableStructure;
 using UpdateDataDAL.TableOperation.SQLiteOperation;
 using UpdateDataDAL.TableOperation;
 
@@ -169,7 +170,7 @@ namespace UpdateBLL
 
                LogHelper.WriteDebug("ClientVersionManager ", "getLatestVersion request : " + json);
 
-               string contentResponse = UpdateClassLib.Httplib.HttpService.Post1(json, url,
+               string contentResponse = ClassLibrary.Httplib.HttpService.Post1(json, url,
                 HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, 50);
 
                LogHelper.WriteDebug("ClientVersionManager", "getLatestVersion response : " + contentResponse);
@@ -218,7 +219,7 @@ namespace UpdateBLL
 
                LogHelper.WriteDebug("ClientVersionManager ", "getClientVersionFilesByVersionId request : " + json);
 
-               string contentResponse = UpdateClassLib.Httplib.HttpService.Post1(json, url,
+               string contentResponse = ClassLibrary.Httplib.HttpService.Post1(json, url,
                 HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, 50);
 
                LogHelper.WriteDebug("ClientVersionManager", "getClientVersionFilesByVersionId response : " + contentResponse);
@@ -325,7 +326,7 @@ namespace UpdateBLL
 
                LogHelper.WriteDebug("ClientVersionManager ", "getIncrementalVersionById request : " + json);
 
-               string contentResponse = UpdateClassLib.Httplib.HttpService.Post1(json, url,
+               string contentResponse = ClassLibrary.Httplib.HttpService.Post1(json, url,
                 HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, 50);
 
                LogHelper.WriteDebug("ClientVersionManager", "getIncrementalVersionById response : " + contentResponse);
@@ -374,7 +375,7 @@ namespace UpdateBLL
 
                LogHelper.WriteDebug("ClientVersionManager ", "getClientVersionDataByVersionId request : " + json);
 
-               string contentResponse = UpdateClassLib.Httplib.HttpService.Post1(json, url,
+               string contentResponse = ClassLibrary.Httplib.HttpService.Post1(json, url,
                 HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, 50);
 
                LogHelper.WriteDebug("ClientVersionManager", "getClientVersionDataByVersionId response : " + contentResponse);
@@ -419,7 +420,7 @@ namespace UpdateBLL
 
                LogHelper.WriteDebug("ClientVersionManager ", "getClientVersionDataByVersionId request : " + json);
 
-               string tempPath = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate\\", "") 
+               string tempPath = AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "") 
                    + "temp\\";
                string filePath = tempPath;
 

@@ -20,6 +20,14 @@ namespace ClientBusinessBLL.Other
     public class UpdateCommodityStockThread
     {
         /// <summary>
+        /// 库存更新任务类型（构造函数 inputType 的取值）
+        /// </summary>
+        public enum UpdateCommodityStockAsynTaskType
+        {
+            Refund = 5
+        }
+
+        /// <summary>
         /// Quoted, comma-separated code list sent to the server, e.g. 'A1','B2'; stays empty when
         /// no codes were collected, and then nothing is requested.
         /// </summary>
@@ -286,7 +294,7 @@ namespace ClientBusinessBLL.Other
                 listComCode.Add(comCode);
                 // Single quotes are doubled so that a code containing ' still forms a valid SQL
                 // string literal in the filter.
-                List<AssembleSplitRule> listAssembleRule = SQLiteOperation.SQLite_AssembleSplitRule_Op.GetByWhere(string.Format("bigComCode = '{0}' or smallComCode = '{0}'", comCode.Replace("'", "''")));
+                List<AssembleSplitRule> listAssembleRule = DataDAL.TableOperation.SQLiteOperation.SQLite_AssembleSplitRule_Op.GetByWhere(string.Format("bigComCode = '{0}' or smallComCode = '{0}'", comCode.Replace("'", "''")));
                 if (listAssembleRule != null)
                 {
                     for (int i = 0; i < listAssembleRule.Count; i++)

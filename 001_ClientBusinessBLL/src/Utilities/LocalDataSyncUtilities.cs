@@ -214,8 +214,18 @@ namespace ClientBusinessBLL.Utilities
         {
             try
             {
-                // This method has nothing to sync and always reports success.
-                return true;
+                string storeURL = HttpConfig.getConfig("ORDERQRY_URL", HttpConfig.ORDERQRY_URL) + HttpConfig.getConfig("SysGlobalParameter_Mapping", HttpConfig.SysGlobalParameter_Mapping) + HttpConfig.getConfig("SysGlobalParameter_Get", HttpConfig.SysGlobalParameter_Get);
+                string jsonPara = "{" + string.Format("\"accountId\":\"{0}\"", accountid) + "}";
+                string result = HttpService.TokenPost(jsonPara, storeURL, GlobalVar.Instance.GetToken(), HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8"), false, 50);
+                Respones responesModel = JsonUtil.JsonString2Object<Respones>(result);
+                if (responesModel.code == 200)
+                {
+                    SQLiteBaseOp bas = new SQLiteBaseOp();
+                    bas.DeleteSysGlobalParameter("1 = 1");
+                    bas.AddSysGlobalParameter(JsonUtil.JsonString2Object<List<SysGlobalParameter>>(responesModel.result.ToString()));
+                    return true;
+                }
+                return false;
             }
             catch (Exception e)
             {

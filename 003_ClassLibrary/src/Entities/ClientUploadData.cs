@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using ClassLibrary.TableStructure;
-using ClassLibrary.SqlHelp;
-using ClassLibrary.exceptions;
-using ClassLibrary.Public;
-using ClassLibrary.Log;
-using ClassLibrary.testLogin;
 using System.Web;
 using ClassLibrary.UIShow;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using ClassLibrary.TableStructure;
-using ClassLibrary.SqlHelp;
-using ClassLibrary.exceptions;
 
 namespace ClassLibrary.Entities
 {

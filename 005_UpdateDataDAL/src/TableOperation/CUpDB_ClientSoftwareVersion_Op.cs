@@ -4,7 +4,7 @@ using System.Linq;
 using System.Data.SQLite;
 using UpdateDataDAL.Utilities;
 using UpdateDataDAL.Utilities.ClientUpdateDBPool;
-using UpdateClassLib.Tables;
+using ClassLibrary.UpdateTables;
 
 namespace UpdateDataDAL.TableOperation
 {

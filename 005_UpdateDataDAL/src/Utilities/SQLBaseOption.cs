@@ -7,7 +7,7 @@
  */
 using System;
 using System.Data.SQLite;
-using UpdateClassLib.Entities;
+using ClassLibrary.Entities;
 using UpdateDataDAL.Entities;
 using UpdateDataDAL.Utilities.ClientUpdateDBPool;
 using UpdateDataDAL.Utilities.CapInfoDBPool;

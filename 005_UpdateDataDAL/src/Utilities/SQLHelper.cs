@@ -6,7 +6,7 @@
  * lower-cases any literal values inside the pieces passed in.
  */
 using System.Collections.Generic;
-using UpdateClassLib.Entities;
+using ClassLibrary.Entities;
 using System;
 
 namespace UpdateDataDAL.Utilities

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Data.SQLite;
 using ClassLibrary.CapTable;
 using DataDAL.Utilities;
+using CapInfoDBPool = DataDAL.Utilities.CapInfoDBPool;
 using ClassLibrary.Utilities;
 namespace DataDAL.TableOperation.CapDBOperation
 {

@@ -5,6 +5,7 @@ using System.Data.SQLite;
 using System.Data.SqlClient;
 
 using DataDAL.Utilities;
+using CapInfoDBPool = DataDAL.Utilities.CapInfoDBPool;
 using ClassLibrary.Utilities;
 using ClassLibrary.CapTable;
 

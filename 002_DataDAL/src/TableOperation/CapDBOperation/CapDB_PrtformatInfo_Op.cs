@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data.SQLite;
 using System.Data.SqlClient;
 using DataDAL.Utilities;
+using CapInfoDBPool = DataDAL.Utilities.CapInfoDBPool;
 using ClassLibrary.Utilities;
 using ClassLibrary.CapTable;
 

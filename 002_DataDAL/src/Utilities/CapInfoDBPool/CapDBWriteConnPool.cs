@@ -1,5 +1,4 @@
 using System.Data.SQLite;
-using EntityObject;
 using System.Threading;
 
 namespace DataDAL.Utilities.CapInfoDBPool

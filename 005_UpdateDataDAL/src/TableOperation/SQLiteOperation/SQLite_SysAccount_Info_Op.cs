@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data.SQLite;
 using UpdateDataDAL.Utilities;
-using UpdateClassLib.Tables;
+using ClassLibrary.TableStructure;
 
 namespace UpdateDataDAL.TableOperation.SQLiteOperation
 {

@@ -1,0 +1,10 @@
+namespace ClassLibrary.Entities
+{
+    /// <summary>
+    /// 扫码预下单应答（unionpay 渠道）：codeUrl 为付款二维码内容
+    /// </summary>
+    public class UnionScanningPayResponse
+    {
+        public string codeUrl { get; set; }
+    }
+}

@@ -1,0 +1,85 @@
+/*
+ * Row class of the Area table (RetailSysClientDB). Properties are the columns in Field1..Field5 order;
+ * GetAllValues renders them as an SQL VALUES list in the same order.
+ */
+using ClassLibrary.Entities;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace ClassLibrary.TableStructure
+{
+    /// <summary>
+    /// 地区
+    /// </summary>
+    public class Area
+    {
+        public string ID { get; set; }
+        public string AreaName { get; set; }
+        public string AreaCoder { get; set; }
+        public int Layer { get; set; }
+        public string PrID { get; set; }
+
+        [JsonIgnore]
+        public TableInfo TableInfo { get; set; }//数据表结构
+
+        [JsonIgnore]
+        public TableField Field1 = new TableField("ID", "VARCHAR(128)", "NOT NULL");
+
+        [JsonIgnore]
+        public TableField Field2 = new TableField("AreaName", "VARCHAR(128)", "NULL");
+
+        [JsonIgnore]
+        public TableField Field3 = new TableField("AreaCoder", "VARCHAR(128)", "NULL");
+
+        [JsonIgnore]
+        public TableField Field4 = new TableField("Layer", "INT(11)", "NULL");
+
+        [JsonIgnore]
+        public TableField Field5 = new TableField("PrID", "VARCHAR(128)", "NULL");
+
+        public Area()
+        {
+            this.GetTableInfo();
+        }
+
+        /// <summary>
+        /// 表赋值
+        /// </summary>
+        public TableInfo GetTableInfo()
+        {
+            TableInfo = new TableInfo();
+            TableInfo.TableName = "Area";
+            TableInfo.PrimaryKey = "ID";
+            TableInfo.Fields = this.GetList_Table_Field();
+            return TableInfo;
+        }
+
+        /// <summary>
+        /// 获取所有的属性值(文本加引号并转义单引号，数字不加引号)
+        /// </summary>
+        public string GetAllValues()
+        {
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "'{0}', '{1}', '{2}', {3}, '{4}'"
+                , EscapeSqlText(this.ID), EscapeSqlText(this.AreaName), EscapeSqlText(this.AreaCoder), this.Layer
+                , EscapeSqlText(this.PrID));
+        }
+
+        /// <summary>
+        /// 转义SQL字符串中的单引号
+        /// </summary>
+        private static string EscapeSqlText(string value)
+        {
+            return value == null ? string.Empty : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// 获取列表字段
+        /// </summary>
+        public List<TableField> GetList_Table_Field()
+        {
+            return new List<TableField>() {
+                Field1, Field2, Field3, Field4, Field5
+            };
+        }
+    }
+}
