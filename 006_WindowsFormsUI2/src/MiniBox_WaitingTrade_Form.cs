@@ -244,7 +244,7 @@ namespace WindowsFormsUI2
                         {
                             // Receives the local TransDetail rather than the server result, plus
                             // the shop and staff IDs from the hidden labels.
-                            printmanager1.GetPrintStr(LB_ShopID.Text, LB_UserLoginName.Text, transdetail, null);//获取打印所需字符串
+                            printmanager1.GetPrintStr(LB_ShopID.Text, LB_UserLoginName.Text, transdetail, (List<MainTransShow>)null);//获取打印所需字符串
                             printmanager1.NowPrint(GlobalVar.Instance.printNumber);//直接传入打印份数进行打印
                         }
                     }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using ClassLibrary.CapTable;
 using ClassLibrary.Entities;
 using ClassLibrary.Httplib;
 using ClassLibrary.MultimediaMessage;
@@ -54,10 +55,10 @@ namespace CloudServer
             Map(HttpConfig.MultimediaMessage_Mapping, HttpConfig.MultimediaMessage_Get, Messages);
             Map(HttpConfig.UploadData_Mapping, HttpConfig.UploadData_Add, r => Store("uploads", r));
             Map(HttpConfig.Change_Shifts_Mapping, HttpConfig.Change_Shifts_Add, r => Store("shifts", r));
-            Map(HttpConfig.PrtformatInfo_Mapping, HttpConfig.PrtWareValue_Get, r => State.Rows("prtWareValues"));
-            Map(HttpConfig.PrtformatInfo_Mapping, HttpConfig.PrtformatInfo_Get, r => Mine("prtformatInfos", r).Where(p => (Get(r.Body, "prtFomtTypeList") ?? new JArray()).Any(t => t.ToString() == S(p, "PrtFomtType"))));
+            Map(HttpConfig.PrtformatInfo_Mapping, HttpConfig.PrtWareValue_Get, r => As<PrtWareValue>(State.Rows("prtWareValues").OfType<JObject>()));
+            Map(HttpConfig.PrtformatInfo_Mapping, HttpConfig.PrtformatInfo_Get, r => As<PrtformatInfo>(Mine("prtformatInfos", r).Where(p => (Get(r.Body, "prtFomtTypeList") ?? new JArray()).Any(t => t.ToString() == S(p, "PrtFomtType")))));
             Map(HttpConfig.PrtformatInfo_Mapping, HttpConfig.PrtformatInfo_Save, PrtformatSave);
-            Map(HttpConfig.PrtColumnInfo_Mapping, HttpConfig.PrtColumnInfo_Get, r => Mine("prtColumnInfos", r).Where(c => S(c, "ClientID") == r.S("clientId")));
+            Map(HttpConfig.PrtColumnInfo_Mapping, HttpConfig.PrtColumnInfo_Get, r => As<PrtColumnInfo>(Mine("prtColumnInfos", r).Where(c => S(c, "ClientID") == r.S("clientId"))));
             Map(HttpConfig.PrtColumnInfo_Mapping, HttpConfig.PrtColumnInfo_Delete, PrtColumnDelete);
             Map(HttpConfig.PrtColumnInfo_Mapping, HttpConfig.PrtColumnInfo_Save, r => r.Body.Select(c => State.Add("prtColumnInfos", c)).ToList().Count);
 
@@ -292,7 +293,7 @@ namespace CloudServer
             JObject info = (JObject)r.Body;
             State.Remove("prtformatInfos", "PrtID", S(info, "PrtID"));
             Set(info, "PrtID", NewId());
-            return State.Add("prtformatInfos", info);
+            return State.Add("prtformatInfos", info).ToObject<PrtformatInfo>();
         }
 
         private object PrtColumnDelete(Req r)

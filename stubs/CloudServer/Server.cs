@@ -14,9 +14,9 @@ using Newtonsoft.Json.Linq;
 namespace CloudServer
 {
     /// <summary>
-    /// Usage from tests: <c>var server = CloudServer.Server.Start();</c> (optional seed path; listens where
-    /// HttpConfig ORDERQRY_URL points, state from seed.json beside the assembly), then run client code and
-    /// read <c>server.State</c>; <c>server.Stop()</c> at the end (Start/Stop pairs nest, the last Stop closes).
+    /// Usage from tests: <c>var server = CloudServer.Server.Start();</c> (or Start(seedPath); a running one is shared),
+    /// then run client code against HttpConfig.ORDERQRY_URL; read or change <c>server.State</c> inside lock (server.State);
+    /// <c>server.Stop()</c> at the end (Start/Stop calls pair up; the last Stop closes the listener).
     /// </summary>
     public partial class Server
     {
@@ -55,7 +55,6 @@ namespace CloudServer
         /// <summary>One request: its body, and the staff row of the token it carries.</summary>
         public class Req
         {
-            public string Text;
             public JToken Body;
             public JObject Staff;
             public string S(string field) { return State.S(Body, field); }
@@ -154,11 +153,11 @@ namespace CloudServer
                 lock (State)
                 {
                     result = Dispatch(context.Request, text);
-                }
-                if (!(result is byte[]))
-                {
-                    Answer answer = result as Answer ?? new Answer { Result = result, Message = "success" };
-                    result = Envelope(200, answer.Result, answer.Message);
+                    if (!(result is byte[]))
+                    {
+                        Answer answer = result as Answer ?? new Answer { Result = result, Message = "success" };
+                        result = Envelope(200, answer.Result, answer.Message);
+                    }
                 }
             }
             catch (ApiException ex)
@@ -181,7 +180,7 @@ namespace CloudServer
             {
                 throw new ApiException(404, "接口不存在");
             }
-            Req req = new Req { Text = text };
+            Req req = new Req();
             try
             {
                 req.Body = string.IsNullOrWhiteSpace(text) ? null : State.Parse(text);

@@ -400,8 +400,12 @@ namespace CloudServer
         /// <summary>The points of a member at this account (an integration entry is made if there is none).</summary>
         private static JObject Points(JObject member, string accountId)
         {
-            JArray list = Get(member, "memberIntegrations") as JArray ?? new JArray();
-            member["memberIntegrations"] = list;
+            JArray list = Get(member, "memberIntegrations") as JArray;
+            if (list == null)
+            {
+                Set(member, "memberIntegrations", new JArray());
+                list = (JArray)Get(member, "memberIntegrations");
+            }
             JObject points = list.OfType<JObject>().FirstOrDefault(i => S(i, "integrationSubject") == accountId);
             if (points == null)
             {

@@ -20,7 +20,7 @@ namespace ClientBusinessBLL.Interface
     /// GetPrintStr or DayBalGetPringStr overloads, or pass text to NowPrint(string), before
     /// printing.
     /// </summary>
-    public class PrintManager
+    public class PrintManager : IDisposable
     { 
         /// <summary>
         /// 打印文档

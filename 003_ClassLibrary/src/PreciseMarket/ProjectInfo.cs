@@ -7,5 +7,9 @@ namespace ClassLibrary.PreciseMarket
     {
         public string id { get; set; }
         public string projectName { get; set; }
+        /// <summary>
+        /// 项目（套餐）价格
+        /// </summary>
+        public double price { get; set; }
     }
 }

@@ -122,7 +122,7 @@ namespace WindowsFormsUI2.LoginForm
                     // newid is filled by the manager through the ref parameter. Only on a true
                     // result is it passed to the caller and the form closed; otherwise the form
                     // stays open with the input intact for another try.
-                    if (CashClientManager.NewAddShopCashClient(bindmodel, LB_AccountID.Text, LB_ShopID.Text,"", "2", ref newid) == true)
+                    if (CashClientManager.NewAddShopCashClient(bindmodel, LB_AccountID.Text, LB_ShopID.Text,"", "2", out newid) == true)
                     {
                         form1.SetLB_CashClientText(newid, bindmodel.ClientName);
                         this.Close();

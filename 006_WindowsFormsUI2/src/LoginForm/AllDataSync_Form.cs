@@ -270,7 +270,7 @@ namespace WindowsFormsUI2.LoginForm
             // Only the boolean result decides success here; the menu list returned through ref is
             // not used by this method.
             if (AuthControlManager.getClientMainMenus(GlobalVar.Instance.accountid,
-                                                        ref mainmenulist) == false)
+                                                        out mainmenulist) == false)
             {
                 SetTextMesssage(nposition, "同步主界面菜单失败\r\n");
                 bartype = "2";
@@ -283,7 +283,7 @@ namespace WindowsFormsUI2.LoginForm
             List<AssembleSplitRule> smallproductrule = null;
             // As with the menus, only the boolean result is checked.
             if (CommodityManager.getAssembleSplitRule(GlobalVar.Instance.accountid,
-                                                        ref smallproductrule) == false)
+                                                        out smallproductrule) == false)
             {
                 SetTextMesssage(nposition, "同步组装拆分规则失败\r\n");
                 bartype = "2";
@@ -403,7 +403,7 @@ namespace WindowsFormsUI2.LoginForm
             //------------------------- 同步主界面菜单
             List<ClientMainMenu> mainmenulist = null;
             if (AuthControlManager.getClientMainMenus(GlobalVar.Instance.accountid,
-                                                        ref mainmenulist) == false)
+                                                        out mainmenulist) == false)
             {
                 SetTextMesssage(nposition, "同步主界面菜单失败\r\n");
                 bartype = "2";
@@ -415,7 +415,7 @@ namespace WindowsFormsUI2.LoginForm
             //------------------------- 同步组装拆分规则
             List<AssembleSplitRule> smallproductrule = null;
             if (CommodityManager.getAssembleSplitRule(GlobalVar.Instance.accountid,
-                                                        ref smallproductrule) == false)
+                                                        out smallproductrule) == false)
             {
                 SetTextMesssage(nposition, "同步组装拆分规则失败\r\n");
                 bartype = "2";
@@ -444,7 +444,7 @@ namespace WindowsFormsUI2.LoginForm
             else if (downloadtype == "0")
             {
                 // 获取服务器时间
-                if (SysManager.GetServerTime(ref servertime) == false)
+                if (SysManager.GetServerTime(out servertime) == false)
                 {
                     // Runs on the UI thread before any worker exists, so this failure path acts
                     // directly instead of going through bartype and the timer.
@@ -476,7 +476,7 @@ namespace WindowsFormsUI2.LoginForm
             else if (downloadtype == "1")  // 启动基本数据的更新
             {
                 // 获取服务器时间
-                if (SysManager.GetServerTime(ref servertime) == false)
+                if (SysManager.GetServerTime(out servertime) == false)
                 {
 
                     if (form1 != null)

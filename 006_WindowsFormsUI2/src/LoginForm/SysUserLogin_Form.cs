@@ -442,7 +442,7 @@ namespace WindowsFormsUI2.LoginForm
                         // (filled from the local account record in Load). It returns the confirmed
                         // account id and shop name through the ref strings, or an error text in
                         // errMessage on failure.
-                        if (tmp_ClientBLLBaseOp.UserRemoteLogin(userloginname, userloginpwd, LB_AccountId.Text, ref errMessage, ref accountid_result_str, ref shopname_result_str))
+                        if (tmp_ClientBLLBaseOp.UserRemoteLogin(userloginname, userloginpwd, LB_AccountId.Text, out errMessage, out accountid_result_str, out shopname_result_str))
                         {
                             LB_AccountId.Text = accountid_result_str;
                             LB_ShopName.Text = shopname_result_str;
@@ -1000,7 +1000,7 @@ namespace WindowsFormsUI2.LoginForm
                     // same ref outputs as the remote call. This branch skips the data sync, the
                     // first-login record and the daily news, and loads local payment channels into
                     // GlobalVar.List_PayChannelInfo instead.
-                    if (tmp_ClientBLLBaseOp.UserLocalLogin(userloginname, userloginpwd, LB_AccountId.Text, ref errMessage, ref accountid_result_str, ref shopname_result_str))
+                    if (tmp_ClientBLLBaseOp.UserLocalLogin(userloginname, userloginpwd, LB_AccountId.Text, out errMessage, out accountid_result_str, out shopname_result_str))
                     {
                         LB_AccountId.Text = accountid_result_str;
                         LB_ShopName.Text = shopname_result_str;

@@ -384,7 +384,7 @@ namespace WindowsFormsUI2.MainForm
                     // CashPay receives the due total from the record and the tendered amount. It
                     // fills changpaymentamount and payChannelform through ref; payChannelform is
                     // what the choice window receives on success.
-                    if (CombinationPaymentManager.CashPay(transDetail.customerPayTotal, paymentamount, transDetail, ref changpaymentamount, ref payChannelform))
+                    if (CombinationPaymentManager.CashPay(transDetail.customerPayTotal, paymentamount, transDetail, out changpaymentamount, out payChannelform))
                     {
                         // Stock is updated on a background thread from the saved lines, which are
                         // null for an empty sale.
@@ -488,7 +488,7 @@ namespace WindowsFormsUI2.MainForm
                     // MicroPay receives the trimmed scanned code and returns a result record and a
                     // message through ref. The branches below act on the returned transState. A
                     // false result or a null record falls to the final else.
-                    bool result = CombinationPaymentManager.MicroPay(transDetail, this.TB_Insert.Text.Trim(), ref returntransdetail, ref msg);
+                    bool result = CombinationPaymentManager.MicroPay(transDetail, this.TB_Insert.Text.Trim(), out returntransdetail, out msg);
                     if (result && returntransdetail != null && returntransdetail.transState == "0") //0已结算
                     {
                         // For a settled payment the returned record is the one registered,
@@ -546,7 +546,7 @@ namespace WindowsFormsUI2.MainForm
                         while (flag-- > 0)
                         {
                             tradenoindex++;
-                            result = PaymentManager.WechatPayQuery(transDetail, tradenoindex.ToString(), ref returntransdetail, ref msg);
+                            result = PaymentManager.WechatPayQuery(transDetail, tradenoindex.ToString(), out returntransdetail, out msg);
                             if (result && returntransdetail.transState == "2") //2待处理
                             {
                                 // The label shows the remaining count, 10 on the first pending
@@ -615,7 +615,7 @@ namespace WindowsFormsUI2.MainForm
                         if (flag < 0)
                         {
                             tradenoindex++;
-                            result = PaymentManager.WechatPayQuery(transDetail, tradenoindex.ToString(), ref returntransdetail, ref msg);
+                            result = PaymentManager.WechatPayQuery(transDetail, tradenoindex.ToString(), out returntransdetail, out msg);
                             if (result && returntransdetail.transState == "2") //2待处理
                             {
                                 // Still pending after the last query: the returned record is
@@ -732,7 +732,7 @@ namespace WindowsFormsUI2.MainForm
                     // The scanned code is read from TB_Insert again here. It still holds what
                     // passed the prefix check, because nothing changes the box between the check
                     // and this call.
-                    bool result = CombinationPaymentManager.MicroPay(transDetail, this.TB_Insert.Text.Trim(), ref returntransdetail, ref msg);
+                    bool result = CombinationPaymentManager.MicroPay(transDetail, this.TB_Insert.Text.Trim(), out returntransdetail, out msg);
                     if (result && returntransdetail != null && returntransdetail.transState == "0") //0已结算
                     {
                         new RegisterTransThread(returntransdetail, GlobalVar.Instance.accountid, GlobalVar.Instance.shopid, GlobalVar.Instance.cashclientid,
@@ -781,7 +781,7 @@ namespace WindowsFormsUI2.MainForm
                         while (flag-- > 0)
                         {
                             queryResultByTradeNo_index++;
-                            result = PaymentManager.WechatPayQuery(transDetail, queryResultByTradeNo_index.ToString(), ref returntransdetail, ref msg);
+                            result = PaymentManager.WechatPayQuery(transDetail, queryResultByTradeNo_index.ToString(), out returntransdetail, out msg);
                             if (result && returntransdetail.transState == "2") //2待处理
                             {
                                 LB_TradeMessage.Text = string.Format("交易处理中，请等待：{0}。等待次数：{1}", "等待客户支付", flag);
@@ -838,7 +838,7 @@ namespace WindowsFormsUI2.MainForm
                         if (flag < 0)
                         {
                             queryResultByTradeNo_index++;
-                            result = PaymentManager.WechatPayQuery(transDetail, queryResultByTradeNo_index.ToString(), ref returntransdetail, ref msg);
+                            result = PaymentManager.WechatPayQuery(transDetail, queryResultByTradeNo_index.ToString(), out returntransdetail, out msg);
                             if (result && returntransdetail.transState == "2") //2待处理
                             {
                                 // Still pending after the last query: the record keeps its pending

@@ -13,10 +13,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WindowsFormsUI2.ViewForm;
 using System.Speech.Synthesis;
 using ClassLibrary.Entities;
-using ClassLibrary.BLL;
 using ClassLibrary.UIShow;
 
 namespace WindowsFormsUI2.MainForm

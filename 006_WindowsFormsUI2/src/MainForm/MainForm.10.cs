@@ -4,9 +4,6 @@
  */
 using ClassLibrary;
 using ClientBusinessBLL;
-using ClientBusinessDAL;
-using ClientBusinessModley;
-using Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,13 +14,6 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using ThoughtWorks.QRCode.Codec;
-using WindowsFormsUI.CancelOrderInformation;
-using WindowsFormsUI.CustomUserControl;
-using WindowsFormsUI.InfoForm;
-using WindowsFormsUI.MainForm.NewOrderForm;
-using WindowsFormsUI.Personal_information;
-using WindowsFormsUI.TradingManagementForm;
-using WindowsFormsUI2.Personal_information;
 using WindowsFormsUI2.Properties;
 using System.Data.SQLite;
 using System.Net.Mail;

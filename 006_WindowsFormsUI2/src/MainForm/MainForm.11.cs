@@ -2,7 +2,6 @@
  * Declares four private void delegate types inside the partial main form class. Two take no
  * arguments and two take a single list, so only form code can create or hold instances of them.
  */
-using ClassLibrary.BusinessShell;
 using ClassLibrary.Entities;
 using ClassLibrary.TableStructure;
 using ClientBusinessBLL;
@@ -15,19 +14,7 @@ using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using WindowsFormsUI2.AbnormityFlow;
-using WindowsFormsUI2.AddForm;
-using WindowsFormsUI2.Balance;
-using WindowsFormsUI2.COM.GDD4000;
-using WindowsFormsUI2.ControlUC;
-using WindowsFormsUI2.GenerateForms;
-using WindowsFormsUI2.ImgFaceRecognitionForm;
-using WindowsFormsUI2.LoginForms;
-using WindowsFormsUI2.Other;
-using WindowsFormsUI2.PrintForm.Ticket;
 using WindowsFormsUI2.Properties;
-using WindowsFormsUI2.QueryForm;
 
 namespace WindowsFormsUI2.MainForm
 {

@@ -16,16 +16,12 @@ using System.Threading;
 using System.Windows.Forms;
 using FFormStyle;
 using ClassLibrary;
-using ClassLibrary.Util.DB;
 using ClassLibrary.Entities;
 using ClassLibrary.Utilities;
 using ClassLibrary.UIShow;
 using ClassLibrary.TableStructure;
-using ClassLibrary.Util.ExchangeTable;
 using WindowsFormsUI2.MessageForm;
-using WindowsFormsUI2.Util;
 using WindowsFormsUI2.common;
-using ClassLibrary.Util;
 
 namespace WindowsFormsUI2.MainForm
 {
@@ -59,7 +55,7 @@ namespace WindowsFormsUI2.MainForm
             }
 
             //判断是否有网。没有网时不允许进行此操作
-            LinkStruct linkstruct = ClientBusinessBLL.Utilities.NetworkUtilities.isThereANetworkConnection(false);
+            NetworkConnection linkstruct = ClientBusinessBLL.Utilities.NetworkUtilities.isThereANetworkConnection(false);
             // The whole payment runs only with a connection. Otherwise the branch at the end shows
             // an offline message and resets the form with "Partial".
             if (linkstruct.isThereANetworkConnection == true)
@@ -72,7 +68,7 @@ namespace WindowsFormsUI2.MainForm
                 // 交易开始前登记先登记流水,“00”零售原始交易
                 a_transdetail = RegisterTransDetailBeforeTrans(transcode, "00", "零售", payChannelFlag, "0", out subtransdetail_list);
                 // 通联被扫支付开始支付交易
-                result = ClientBusinessBLL.PaymentManager.WechatPay(a_transdetail, apppaymentcode, ref transdetail, ref errMessage);
+                result = ClientBusinessBLL.PaymentManager.WechatPay(a_transdetail, apppaymentcode, out transdetail, out errMessage);
                 // The first reply is dispatched on result plus transState. "0", "1" and "2" each
                 // have a branch. Anything else falls to the last else: a false result, a null
                 // transdetail, or an unknown state.
@@ -139,7 +135,7 @@ namespace WindowsFormsUI2.MainForm
                         j++;
                         // j is sent as the attempt number: "1" to "11" inside the loop, "12" for
                         // the last query after it.
-                        result = ClientBusinessBLL.PaymentManager.WechatPayQuery(a_transdetail, j.ToString(), ref transdetail, ref errMessage);
+                        result = ClientBusinessBLL.PaymentManager.WechatPayQuery(a_transdetail, j.ToString(), out transdetail, out errMessage);
 
                         if (result == true && transdetail.transState == "2")
                         {
@@ -208,7 +204,7 @@ namespace WindowsFormsUI2.MainForm
                     // After eleven pending answers one more query decides the sale, and each of
                     // its outcomes returns.
                     j++;
-                    result = ClientBusinessBLL.PaymentManager.WechatPayQuery(a_transdetail, j.ToString(), ref transdetail, ref errMessage);
+                    result = ClientBusinessBLL.PaymentManager.WechatPayQuery(a_transdetail, j.ToString(), out transdetail, out errMessage);
                     // A reply that is still pending is registered as returned, still in state "2".
                     // The cashier is told to re-check by hand, and no stock is deducted.
                     if (result == true && transdetail.transState == "2")
@@ -339,7 +335,7 @@ namespace WindowsFormsUI2.MainForm
             }
 
             //判断是否有网。没有网时不允许进行此操作
-            LinkStruct linkstruct = ClientBusinessBLL.Utilities.NetworkUtilities.isThereANetworkConnection(false);
+            NetworkConnection linkstruct = ClientBusinessBLL.Utilities.NetworkUtilities.isThereANetworkConnection(false);
             if (linkstruct.isThereANetworkConnection == true)
             {
                 // Both shared fields are nulled first, so a failing registration call cannot leave
@@ -352,7 +348,7 @@ namespace WindowsFormsUI2.MainForm
                 CommonParameters.Instance.scanningPayTransDetail = RegisterTransDetailBeforeTrans(transcode, "00", "零售", payChannelFlag, "1", out CommonParameters.Instance.scanningListSubTransDetail);
                 // Both a true result and a non-empty URL are needed. A true result with an empty
                 // URL takes the failure branch.
-                if (ClientBusinessBLL.PaymentManager.scanningPrePay(CommonParameters.Instance.scanningPayTransDetail, ref codeUrl, ref errMessage)
+                if (ClientBusinessBLL.PaymentManager.scanningPrePay(CommonParameters.Instance.scanningPayTransDetail, out codeUrl, out errMessage)
                     && !string.IsNullOrEmpty(codeUrl))
                 {
                     // An earlier QR form may still be referenced. Any exception from disposing it
@@ -424,14 +420,14 @@ namespace WindowsFormsUI2.MainForm
             }
 
             //判断是否有网。没有网时不允许进行此操作
-            LinkStruct linkstruct = ClientBusinessBLL.Utilities.NetworkUtilities.isThereANetworkConnection(false);
+            NetworkConnection linkstruct = ClientBusinessBLL.Utilities.NetworkUtilities.isThereANetworkConnection(false);
             if (linkstruct.isThereANetworkConnection == true)
             {
                 CommonParameters.Instance.scanningPayTransDetail = null;
                 CommonParameters.Instance.scanningListSubTransDetail = null;
                 // Shared record and item list are replaced the same way as in the other QR flow.
                 CommonParameters.Instance.scanningPayTransDetail = RegisterTransDetailBeforeTrans(transcode, "00", "零售", payChannelFlag, "1", out CommonParameters.Instance.scanningListSubTransDetail);
-                if (ClientBusinessBLL.PaymentManager.scanningPrePay(CommonParameters.Instance.scanningPayTransDetail, ref codeUrl, ref errMessage)
+                if (ClientBusinessBLL.PaymentManager.scanningPrePay(CommonParameters.Instance.scanningPayTransDetail, out codeUrl, out errMessage)
                     && !string.IsNullOrEmpty(codeUrl))
                 {
                     try

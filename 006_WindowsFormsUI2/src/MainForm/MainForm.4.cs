@@ -26,14 +26,7 @@ using FFormStyle;
 using ThoughtWorks.QRCode.Codec;
 using System.Speech.Synthesis;
 using WindowsFormsUI2.MessageForm;
-using WindowsFormsUI2.common.classSwiCard;
-using WindowsFormsUI2.PaymentCode;
-using WindowsFormsUI2.SubGatheringMethod;
 using ClientBusinessBLL.Other;
-using WindowsFormsUI2.Login;
-using WindowsFormsUI2.SubForm;
-using WindowsFormsUI2.CardManageForm;
-using WindowsFormsUI2.ActivityForm;
 
 namespace WindowsFormsUI2.MainForm
 {
@@ -68,7 +61,7 @@ namespace WindowsFormsUI2.MainForm
             CB_RelatedComTemp.Visible = false;
             
             // subScreenMainForm 隐藏
-            CommonParameters.Instance.subScreenMainForm.Hide();
+            CommonParameters.Instance.subScreenMainForm?.Hide();
             // Runs after totalprice and totalcost are zeroed above, so anything it derives from
             // them sees the cleared sale.
             GetLB_TotalPrice();

@@ -24,13 +24,9 @@ using ClassLibrary.TableStructure;
 using ClassLibrary.UIShow;
 using ClassLibrary.Utilities;
 using ClassLibrary;
-using ClassLibrary.BLL_Interface;
 using FFormStyle;
 using WindowsFormsUI2.common;
-using WindowsFormsUI2.HandOrder;
 using WindowsFormsUI2.SubScreen;
-using WindowsFormsUI2.ReportForm;
-using WindowsFormsUI2.HandInventory;
 using WindowsFormsUI2.KeyboardInput;
 
 namespace WindowsFormsUI2.MainForm
@@ -150,7 +146,7 @@ namespace WindowsFormsUI2.MainForm
             this.k_hook = new KeyboardHook();//触发
             this.k_hook.KeyDownEvent += new KeyEventHandler(hook_KeyDown);//添加事件//事件类型
 
-            AuthControlManager.getLocalClientMainMenus(GlobalVar.Instance.accountid, ref GlobalVar.Instance.listClientMainMenu);
+            AuthControlManager.getLocalClientMainMenus(GlobalVar.Instance.accountid, out GlobalVar.Instance.listClientMainMenu);
             // MainForm_Load reads entries 0 to 4 of this list for the five left-hand menu labels.
             // A null list, or one with fewer than five entries, is replaced by the default menus
             // so that those lookups do not go out of range.
@@ -158,10 +154,9 @@ namespace WindowsFormsUI2.MainForm
             {
                 AuthControlManager.setDefaultMainMenus();
             }
+            showscreendisplay();
         }
 
-        delegate void ReSetPriceComparisonInfo(List<ClientMessageGroup> listClientMessageGroup);
-        delegate void UploadTransDelegate(List<TransChgRecord> List_TransChgRecord);
 
         //重载价格信息delegate
         public void reSetPriceComparison(List<ClientMessageGroup> listClientMessageGroup)
@@ -315,10 +310,10 @@ namespace WindowsFormsUI2.MainForm
                 listprint.Columns["strComPrice"].Width = 70;
                 listprint.Columns["strComNumber"].Width = 70;
                 listprint.Columns["strComprehensiveStockNumber"].Width = 80;//库存
-                listprint.Columns["delete"].Width = 60;//删除
+                listprint.Columns["Delete"].Width = 60;//删除
                 // The name column gets whatever width the fixed columns leave; a 900-pixel grid
                 // gives 900 - 50 - 100 - 50 - 70 - 70 - 80 - 60 = 420.
-                listprint.Columns["ComName"].Width = listprint.Width - listprint.Columns["shortCode"].Width - listprint.Columns["ComCode"].Width - listprint.Columns["ComUnit"].Width - listprint.Columns["strComPrice"].Width - listprint.Columns["strComNumber"].Width - listprint.Columns["strComprehensiveStockNumber"].Width - listprint.Columns["delete"].Width;
+                listprint.Columns["ComName"].Width = listprint.Width - listprint.Columns["shortCode"].Width - listprint.Columns["ComCode"].Width - listprint.Columns["ComUnit"].Width - listprint.Columns["strComPrice"].Width - listprint.Columns["strComNumber"].Width - listprint.Columns["strComprehensiveStockNumber"].Width - listprint.Columns["Delete"].Width;
                 // The grid is made editable and then every column except those at index 9 and 11
                 // is locked again, so only those two bound columns accept input.
                 listprint.ReadOnly = false;
@@ -355,7 +350,7 @@ namespace WindowsFormsUI2.MainForm
             }
             else
             {
-                CommonParameters.Instance.subScreenMainForm.Hide();
+                CommonParameters.Instance.subScreenMainForm?.Hide();
             }
         }
 

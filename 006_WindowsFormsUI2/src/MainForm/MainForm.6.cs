@@ -25,27 +25,6 @@ namespace WindowsFormsUI2.MainForm
     {
         #region 列表样式页面结构
         /// <summary>
-        /// Grid restyled by listprintstylenewmsg; it must already have at least one column by then,
-        /// since that method reads Columns[0] without a count check.
-        /// </summary>
-        private DataGridView dataGridView3;
-        /// <summary>
-        /// Basket grid; the checkout handlers use the same index i for its rows and for
-        /// GlobalVar.Instance.List_MainTransShow, so row i must show list entry i or the wrong row
-        /// is highlighted or the index runs out of range.
-        /// </summary>
-        private DataGridView listprint;
-        /// <summary>
-        /// Receives the plain hint for an empty basket, shown in place of a modal dialog.
-        /// </summary>
-        private RichTextBox richtextmsg;
-        /// <summary>
-        /// Holds the typed amount for direct collection, trimmed and parsed in
-        /// TB_DirectCollection_KeyDown.
-        /// </summary>
-        private TextBox TB_FindCom;
-
-        /// <summary>
         /// Gives dataGridView3 one fixed look and read-only behaviour. Several properties are
         /// assigned more than once and the last assignment wins: both row styles end white, the
         /// grid line color ends as #C1DADD, header height stays fixed at 36 and cannot be dragged,
@@ -281,7 +260,7 @@ namespace WindowsFormsUI2.MainForm
                 // code starts empty and getServerLoginCode fills it by reference; auto-login needs
                 // both a true return and a non-empty code.
                 string code = "";
-                if (SysManager.getServerLoginCode(ref code) && !string.IsNullOrEmpty(code))
+                if (SysManager.getServerLoginCode(out code) && !string.IsNullOrEmpty(code))
                 {
                     // Auto-login path: the code and the value configured for SrvLogin_redirectUrl
                     // go into the loginAuto query string.

@@ -14,10 +14,7 @@
   using WindowsFormsUI2.MainForm;
   using WindowsFormsUI2.common;
   using FFormStyle;
-  using ClientBusinessBLL.Entities;
-  using ClientBusinessBLL.BLL;
   using ClientBusinessBLL.Utilities;
-  using CashClient.Entities;
   using WindowsFormsUI2.CommodityForm.CommodityCheck;
   using WindowsFormsUI2.ProductForm;
 

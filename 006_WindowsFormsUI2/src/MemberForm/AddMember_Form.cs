@@ -13,7 +13,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using ClassLibrary.Utilities;
 using ClassLibrary.TableStructure;
-using ClassLibrary.ProtocolData.NetResult;
 using WindowsFormsUI2.MessageForm;
 using ClientBusinessBLL;
 using ClientBusinessBLL.Utilities;

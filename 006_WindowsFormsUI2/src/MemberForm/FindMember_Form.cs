@@ -168,7 +168,7 @@ namespace WindowsFormsUI2.MemberForm
                 // Returns false when the request fails, which gives the failure message. Returns
                 // true with a null PageBean when nothing is found, which gives the no-member
                 // message.
-                if (MemberManager.GetMemberByPage(GlobalVar.Instance.accountid, TB_FindKey.Text.Trim(), 1, 10, ref PageBean))
+                if (MemberManager.GetMemberByPage(GlobalVar.Instance.accountid, TB_FindKey.Text.Trim(), 1, 10, out PageBean))
                 {
                     if (PageBean != null)
                     {

@@ -9,21 +9,12 @@ using ClientBusinessBLL;
 using ClassLibrary.Entities;
 using ClassLibrary.Utilities;
 using ClassLibrary.TableStructure;
-using ClientBusinessBLL.SystemManager;
 using System.Speech.Synthesis;
-using FFormStyle.Style;
 using ClientBusinessBLL.Utilities;
-using WindowsFormsUI2.FileRelated;
 using WindowsFormsUI2.MessageForm;
-using ClassLibrary.Image;
-using ClientBusinessBLL.Synchronization;
 using ClassLibrary.UIShow;
 using ThoughtWorks.QRCode.Codec;
-using ClassLibrary.Network;
 using ClassLibrary;
-using ClassLibrary.Print;
-using ClientBusinessBLL.SystemManager.PrintHtml;
-using ClassLibrary.Enums;
 namespace WindowsFormsUI2.MemberForm
 {
     public partial class GetPromotionalProducts_Form : FFormStyle.fForm
@@ -1077,12 +1068,12 @@ namespace WindowsFormsUI2.MemberForm
                 dataGridView_Exchange.Columns["exchangeNum"].Width = 30;
                 dataGridView_Exchange.Columns["exchangeCostTotal"].Width = 40;
                 dataGridView_Exchange.Columns["marketValueTotal"].Width = 50;
-                dataGridView_Exchange.Columns["delete"].Width = 40;
+                dataGridView_Exchange.Columns["Delete"].Width = 40;
 
                 // comName width is the grid width minus the comCode, comUnit, exchangeNum,
                 // exchangeCostTotal, marketValueTotal and delete widths, so with a 511-wide grid
                 // it is 311 minus comUnit's width.
-                dataGridView_Exchange.Columns["comName"].Width = dataGridView_Exchange.Width - dataGridView_Exchange.Columns["comCode"].Width - dataGridView_Exchange.Columns["comUnit"].Width - dataGridView_Exchange.Columns["exchangeNum"].Width - dataGridView_Exchange.Columns["exchangeCostTotal"].Width - dataGridView_Exchange.Columns["marketValueTotal"].Width - dataGridView_Exchange.Columns["delete"].Width;                
+                dataGridView_Exchange.Columns["comName"].Width = dataGridView_Exchange.Width - dataGridView_Exchange.Columns["comCode"].Width - dataGridView_Exchange.Columns["comUnit"].Width - dataGridView_Exchange.Columns["exchangeNum"].Width - dataGridView_Exchange.Columns["exchangeCostTotal"].Width - dataGridView_Exchange.Columns["marketValueTotal"].Width - dataGridView_Exchange.Columns["Delete"].Width;                
 
                 // The grid is made editable and then every column except collection index 4 is
                 // locked, which leaves only the quantity editable for CellClick and

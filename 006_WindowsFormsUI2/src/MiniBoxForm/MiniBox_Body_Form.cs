@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using ClientBusinessBLL;
 using ClassLibrary;
 using ClassLibrary.Entities;
-using ClassLibrary.Tools;
 using ClassLibrary.TableStructure;
 using System.Reflection;
 

@@ -21,7 +21,6 @@ using ClassLibrary;
 using ClientBusinessBLL;
 using ClientBusinessBLL.CaptureInfo;
 using ClassLibrary.TableStructure;
-using ClassLibrary.Enuminrate;
 using System.Text.RegularExpressions;
 using WindowsFormsUI2.MessageForm;
 using WindowsFormsUI2.SysForm;
@@ -30,7 +29,6 @@ using ClassLibrary.Utilities;
 using ClassLibrary.Entities;
 
 
-using WindowsFormsUI2.CommonMethod;
 
 using ClassLibrary.HotKey;
 using ClassLibrary.UIShow;
@@ -1504,10 +1502,10 @@ namespace WindowsFormsUI2.MiniBoxForm
                 // GetAndSavScrCapLocInf is called first with _hWnd, then with each handle it
                 // returns through the ref argument, until that handle is zero. Without a target,
                 // nothing is deleted.
-                ScreenCapManager.GetAndSavScrCapLocInf(_hWnd, LB_AccountID.Text, LB_ShopID.Text, "", ref temp_hwnd);
+                ScreenCapManager.GetAndSavScrCapLocInf(_hWnd, LB_AccountID.Text, LB_ShopID.Text, "", out temp_hwnd);
                 while (temp_hwnd != IntPtr.Zero)
                 {
-                    ScreenCapManager.GetAndSavScrCapLocInf(temp_hwnd, LB_AccountID.Text, LB_ShopID.Text, "", ref temp_hwnd);
+                    ScreenCapManager.GetAndSavScrCapLocInf(temp_hwnd, LB_AccountID.Text, LB_ShopID.Text, "", out temp_hwnd);
                 }
             }
         }

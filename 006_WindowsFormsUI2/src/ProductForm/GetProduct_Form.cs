@@ -825,7 +825,7 @@ namespace WindowsFormsUI2.ProductForm
                             while (num > 0)
                             {
                                 string str = "";
-                                if (!CommodityManager.isCanDeleteCom(this.List_CommodityInfo[this.dataGridView1.SelectedRows[num - 1].Index].ComCode, ref str))
+                                if (!CommodityManager.isCanDeleteCom(this.List_CommodityInfo[this.dataGridView1.SelectedRows[num - 1].Index].ComCode, out str))
                                 {
                                     SmallTimerMessage_Form form2 = new SmallTimerMessage_Form(string.Format("{0}，此商品无法删除：{1}", this.List_CommodityInfo[this.dataGridView1.SelectedRows[num - 1].Index].ComName, str), 0x1388);
                                     form2.ShowDialog();
@@ -989,7 +989,7 @@ namespace WindowsFormsUI2.ProductForm
                                 string str = "";
                                 // One refused row stops the whole save before anything is written,
                                 // and the products accepted so far are discarded.
-                                if (!CommodityManager.isCanUpdateCom(this.List_ProductShow[num].ComCode, productInfoByID, ref str))
+                                if (!CommodityManager.isCanUpdateCom(this.List_ProductShow[num].ComCode, productInfoByID, out str))
                                 {
                                     SmallTimerMessage_Form form = new SmallTimerMessage_Form(string.Format("{0}，此商品有部分值无法修改：{1}", this.List_ProductShow[num].ComName, str), 0x1388);
                                     form.ShowDialog();

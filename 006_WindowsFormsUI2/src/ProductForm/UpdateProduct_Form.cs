@@ -127,7 +127,7 @@ namespace WindowsFormsUI2.ProductForm
                 var returnstring = "";
                 // The record is already fully modified at this point. A refusal leaves those edits
                 // in the caller's object while the form stays open.
-                if (CommodityManager.isCanUpdateCom(TB_ComCode.Text.Trim(), shop_ComInfo, ref returnstring))
+                if (CommodityManager.isCanUpdateCom(TB_ComCode.Text.Trim(), shop_ComInfo, out returnstring))
                 {
                     // Passes account, shop and user again alongside the record, plus the fixed
                     // argument "3". A false result keeps the dialog open so the user can retry.

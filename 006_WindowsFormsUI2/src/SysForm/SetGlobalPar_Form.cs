@@ -16,7 +16,6 @@ using WindowsFormsUI2.MessageForm;
 using System.Data.SQLite;
 using ClientBusinessBLL;
 using ClassLibrary.Entities;
-using ClassLibrary.Code;
 
 namespace WindowsFormsUI2.SysForm
 {

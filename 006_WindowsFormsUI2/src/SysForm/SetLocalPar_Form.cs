@@ -13,10 +13,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using ClassLibrary;
 using ClientBusinessBLL;
-using WindowsFormsUI2.Reports;
 using ClassLibrary.Entities;
 using ClassLibrary.UIShow;
-using ClassLibrary.CommonServer;
 using ClassLibrary.TableStructure;
 using WindowsFormsUI2.MessageForm;
 namespace WindowsFormsUI2.SysForm

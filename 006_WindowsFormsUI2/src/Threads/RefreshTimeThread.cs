@@ -10,7 +10,6 @@ using ClientBusinessBLL.Utilities;
 using WindowsFormsUI2.common;
 using WindowsFormsUI2.MessageForm;
 using ClientBusinessBLL;
-using ClientBusinessBLL.Update;
 using WindowsFormsUI2.LogoutForm;
 
 namespace WindowsFormsUI2.Threads

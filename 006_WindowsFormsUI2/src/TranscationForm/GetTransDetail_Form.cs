@@ -2126,22 +2126,22 @@ namespace WindowsFormsUI2.TranscationForm
 
 			// Returns the count and fills the total and fee through the ref arguments; only counts
 			// and totals are copied to the ticket.
-			TransCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), "", ref TransTotal, ref TransFeeTotal);
+			TransCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), "", out TransTotal, out TransFeeTotal);
 			if (!string.IsNullOrEmpty(paymethod))
 			{
 				if (paymethod == "0")
 				{
-					TransCashCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), paymethod, ref TransCashTotal, ref TransCashFeeTotal);
+					TransCashCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), paymethod, out TransCashTotal, out TransCashFeeTotal);
 				}
 				else if (paymethod == "1")
 				{
-					TransMobileCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), paymethod, ref TransMobileTotal, ref TransMobileFeeTotal);
+					TransMobileCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), paymethod, out TransMobileTotal, out TransMobileFeeTotal);
 				}
 			}
 			else
 			{
-				TransCashCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), "0", ref TransCashTotal, ref TransCashFeeTotal);
-				TransMobileCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), "1", ref TransMobileTotal, ref TransMobileFeeTotal);
+				TransCashCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), "0", out TransCashTotal, out TransCashFeeTotal);
+				TransMobileCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), "1", out TransMobileTotal, out TransMobileFeeTotal);
 			}
 			Ticket.begintime = begintime.ToString("yyyy-MM-dd HH:mm:ss");
 			Ticket.endtime = endtime.ToString("yyyy-MM-dd HH:mm:ss");

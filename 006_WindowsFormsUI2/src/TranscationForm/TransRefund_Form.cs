@@ -979,7 +979,6 @@ namespace WindowsFormsUI2.TranscationForm
 				if (flag3)
 				{
 					ClientBLLBaseOp clientBLLBaseOp = new ClientBLLBaseOp();
-					WeChatPayData weChatPayData = new WeChatPayData();
 					// Each part gets its own new refund order code from PaymentManager.
 					string clientTransCode = PaymentManager.GetClientTransCode();
 					TransDetail transDetail2 = null;
@@ -1174,7 +1173,6 @@ namespace WindowsFormsUI2.TranscationForm
 			if (this.isconfirm)
 			{
 				ClientBLLBaseOp clientBLLBaseOp = new ClientBLLBaseOp();
-				WeChatPayData weChatPayData = new WeChatPayData();
 				string clientTransCode = PaymentManager.GetClientTransCode();
 				TransDetail transDetail2 = null;
 				List<SubTransDetail> list = null;

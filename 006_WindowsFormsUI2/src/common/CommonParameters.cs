@@ -51,8 +51,6 @@ namespace WindowsFormsUI2.common
         /// </summary>
         public string barType = "0";
 
-        public minMainForm minMainForm;
-        public miniFrame miniFrame;
         /// <summary>
         /// Unlike the transaction lists, these two start null until assigned.
         /// </summary>

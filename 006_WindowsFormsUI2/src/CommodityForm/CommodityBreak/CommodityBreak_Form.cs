@@ -437,7 +437,7 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
             TB_FindCom.Focus();
 
             //获取报损原因
-            bool tag = CommodityManager.getBreakReason(GlobalVar.Instance.accountid, ref listBreakReason);
+            bool tag = CommodityManager.getBreakReason(GlobalVar.Instance.accountid, out listBreakReason);
             // If the reasons cannot be loaded, the form shows a message and closes itself, so a
             // write-off cannot be entered without the reason list.
             if (!tag)

@@ -467,7 +467,7 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
             TB_FindCom.Focus();
             // listSupplier is filled through the ref argument; a false return means the supplier
             // list cannot be trusted, so the screen does not stay open.
-            if (!CommodityManager.getSupplier(GlobalVar.Instance.accountid, ref listSupplier))
+            if (!CommodityManager.getSupplier(GlobalVar.Instance.accountid, out listSupplier))
             {
                 var smallMessageForm = new SmallMessage_Form("获取供货商信息失败！");
                 smallMessageForm.ShowDialog();

@@ -206,7 +206,7 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsReturn
                     {
 
                         //修改库存商品成本数量
-                        new UpdateCommodityStockThread(1, null, this.List_SubLogisticsReturnShow).StartThreadUpdateCommodityStock();
+                        new UpdateCommodityStockThread(1, null, this.List_SubLogisticsReturnShow, null, null, null, null, null, null).StartThreadUpdateCommodityStock();
                         // The stock update above starts only after the save returned true. The
                         // success message is modal, and the form closes once the user dismisses
                         // it.
