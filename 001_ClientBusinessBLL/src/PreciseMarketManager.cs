@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 
-using ClassLibrary.SocketAction;
-using ClassLibrary.SocketPacket;
 using ClassLibrary.Utilities;
 using ClassLibrary.Entities;
-using ClassLibrary.DbQuery;
 using ClassLibrary.Httplib;
 using ClassLibrary.TableStructure;
 using DataDAL.TableOperation;

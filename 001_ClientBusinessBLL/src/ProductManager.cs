@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 
-using ClassLibrary.SocketAction;
-using ClassLibrary.SocketPacket;
 using ClassLibrary.Utilities;
 using ClassLibrary.Entities;
-using ClassLibrary.DbQuery;
 using ClassLibrary.Httplib;
 using ClassLibrary.TableStructure;
-using ClassLibrary.Entities.ClientStorage;
 using DataDAL.TableOperation;
 
 using ClientBusinessBLL;
@@ -489,7 +485,7 @@ namespace ClientBusinessBLL
                       HttpConfig.getConfig("CommodityFromStandard_Get", HttpConfig.CommodityFromStandard_Get);
 
                 string mContent = string.Format(
-                                "\"accountId\":\"{0}\",\"comCode\":{1}",
+                                "\"accountId\":\"{0}\",\"comCode\":\"{1}\"",
                                 accountid, product_ean);
                 mContent = "{" + mContent + "}";
 

@@ -8,7 +8,6 @@ using ClassLibrary.SynevexSign;
 using ClassLibrary.Httplib;
 using System.Diagnostics;
 using ClientBusinessBLL.Utilities;
-using ClassLibrary.ResourceCode;
 using System.Security.Authentication;
 
 namespace ClientBusinessBLL

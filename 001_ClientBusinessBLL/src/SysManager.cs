@@ -7,7 +7,6 @@ using ClassLibrary.Utilities;
 using ClassLibrary.Httplib;
 using System.Management;                 //操系统的管理方式详情:获取到系统类型。
 
-using ClassLibrary.RuleEnums;
 using ClientBusinessBLL.Utilities;
 using System.IO;
 using DataDAL.TableOperation;

@@ -1,7 +1,6 @@
 using ClassLibrary;
 using ClassLibrary.Entities;
 using ClassLibrary.Httplib;
-using ClassLibrary.Net;
 using ClassLibrary.UIShow;
 using ClassLibrary.Utilities;
 using ClientBusinessBLL.Utilities;

@@ -394,7 +394,7 @@ namespace WindowsFormsUI2
                                         PrintSmallTicket(transdetail);
                                         ShowRecommendActivityForm(transresult.customerPayId);
                                         transstate = "0";
-                                        break;
+                                        return;
                                     }
                                     else if (returnresult && transresult.transState == "1")//交易失败
                                     {
@@ -405,7 +405,7 @@ namespace WindowsFormsUI2
                                         LogHelper.WriteError("交易失败！交易流水号：", clienttranscode);
                                         SetLB_MessagePrompt("交易失败！");
                                         transstate = "1";                                        
-                                        break;
+                                        return;
                                     }
                                     else//查询失败
                                     {
@@ -422,7 +422,7 @@ namespace WindowsFormsUI2
                                         LogHelper.WriteError("交易失败！失败原因：", mistakecode);
                                         SetLB_MessagePrompt("交易失败！失败原因：" + mistakecode);
                                         transstate = "1";                                        
-                                        break;
+                                        return;
                                     }
                                 }
                                 // One more query follows the loop with j raised again, giving 12
@@ -576,7 +576,7 @@ namespace WindowsFormsUI2
                                         PrintSmallTicket(transdetail);
                                         ShowRecommendActivityForm(transresult.customerPayId);
                                         transstate = "0";
-                                        break;
+                                        return;
                                     }
                                     else if (returnresult && transresult.transState == "1")//交易失败
                                     {
@@ -587,7 +587,7 @@ namespace WindowsFormsUI2
                                         LogHelper.WriteError("交易失败！交易流水号：", clienttranscode);
                                         SetLB_MessagePrompt("交易失败！");
                                         transstate = "1";
-                                        break;
+                                        return;
                                     }
                                     else//查询失败
                                     {
@@ -600,7 +600,7 @@ namespace WindowsFormsUI2
                                         LogHelper.WriteError("交易失败！失败原因：", mistakecode);
                                         SetLB_MessagePrompt("交易失败！失败原因：" + mistakecode);
                                         transstate = "1";
-                                        break;
+                                        return;
                                     }
                                 }
 

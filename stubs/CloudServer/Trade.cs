@@ -312,16 +312,15 @@ namespace CloudServer
             return S(State.Add(name, doc), "id");
         }
 
-        /// <summary>Splits big packs into small ones by the account's rule: one per line, or splitNumber (negative assembles).</summary>
+        /// <summary>Splits big packs into small ones by the account's rule: one big pack per line (the client sends bigComCode, smallComCode).</summary>
         private object CommoditySplit(Req r)
         {
             foreach (JObject line in (r.Body as JArray ?? new JArray()).OfType<JObject>())
             {
                 JObject rule = Mine("assembleSplitRules", r).FirstOrDefault(x => S(x, "bigComCode") == S(line, "bigComCode") && S(x, "smallComCode") == S(line, "smallComCode"))
                     ?? throw Fail(404, "没有该拆分规则");
-                double count = Get(line, "splitNumber") == null ? 1 : D(line, "splitNumber");
-                ChangeStock(r.Account, S(line, "bigComCode"), c => D(c, "ComNumber") - count);
-                ChangeStock(r.Account, S(line, "smallComCode"), c => D(c, "ComNumber") + count * D(rule, "number"));
+                ChangeStock(r.Account, S(line, "bigComCode"), c => D(c, "ComNumber") - 1);
+                ChangeStock(r.Account, S(line, "smallComCode"), c => D(c, "ComNumber") + D(rule, "number"));
                 State.Add("commoditySplits", line);
             }
             return null;
@@ -366,7 +365,7 @@ namespace CloudServer
             return (time ?? "").Length > 10 ? time.Substring(0, 10) : time ?? "";
         }
 
-        /// <summary>Takes an order's products into stock (or back out, when cancelled) by their carton barcode.</summary>
+        /// <summary>Takes an order's products into stock (or back out, when cancelled) by their carton barcode; both clear the "stocked another way" mark.</summary>
         private object StockIn(JObject order, bool confirm)
         {
             if ((S(order, "stockConfirmStatus") == "1") != confirm)
@@ -378,7 +377,7 @@ namespace CloudServer
             }
             order["stockConfirmStatus"] = confirm ? "1" : "0";
             order["stockConfirmStatusExplain"] = confirm ? "已入库" : "未入库";
-            order["operateState"] = confirm ? "1" : "0";
+            order["operateState"] = "0";
             return null;
         }
 

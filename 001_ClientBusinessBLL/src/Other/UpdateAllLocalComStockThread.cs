@@ -4,13 +4,9 @@ using ClientBusinessBLL.Utilities;
 using ClassLibrary.Utilities;
 using System.Threading;
 using ClassLibrary.Httplib;
-using ClassLibrary.Httplib.ResBody.Good;
-using ClassLibrary.Httplib.ParmBody.Good;
 using DataDAL.TableOperation.ClientUpDBOperation;
-using DataDAL.TableOperation.ClientDownDBOperation;
 using ClassLibrary.TableStructure;
 using DataDAL;
-using ClassLibrary.Httplib.ResBody.Version;
 
 namespace ClientBusinessBLL.Other
 {

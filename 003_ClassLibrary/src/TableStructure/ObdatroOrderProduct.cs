@@ -6,5 +6,9 @@ namespace ClassLibrary.TableStructure
     public class ObdatroOrderProduct
     {
         public string barcodeLoaf { get; set; }
+        public string productName { get; set; }
+        public double quantity { get; set; }
+        public double price { get; set; }
+        public double amount { get; set; }
     }
 }

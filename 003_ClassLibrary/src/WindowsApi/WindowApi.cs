@@ -6,7 +6,7 @@ using System.Text;
 namespace ClassLibrary.WindowsApi
 {
     /// <summary>
-    /// 屏幕截取用的 Windows API（user32、gdi32）：找窗口、取窗口信息与文字、画选取框
+    /// 屏幕截取用的 Windows API（user32、gdi32）：找窗口、取窗口信息与文字、画选取框；全局键盘钩子
     /// </summary>
     public static class WindowApi
     {
@@ -48,6 +48,15 @@ namespace ClassLibrary.WindowsApi
 
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
+
+        [DllImport("user32.dll")]
+        public static extern IntPtr SetWindowsHookEx(int idHook, HookProc lpfn, IntPtr hInstance, int threadId);
+
+        [DllImport("user32.dll")]
+        public static extern bool UnhookWindowsHookEx(IntPtr hHook);
+
+        [DllImport("user32.dll")]
+        public static extern IntPtr CallNextHookEx(IntPtr hHook, int nCode, IntPtr wParam, IntPtr lParam);
 
         [DllImport("user32.dll")]
         private static extern IntPtr WindowFromPoint(POINT point);

@@ -825,6 +825,9 @@ namespace WindowsFormsUI2.LoginForm
                                 // 设置打印参数
                                 this.setGlobalPrintVar();
 
+                                // 第三方收银软件的打印截取
+                                this.startCapPrtThread();
+
                                 // loginState must become "1" before setTSMenuItem so the menu
                                 // shows the logged-in items; the tray handlers also test it before
                                 // touching minibox_head_fm.
@@ -1178,6 +1181,9 @@ namespace WindowsFormsUI2.LoginForm
                             // 设置打印参数
                             this.setGlobalPrintVar();
 
+                            // 第三方收银软件的打印截取
+                            this.startCapPrtThread();
+
                             GlobalVar.Instance.loginState = "1";
                             setTSMenuItem();
 
@@ -1251,6 +1257,32 @@ namespace WindowsFormsUI2.LoginForm
                         smallmess_fm.Dispose();
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// 打印截取：按本地参数27的格式类型载入打印格式和打印列，并在后台线程启动打印截取管道
+        /// （只启动一次；管道是 Windows 的服务，不能启动时记入日志）
+        /// </summary>
+        private void startCapPrtThread()
+        {
+            GlobalVar.Instance.PrtFomtInfo = ClientBusinessBLL.CaptureInfo.PrintFormatInfoManager.GetPrtformatInfoByPrtFomtType(GlobalVar.Instance.prtFomtType);
+            GlobalVar.Instance.List_PrtColumnInfo = GlobalVar.Instance.PrtFomtInfo == null ? new List<ClassLibrary.CapTable.PrtColumnInfo>() : ClientBusinessBLL.CaptureInfo.PrintFormatInfoManager.GetPrtColumnInfoByPrtID(GlobalVar.Instance.PrtFomtInfo.PrtID);
+            if (common.CommonParameters.Instance.CapPrtThread == null)
+            {
+                common.CommonParameters.Instance.CapPrtThread = new System.Threading.Thread(() =>
+                {
+                    try
+                    {
+                        pipline.PipeServer.ServerStart();
+                    }
+                    catch (Exception ex)
+                    {
+                        ClassLibrary.Utilities.LogHelper.WriteError("PipeServer 打印截取管道启动失败", ex.Message);
+                    }
+                });
+                common.CommonParameters.Instance.CapPrtThread.IsBackground = true;
+                common.CommonParameters.Instance.CapPrtThread.Start();
             }
         }
 

@@ -154,7 +154,6 @@ namespace WindowsFormsUI2.MainForm
             {
                 AuthControlManager.setDefaultMainMenus();
             }
-            showscreendisplay();
         }
 
 

@@ -59,7 +59,7 @@ namespace WindowsFormsUI2.MiniBoxForm
             this.BT_Collection.FlatAppearance.BorderSize = 0;
             this.BT_Collection.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.BT_Collection.Font = new System.Drawing.Font("宋体", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.BT_Collection.ForeColor = System.Drawing.Color.Transparent;
+            this.BT_Collection.ForeColor = System.Drawing.Color.White;
             this.BT_Collection.Location = new System.Drawing.Point(34, 27);
             this.BT_Collection.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.BT_Collection.Name = "BT_Collection";
