@@ -134,7 +134,8 @@ namespace CloudServer
                 }
                 catch (Exception)
                 {
-                    // The listener was closed.
+                    // The listener was closed (under Mono IsListening stays true after Close).
+                    return;
                 }
             }
         }

@@ -54,7 +54,7 @@ namespace WindowsFormsUI2.MultiMessage
             // 
             this.LB_ShopName.Location = new System.Drawing.Point(125, 45);
             this.LB_ShopName.Name = "LB_ShopName";
-            this.LB_ShopName.Size = new System.Drawing.Size(395, 30);
+            this.LB_ShopName.Size = new System.Drawing.Size(420, 30);
             this.LB_ShopName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label2
@@ -69,7 +69,7 @@ namespace WindowsFormsUI2.MultiMessage
             // 
             this.LB_BusiDate.Location = new System.Drawing.Point(125, 79);
             this.LB_BusiDate.Name = "LB_BusiDate";
-            this.LB_BusiDate.Size = new System.Drawing.Size(395, 30);
+            this.LB_BusiDate.Size = new System.Drawing.Size(420, 30);
             this.LB_BusiDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label3
@@ -84,7 +84,7 @@ namespace WindowsFormsUI2.MultiMessage
             // 
             this.LB_TotalIncome.Location = new System.Drawing.Point(125, 113);
             this.LB_TotalIncome.Name = "LB_TotalIncome";
-            this.LB_TotalIncome.Size = new System.Drawing.Size(395, 30);
+            this.LB_TotalIncome.Size = new System.Drawing.Size(420, 30);
             this.LB_TotalIncome.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label4
@@ -99,7 +99,7 @@ namespace WindowsFormsUI2.MultiMessage
             // 
             this.LB_MobilePay.Location = new System.Drawing.Point(125, 147);
             this.LB_MobilePay.Name = "LB_MobilePay";
-            this.LB_MobilePay.Size = new System.Drawing.Size(395, 30);
+            this.LB_MobilePay.Size = new System.Drawing.Size(420, 30);
             this.LB_MobilePay.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label5
@@ -114,7 +114,7 @@ namespace WindowsFormsUI2.MultiMessage
             // 
             this.LB_BusiTime.Location = new System.Drawing.Point(125, 181);
             this.LB_BusiTime.Name = "LB_BusiTime";
-            this.LB_BusiTime.Size = new System.Drawing.Size(395, 30);
+            this.LB_BusiTime.Size = new System.Drawing.Size(420, 30);
             this.LB_BusiTime.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label6
@@ -129,7 +129,7 @@ namespace WindowsFormsUI2.MultiMessage
             // 
             this.LB_Profit.Location = new System.Drawing.Point(125, 215);
             this.LB_Profit.Name = "LB_Profit";
-            this.LB_Profit.Size = new System.Drawing.Size(395, 30);
+            this.LB_Profit.Size = new System.Drawing.Size(420, 30);
             this.LB_Profit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label7
@@ -144,7 +144,7 @@ namespace WindowsFormsUI2.MultiMessage
             // 
             this.LB_PriceCompare.Location = new System.Drawing.Point(125, 249);
             this.LB_PriceCompare.Name = "LB_PriceCompare";
-            this.LB_PriceCompare.Size = new System.Drawing.Size(395, 30);
+            this.LB_PriceCompare.Size = new System.Drawing.Size(420, 30);
             this.LB_PriceCompare.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label8
@@ -159,7 +159,7 @@ namespace WindowsFormsUI2.MultiMessage
             // 
             this.LB_StockWarning.Location = new System.Drawing.Point(125, 283);
             this.LB_StockWarning.Name = "LB_StockWarning";
-            this.LB_StockWarning.Size = new System.Drawing.Size(395, 30);
+            this.LB_StockWarning.Size = new System.Drawing.Size(420, 30);
             this.LB_StockWarning.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // TB_StockWarning
@@ -170,13 +170,13 @@ namespace WindowsFormsUI2.MultiMessage
             this.TB_StockWarning.Name = "TB_StockWarning";
             this.TB_StockWarning.ReadOnly = true;
             this.TB_StockWarning.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.TB_StockWarning.Size = new System.Drawing.Size(500, 120);
+            this.TB_StockWarning.Size = new System.Drawing.Size(520, 120);
             // 
             // DailyNews_Form
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(120F, 120F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(540, 460);
+            this.ClientSize = new System.Drawing.Size(560, 460);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.LB_ShopName);
             this.Controls.Add(this.label2);

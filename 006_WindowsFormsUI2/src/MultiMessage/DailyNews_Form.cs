@@ -33,7 +33,7 @@ namespace WindowsFormsUI2.MultiMessage
             }
             if (dailyNews.priceCompare != null)
             {
-                LB_PriceCompare.Text = string.Format("低于成本 {0}，低于零售价 {1}，高于零售价 {2}", dailyNews.priceCompare.percentageBelowCost,
+                LB_PriceCompare.Text = string.Format("低于成本{0}，低于零售价{1}，高于零售价{2}", dailyNews.priceCompare.percentageBelowCost,
                     dailyNews.priceCompare.percentageBelowSellPrice, dailyNews.priceCompare.percentageAboveSellPrice);
             }
             if (dailyNews.stockWarning != null)
