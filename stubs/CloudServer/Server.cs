@@ -217,9 +217,9 @@ namespace CloudServer
         private static void Write(HttpListenerResponse response, int status, object reply)
         {
             byte[] data = reply as byte[] ?? Encoding.UTF8.GetBytes(((JObject)reply).ToString(Formatting.None));
-            response.ContentType = reply is byte[] ? "application/octet-stream" : "application/json;charset=UTF-8";
             try
             {
+                response.ContentType = reply is byte[] ? "application/octet-stream" : "application/json;charset=UTF-8";
                 response.StatusCode = status;
                 response.ContentLength64 = data.Length;
                 response.OutputStream.Write(data, 0, data.Length);

@@ -322,6 +322,10 @@ namespace WindowsFormsUI2.MainForm
                     {
                         item.ReadOnly = true;
                     }
+                    else
+                    {
+                        item.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
+                    }
                 }
                 // A passed index must be a valid row of the list, because Rows[selectedRowIndex]
                 // throws otherwise; -1 moves the cursor to the newest line.

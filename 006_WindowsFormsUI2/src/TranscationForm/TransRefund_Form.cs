@@ -766,6 +766,10 @@ namespace WindowsFormsUI2.TranscationForm
 					{
 						dataGridViewColumn.ReadOnly = true;
 					}
+					else
+					{
+						dataGridViewColumn.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
+					}
 				}
 				if (selectedRowIndex == -1)
 				{
@@ -1239,10 +1243,9 @@ namespace WindowsFormsUI2.TranscationForm
 							}
 						}
 					}
-					// The refund header records the original's customerPayTotal as refund_fee,
-					// while the lines carry only the selected quantities; nowRefundTotal appears
-					// only in the prompt.
-					transDetail2 = this.RegisterRefundDetailBeforeTrans(transDetail, clientTransCode, transDetail.customerPayTotal, list, true);
+					// The refund header records nowRefundTotal, the sum of the selected lines, as
+					// refund_fee.
+					transDetail2 = this.RegisterRefundDetailBeforeTrans(transDetail, clientTransCode, this.nowRefundTotal, list, true);
 					// On success the window closes; on failure a message is shown and the window
 					// stays open.
 					if (PaymentManager.CashPayRefund(text2, transDetail2, list, transDetail, list2))

@@ -1,0 +1,128 @@
+/*
+ * 收银主界面：扫码加入购物车后在“数量”格改数量并重算总额；交易管理的部分退款：在“需退款数量”格填数量，
+ * 退款记录的金额是所选商品的小计。两处在 Mono 下绑定 List 的列原本都是只读的。
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassLibrary.Entities;
+using ClassLibrary.TableStructure;
+using ClientBusinessBLL;
+using ClientBusinessBLL.Utilities;
+using DataDAL.Utilities;
+using WindowsFormsUI2.MessageForm;
+using WindowsFormsUI2.TranscationForm;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("CloudServer")]
+    public class MainFormTests : IDisposable
+    {
+        private readonly CloudServer.Server server = CloudServer.Server.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+        private readonly ClientBLLBaseOp op = new ClientBLLBaseOp();
+
+        public MainFormTests()
+        {
+            DatabaseInit.CreateDatabases();
+            string err, account, shop;
+            Assert.True(op.UserRemoteLogin("admin", "123456", "", out err, out account, out shop), err);
+            GlobalVar.Instance.accountid = "A10001";
+            GlobalVar.Instance.shopid = "A10001";
+            GlobalVar.Instance.cashclientid = "CC0001";
+            GlobalVar.Instance.userloginname = "admin";
+            Assert.True(LocalDataSyncUtilities.SyncPayChannelInfo("A10001", "A10001", "admin", "3"));
+            Assert.True(LocalDataSyncUtilities.SyncComInfoTypeInfo("A10001", "A10001", "admin", "3"));
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+        }
+
+        private static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>点一下格子（程序自己的 CellClick 进入编辑），输入数量，回车提交</summary>
+        private static void TypeIntoCell(object form, DataGridView grid, string handler, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Call(form, handler, grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row));
+            Assert.True(grid.IsCurrentCellInEditMode);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        [Fact]
+        public void Basket_ScannedProduct_QuantityCellIsEdited_AndTheTotalFollows()
+        {
+            GlobalVar.Instance.List_MainTransShow = new List<ClassLibrary.UIShow.MainTransShow>();
+            WindowsFormsUI2.MainForm.MainForm main = new WindowsFormsUI2.MainForm.MainForm(null, "1号收银台");
+            main.Show();
+            try
+            {
+                TextBox find = Field<TextBox>(main, "TB_FindCom");
+                find.Text = "6901000000012";
+                Call(main, "TB_FindCom_KeyDown", find, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(23, main.GetTotalPrice(), 2);
+
+                TypeIntoCell(main, Field<DataGridView>(main, "listprint"), "listprint_CellClick", 0, "strComNumber", "3");
+                Assert.Equal(69, main.GetTotalPrice(), 2);
+            }
+            finally
+            {
+                GlobalVar.Instance.List_MainTransShow.Clear();
+                main.Hide();
+            }
+        }
+
+        [Fact]
+        public void PartialRefund_ChosenQuantity_IsRefundedForItsSubtotal()
+        {
+            // 一笔现金交易：矿泉水 2 元 + 打火机 1 元，云端结算
+            TransDetail sale = new TransDetail { clientTransCode = PaymentManager.GetClientTransCode(), accountId = "A10001", clientId = "CC0001", transDesc = "零售",
+                transTotal = 3, customerPayTotal = 3, transCostTotal = 1.6, fee = 0, payChannel = "0", transPayMeth = "0", customerPayId = "", srvTransCode = "",
+                createUserName = "admin", clientCreateTime = DateTime.Now.ToString("yyyyMMddHHmmss"), transState = "2", isRefund = "00", refundTransCode = "",
+                refundClientTransCode = "", srvTime = "", memberPhone = "", combinationCode = "", otherInfo = "" };
+            Assert.True(op.AddTransDetail(sale));
+            Assert.True(op.AddSubTransDetail(new[] { Tuple.Create("6920000000017", "山泉矿泉水550ml", 2.0, 1.2), Tuple.Create("6920000000031", "一次性打火机", 1.0, 0.4) }
+                .Select((c, i) => new SubTransDetail { subTransCode = i + 1, accountId = "A10001", clientTransCode = sale.clientTransCode, srvTransCode = "", comCode = c.Item1,
+                    comName = c.Item2, transNumber = 1, transPrice = c.Item3, transTotal = c.Item3, transCost = c.Item4, transCostTotal = c.Item4, customerPay = c.Item3,
+                    customerPayTotal = c.Item3, combinationCode = "", isRefund = "00", refundNumber = 0 }).ToList()));
+            double change;
+            Assert.True(PaymentManager.CashPay(3, 3, sale, out change));
+            sale = op.GetTransDetailByID(sale.clientTransCode, "A10001");
+
+            TransRefund_Form form = new TransRefund_Form(sale);
+            form.Show();
+            // 确认框与“退款成功”框都按“确定”
+            Timer confirm = new Timer { Interval = 200 };
+            confirm.Tick += (s, e) => Application.OpenForms.OfType<SmallMessage_Form>().ToList().ForEach(m => Field<Button>(m, "BT_Confirm").PerformClick());
+            confirm.Start();
+            try
+            {
+                TypeIntoCell(form, Field<DataGridView>(form, "dataGridView2"), "dataGridView2_CellClick", 0, "nowRefundNumber", "1");
+                Call(form, "BT_PartialRefund_Click", form, EventArgs.Empty);
+            }
+            finally
+            {
+                confirm.Dispose();
+                form.Dispose();
+            }
+
+            string day = DateTime.Now.ToString("yyyyMMdd");
+            TransDetail refund = Assert.Single(op.GetTransDetail("A10001", day + "000000", day + "235959"), t => t.refundClientTransCode == sale.clientTransCode);
+            Assert.Equal(2, refund.customerPayTotal, 2);
+        }
+    }
+}
