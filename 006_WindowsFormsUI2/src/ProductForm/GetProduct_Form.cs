@@ -627,14 +627,14 @@ namespace WindowsFormsUI2.ProductForm
                         foreach (DataGridViewColumn column in this.dataGridView1.Columns) {
                             if ((column.Index != 4) && (column.Index != 5)) {
                                 column.ReadOnly = true;
-                            } else { column.ReadOnly = false; }
+                            }
                         }
                     }
                     else {
                         foreach (DataGridViewColumn column2 in this.dataGridView1.Columns) {
                             if (((column2.Index != 4) && (column2.Index != 5)) && (column2.Index != 7)) {
                                 column2.ReadOnly = true;
-                            } else { column2.ReadOnly = false; }
+                            }
                         }
                     }
                 }
@@ -741,14 +741,14 @@ namespace WindowsFormsUI2.ProductForm
                         foreach (DataGridViewColumn column in this.dataGridView1.Columns) {
                             if ((column.Index != 4) && (column.Index != 5)) {
                                 column.ReadOnly = true;
-                            } else { column.ReadOnly = false; }
+                            }
                         }
                     }
                     else {
                         foreach (DataGridViewColumn column2 in this.dataGridView1.Columns) {
                             if (((column2.Index != 4) && (column2.Index != 5)) && (column2.Index != 7)) {
                                 column2.ReadOnly = true;
-                            } else { column2.ReadOnly = false; }
+                            }
                         }
                     }
                 }

@@ -263,10 +263,6 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
                     {
                         item.ReadOnly = true;
                     }
-                    else
-                    {
-                        item.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
-                    }
                 }
 
                 // Jumps to column 7 of the last row and starts editing, so typed digits go

@@ -328,10 +328,6 @@ namespace WindowsFormsUI2.CommodityForm.CommodityCheck
                     {
                         dgvc.ReadOnly = true;
                     }
-                    else
-                    {
-                        dgvc.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
-                    }
                 }
                 // -1 selects the last row. Any other value is used directly as a row index and
                 // must exist in the rebuilt grid.

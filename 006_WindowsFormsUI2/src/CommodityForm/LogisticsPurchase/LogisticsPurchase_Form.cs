@@ -297,10 +297,6 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
                     {
                         dgvc.ReadOnly = true;
                     }
-                    else
-                    {
-                        dgvc.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
-                    }
                 }
                 // The default of -1 moves the cursor to the last row, which is the line just
                 // appended; a given index keeps the cursor on that row instead.

@@ -493,10 +493,6 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsReturn
                     {
                         column.ReadOnly = true;
                     }
-                    else
-                    {
-                        column.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
-                    }
                 }
 
                 // The default of -1 selects column 8 of the last row, which after an add is the
