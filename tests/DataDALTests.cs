@@ -6,13 +6,18 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using ClassLibrary.CapTable;
+using ClassLibrary.Entities;
+using ClassLibrary.HotKey;
 using ClassLibrary.TableStructure;
 using DataDAL.Entities;
 using DataDAL.TableOperation;
 using DataDAL.TableOperation.CapDBOperation;
 using DataDAL.TableOperation.ClientUpDBOperation;
 using DataDAL.Utilities;
+using WindowsFormsUI2.HotKeyForm;
+using WindowsFormsUI2.MiniBoxForm;
 using Xunit;
 
 namespace Tests
@@ -101,6 +106,24 @@ namespace Tests
             Assert.Null(op.GetTransDetailByID("none"));
             Assert.Equal("0", op.GetTransDetailCntSumTalSumFee("accountId = 'none'", out total, out fee));
             Assert.Equal("0", total);
+        }
+
+        [Fact]
+        public void CreateDatabases_SeedsEveryHotkeyTheSettingsFormsLookUp()
+        {
+            // 热键设置窗体从缓存（登录后由 KeyType "1" 的行建立）按名取每个热键，缺一个就记日志并关闭
+            GlobalVar.Instance.SetCacheHotKey(new ClientBusinessBLL.ClientBLLBaseOp().GetHotKeyTableByKeyType("1")
+                .Select(r => new HotKey { KeyName = r.KeyName, Key = r.KeyValue, KeyExplain = r.KeyDesc }).ToList());
+            using (SetLocalHotKey_Form form = new SetLocalHotKey_Form("A1", "u1", "S1", null))
+            {
+                Assert.False(form.IsDisposed);
+            }
+            // 迷你盒子的设置页从悬浮头的缓存（KeyType "0" 的行）按名取四个热键
+            using (MiniBox_Head_Form head = new MiniBox_Head_Form("A1", "u1", "S1", null, null, "C1"))
+            {
+                HotKeyManager box = new HotKeyManager { List_HotKey = head.GetCacheHotKey() };
+                Assert.All(new[] { "OpenHook", "MiniBoxLstTimPrt", "MiniBoxLstTimRedictPrt", "UpdateScrCapWhdl" }, name => Assert.NotNull(box.IfExistKeyName(name)));
+            }
         }
     }
 }
