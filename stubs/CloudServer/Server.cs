@@ -25,6 +25,7 @@ namespace CloudServer
         private static int users;
 
         private readonly HttpListener listener = new HttpListener();
+        private Thread listenThread;
         private readonly Dictionary<string, Route> routes = new Dictionary<string, Route>(StringComparer.OrdinalIgnoreCase);
         /// <summary>Issued tokens → login name.</summary>
         private readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
@@ -89,6 +90,8 @@ namespace CloudServer
                 running = null;
                 users = 0;
                 listener.Close();
+                // Wait for Listen to return, so no thread of ours still runs when xunit unloads the test AppDomain.
+                listenThread.Join();
             }
         }
 
@@ -119,8 +122,8 @@ namespace CloudServer
         {
             listener.Prefixes.Add(BaseUrl + "/");
             listener.Start();
-            Thread thread = new Thread(Listen) { IsBackground = true, Name = "CloudServer" };
-            thread.Start();
+            listenThread = new Thread(Listen) { IsBackground = true, Name = "CloudServer" };
+            listenThread.Start();
         }
 
         private void Listen()
