@@ -295,9 +295,17 @@ namespace Tests
             Assert.Equal(new[] { cash.clientTransCode }, TransactionManager.GetTransDetailForPag(3, false, "A10001", cash.clientTransCode.Substring(25), "0", begin, end, 0, 10).Select(t => t.clientTransCode));
             Assert.Equal(new[] { tobacco.clientTransCode, cash.clientTransCode }, TransactionManager.GetTransDetailForPag(0, false, "A10001", "", null, begin, end, 0, 10).Select(t => t.clientTransCode));
 
+            // 退款单（"10"）与被退的原单（"01"）不计入合计与日结小票
+            TransDetail refunded = Register("6920000000024", 1, "1", "20200101120000"), refund = Register("6920000000024", 1, "1", "20200101121000");
+            refunded.transState = refund.transState = "0";
+            refunded.isRefund = "01";
+            refund.isRefund = "10";
+            Assert.True(op.UpdateTransDetail(refunded) && op.UpdateTransDetail(refund));
+            Assert.Equal(new[] { "1", "230" }, TransactionManager.GetSumForTransTotalTransCostTotalFee(0, false, true, "", "A10001", "", null, begin, end).Take(2));
+
             // 日结小票：笔数、交易总额、手续费
             double total, fee;
-            Assert.Equal(1, op.GetTransDetailCntSumTalSumFee("A10001", begin, end, "", "1", out total, out fee));
+            Assert.Equal(1, op.GetTransDetailCntSumTalSumFee("A10001", begin, end, "", "", out total, out fee));
             Assert.Equal(230, total);
         }
 

@@ -104,12 +104,12 @@ namespace ClientBusinessBLL
         }
 
         /// <summary>
-        /// 返回交易笔数，sum1 为交易总额，sum2 为手续费合计
+        /// 返回成功且未退款的交易笔数，sum1 为交易总额，sum2 为手续费合计
         /// </summary>
         public double GetTransDetailCntSumTalSumFee(string accountid, string begintime, string endtime, string transcodekey, string transpaymeth, out double sum1, out double sum2)
         {
             List<object> args = new List<object>();
-            string where = Where(args, accountid, transcodekey, transpaymeth, begintime, endtime);
+            string where = Where(args, accountid, transcodekey, transpaymeth, begintime, endtime) + " and transState = '0' and isRefund = '00'";
             object[] row = Query("select count(clientTransCode), ifnull(sum(transTotal), 0), ifnull(sum(fee), 0) from TransDetail where " + where, args.ToArray())[0];
             sum1 = Convert.ToDouble(row[1]);
             sum2 = Convert.ToDouble(row[2]);
@@ -121,14 +121,14 @@ namespace ClientBusinessBLL
         /// <summary>
         /// 交易笔数、交易总额、总成本、手续费（与 GetTransDetailForPag 条件相同）。
         /// mode：0 不过滤，1 按支付渠道，2 按交易流水，3 两者；restrictToBacco 只计含烟草商品（有烟草短码）的交易；
-        /// onlySucceed 只计成功（transState 为 "0"）的交易；kind 为 "noCash" 时不计现金交易
+        /// onlySucceed 只计成功（transState 为 "0"）且未退款（isRefund 为 "00"）的交易；kind 为 "noCash" 时不计现金交易
         /// </summary>
         public static List<string> GetSumForTransTotalTransCostTotalFee(int mode, bool restrictToBacco, bool onlySucceed, string kind, string accountId, string transCode, string payChanelFlag, string begintime, string endtime)
         {
             List<object> args = new List<object>();
             string where = PageWhere(args, mode, restrictToBacco, accountId, transCode, payChanelFlag, begintime, endtime);
             if (onlySucceed)
-                where += " and transState = '0'";
+                where += " and transState = '0' and isRefund = '00'";
             if (kind == "noCash")
             {
                 where += " and payChannel != @p" + args.Count;

@@ -373,9 +373,9 @@ namespace ClientBusinessBLL.Utilities
                             record[i].ChgState = "1";
                             // The upload and edit times are read from separate Now calls, so they
                             // can differ slightly.
-                            record[i].UploadTime = DateTime.Now.ToString("yyyyMMddhhmmss");
+                            record[i].UploadTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                             record[i].LastEditBy = GlobalVar.Instance.userloginname;
-                            record[i].LastEditTime = DateTime.Now.ToString("yyyyMMddhhmmss");
+                            record[i].LastEditTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                             SQLite_TransChgRecord_Op.Update(record[i]);
                         }
                         else
@@ -457,9 +457,9 @@ namespace ClientBusinessBLL.Utilities
                             // codes are written back only for ChgType "0"; updates ("1") are just
                             // marked.
                             record[i].ChgState = "1";
-                            record[i].UploadTime = DateTime.Now.ToString("yyyyMMddhhmmss");
+                            record[i].UploadTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                             record[i].LastEditBy = userloginname;
-                            record[i].LastEditTime = DateTime.Now.ToString("yyyyMMddhhmmss");
+                            record[i].LastEditTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                             SQLite_TransChgRecord_Op.Update(record[i]);
                         }
                         else
@@ -531,9 +531,9 @@ namespace ClientBusinessBLL.Utilities
                             // The record is marked only after the server accepted it. The server
                             // codes are written back only for ChgType "0".
                             record[i].ChgState = "1";
-                            record[i].UploadTime = DateTime.Now.ToString("yyyyMMddhhmmss");
+                            record[i].UploadTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                             record[i].LastEditBy = userloginname;
-                            record[i].LastEditTime = DateTime.Now.ToString("yyyyMMddhhmmss");
+                            record[i].LastEditTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                             SQLite_TransChgRecord_Op.Update(record[i]);
                         }
                         else
@@ -580,9 +580,9 @@ namespace ClientBusinessBLL.Utilities
                         if (responesModel.code == 200)
                         {
                             record[i].ChgState = "1";
-                            record[i].UploadTime = DateTime.Now.ToString("yyyyMMddhhmmss");
+                            record[i].UploadTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                             record[i].LastEditBy = userloginname;
-                            record[i].LastEditTime = DateTime.Now.ToString("yyyyMMddhhmmss");
+                            record[i].LastEditTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                             SQLite_ChgShiftRecord_Op.Update(record[i]);
                         }
                         else
