@@ -53,11 +53,18 @@ namespace Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        /// <summary>点一下格子（程序自己的 CellClick 进入编辑），输入数量，回车提交</summary>
-        private static void TypeIntoCell(object form, DataGridView grid, string handler, int row, string column, string text)
+        /// <summary>点一下格子（程序自己的 CellClick 进入编辑；没有 CellClick 的由表格自己在按键时进入），输入，回车提交</summary>
+        internal static void TypeIntoCell(object form, DataGridView grid, string handler, int row, string column, string text)
         {
             grid.CurrentCell = grid.Rows[row].Cells[column];
-            Call(form, handler, grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row));
+            if (handler == null)
+            {
+                grid.BeginEdit(true);
+            }
+            else
+            {
+                Call(form, handler, grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row));
+            }
             Assert.True(grid.IsCurrentCellInEditMode);
             grid.EditingControl.Text = text;
             grid.EndEdit();

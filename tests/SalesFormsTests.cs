@@ -151,6 +151,21 @@ namespace Tests
             Assert.Equal("1", new ClientBLLBaseOp().GetTransDetailByID(sale["clientTransCode"].ToString(), GlobalVar.Instance.accountid).transState);
         }
 
+        [Fact]
+        public void PointsExchange_TypedQuantity_SetsThePointsNeeded()
+        {
+            using (GetPromotionalProducts_Form form = new GetPromotionalProducts_Form(member))
+            {
+                form.Show();
+                DataGridView products = (DataGridView)form.Controls.Find("dataGridView1", true)[0];
+                products.CurrentCell = products.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["id"].Value == "PP02").Cells["comName"];
+                form.GetType().GetMethod("dataGridView1_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                DataGridView basket = (DataGridView)form.Controls.Find("dataGridView_Exchange", true)[0];
+                MainFormTests.TypeIntoCell(form, basket, "dataGridView_Exchange_CellClick", 0, "exchangeNum", "2");
+                Assert.Equal("400", Text(form, "LB_NeedfulPoints"));
+            }
+        }
+
         /// <summary>A wallet sale of 600 (above the stand-in's confirmAbove): the cloud answers "pending".</summary>
         private TransDetail PendingWalletSale()
         {

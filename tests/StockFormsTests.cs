@@ -141,19 +141,21 @@ namespace Tests
         }
 
         [Fact]
-        public void WriteOff_CommittedWithItsRemark_LowersTheCloudAndTheLocalStock()
+        public void WriteOff_TypedQuantity_CommittedWithItsRemark_LowersTheCloudAndTheLocalStock()
         {
             double before = Cloud(Water);
             using (CommodityBreak_Form form = new CommodityBreak_Form())
             {
                 form.Show();
                 form.AddList_CommodityBreakShow(Local(Water));
+                Call(form, "dataGridView1Show");
+                MainFormTests.TypeIntoCell(form, Find<DataGridView>(form, "dataGridView1"), "dataGridView1_CellClick", 0, "breakNum", "3");
                 Answering("过期处理", "BT_Confirm_Click", () => Call(form, "BT_Commit_Click", null, EventArgs.Empty));
                 Assert.True(form.IsDisposed);
             }
-            Assert.Equal(before - 1, Cloud(Water));
+            Assert.Equal(before - 3, Cloud(Water));
             Assert.Equal("过期处理", (string)LastCloud("commodityBreaks")["remark"]);
-            Assert.Equal(before - 1, WaitLocal(Water, before - 1));
+            Assert.Equal(before - 3, WaitLocal(Water, before - 3));
         }
 
         [Fact]
@@ -173,7 +175,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Receipt_WithTheChosenSupplier_RaisesTheCloudAndTheLocalStock()
+        public void Receipt_TypedQuantityAndPrice_WithTheChosenSupplier_RaisesTheCloudAndTheLocalStock()
         {
             double before = Cloud(Water);
             using (LogisticsPurchase_Form form = new LogisticsPurchase_Form())
@@ -181,18 +183,23 @@ namespace Tests
                 form.Show();
                 form.AddList_LogisticsPurchaseShow(Local(Water));
                 Call(form, "dataGridView1Show");
+                DataGridView grid = Find<DataGridView>(form, "dataGridView1");
+                MainFormTests.TypeIntoCell(form, grid, "dataGridView1_CellClick", 0, "purchaseNum", "4");
+                MainFormTests.TypeIntoCell(form, grid, "dataGridView1_CellClick", 0, "purchaseCost", "1.80");
+                Assert.Equal(7.2, (double)grid.Rows[0].Cells["purchaseCostTotal"].Value, 2);
                 ChooseSupplier(new FindSupplier_Form(form), 1);
                 Answering("六月进货", "BT_Confirm_Click", () => Call(form, "BT_Commit_Click", null, EventArgs.Empty));
             }
             JObject receipt = LastCloud("logisticsPurchases");
             Assert.Equal("六月进货", (string)receipt["remark"]);
             Assert.Equal("SUP02", (string)receipt["listSubLogisticsPurchase"][0]["supplierId"]);
-            Assert.Equal(before + 1, Cloud(Water));
-            Assert.Equal(before + 1, WaitLocal(Water, before + 1));
+            Assert.Equal(1.8, (double)receipt["listSubLogisticsPurchase"][0]["purchaseCost"]);
+            Assert.Equal(before + 4, Cloud(Water));
+            Assert.Equal(before + 4, WaitLocal(Water, before + 4));
         }
 
         [Fact]
-        public void Return_WithTheChosenSupplier_LowersTheCloudAndTheLocalStock()
+        public void Return_TypedQuantity_WithTheChosenSupplier_LowersTheCloudAndTheLocalStock()
         {
             double before = Cloud(Water);
             using (LogisticsReturn_Form form = new LogisticsReturn_Form())
@@ -200,14 +207,15 @@ namespace Tests
                 form.Show();
                 form.AddList_LogisticsReturnShow(Local(Water));
                 Call(form, "dataGridView1Show");
+                MainFormTests.TypeIntoCell(form, Find<DataGridView>(form, "dataGridView1"), "dataGridView1_CellClick", 0, "returnNum", "2");
                 ChooseSupplier(new FindSupplier_Form(form), 0);
                 Answering("包装破损", "BT_Confirm_Click", () => Call(form, "BT_Commit_Click", null, EventArgs.Empty));
             }
             JObject goodsReturn = LastCloud("logisticsReturns");
             Assert.Equal("包装破损", (string)goodsReturn["remark"]);
             Assert.Equal("SUP01", (string)goodsReturn["listSubLogisticsReturn"][0]["supplierId"]);
-            Assert.Equal(before - 1, Cloud(Water));
-            Assert.Equal(before - 1, WaitLocal(Water, before - 1));
+            Assert.Equal(before - 2, Cloud(Water));
+            Assert.Equal(before - 2, WaitLocal(Water, before - 2));
         }
 
         [Fact]
@@ -234,7 +242,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TobaccoCount_CommittedWithItsRemark_SetsCartonAndPacksByTheSplitRule()
+        public void TobaccoCount_TypedCount_CommittedWithItsRemark_SetsCartonAndPacksByTheSplitRule()
         {
             using (TobaccoCommodityCheck_Form form = new TobaccoCommodityCheck_Form())
             {
@@ -242,14 +250,19 @@ namespace Tests
                 form.AddList_SubCommodityCheck(Local(Carton));
                 Call(form, "dataGridView1Show", -1);
                 DataGridView grid = Find<DataGridView>(form, "dataGridView1");
-                grid.Rows[0].Cells[16].Value = 2.5;
+                double old = (double)grid.Rows[0].Cells["oldComprehensiveStockNum"].Value;
+                // 负数按 0 计
+                MainFormTests.TypeIntoCell(form, grid, "dataGridView1_CellClick", 0, "newComprehensiveStockNum", "-3");
+                Assert.Equal(0, (double)grid.Rows[0].Cells["newComprehensiveStockNum"].Value);
+                MainFormTests.TypeIntoCell(form, grid, "dataGridView1_CellClick", 0, "newComprehensiveStockNum", "12.5");
+                Assert.Equal(12.5 - old, (double)grid.Rows[0].Cells["differentStockNum"].Value, 4);
                 Answering("卷烟盘点", "BT_Confirm_Click", () => Call(form, "BT_Commit_Click", null, EventArgs.Empty));
             }
             Assert.Equal("卷烟盘点", (string)LastCloud("commodityChecks")["remark"]);
-            Assert.Equal(2, Cloud(Carton));
+            Assert.Equal(12, Cloud(Carton));
             Assert.Equal(5, Cloud(Pack));
             Assert.Equal(5, WaitLocal(Pack, 5));
-            Assert.Equal(2, Local(Carton).ComNumber);
+            Assert.Equal(12, Local(Carton).ComNumber);
         }
 
         [Fact]
@@ -326,6 +339,26 @@ namespace Tests
             }
             Assert.Equal(260, Local(Carton).ComPrice);
             Assert.Equal(27.5, Local(Pack).ComPrice);
+        }
+
+        [Fact]
+        public void ProductManagement_SearchAndABatchEditOfThePrice_ReachTheCloudAndTheLocalData()
+        {
+            using (GetProduct_Form form = new GetProduct_Form("A10001", "admin", "A10001"))
+            {
+                form.Show();
+                Find<TextBox>(form, "TB_FindCom").Text = Water;
+                Call(form, "BT_FindCom_Click", null, EventArgs.Empty);
+                DataGridView grid = Find<DataGridView>(form, "dataGridView1");
+                Assert.Equal(Water, grid.Rows[0].Cells["ComCode"].Value);
+                MainFormTests.TypeIntoCell(form, grid, null, 0, "ComPrice", "2.5");
+                Answering(null, null, () => Call(form, "BT_BatUpdateCom_Click", null, EventArgs.Empty));
+            }
+            lock (server.State)
+            {
+                Assert.Equal(2.5, CloudServer.State.D(server.State.Find("commodities", "ComCode", Water), "ComPrice"));
+            }
+            Assert.Equal(2.5, Local(Water).ComPrice);
         }
 
         [Fact]

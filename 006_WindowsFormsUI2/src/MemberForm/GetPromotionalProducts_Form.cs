@@ -1084,6 +1084,8 @@ namespace WindowsFormsUI2.MemberForm
                 {
                     if (dataGridView_Exchange.Columns[i].Index != 4)
                         dataGridView_Exchange.Columns[i].ReadOnly = true;
+                    else
+                        dataGridView_Exchange.Columns[i].ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
                 }
                 
                 // The default -1 puts the current cell on the last row's column 1, where

@@ -595,7 +595,7 @@ namespace WindowsFormsUI2.ProductForm
                     this.dataGridView1.Columns["ComPicAddr"].Visible = false;
                     this.dataGridView1.Columns["ComUnit"].Visible = false;
                     this.dataGridView1.Columns["ComQuality"].Visible = false;
-                    this.dataGridView1.Columns["comName"].Width = 240;
+                    this.dataGridView1.Columns["ComName"].Width = 240;
                     // DisplayIndex changes only the on-screen order. A column's Index, which the
                     // read-only rules and CellValueChanged use, keeps the order of ProductShow's
                     // properties.
@@ -627,14 +627,14 @@ namespace WindowsFormsUI2.ProductForm
                         foreach (DataGridViewColumn column in this.dataGridView1.Columns) {
                             if ((column.Index != 4) && (column.Index != 5)) {
                                 column.ReadOnly = true;
-                            }
+                            } else { column.ReadOnly = false; }
                         }
                     }
                     else {
                         foreach (DataGridViewColumn column2 in this.dataGridView1.Columns) {
                             if (((column2.Index != 4) && (column2.Index != 5)) && (column2.Index != 7)) {
                                 column2.ReadOnly = true;
-                            }
+                            } else { column2.ReadOnly = false; }
                         }
                     }
                 }
@@ -741,14 +741,14 @@ namespace WindowsFormsUI2.ProductForm
                         foreach (DataGridViewColumn column in this.dataGridView1.Columns) {
                             if ((column.Index != 4) && (column.Index != 5)) {
                                 column.ReadOnly = true;
-                            }
+                            } else { column.ReadOnly = false; }
                         }
                     }
                     else {
                         foreach (DataGridViewColumn column2 in this.dataGridView1.Columns) {
                             if (((column2.Index != 4) && (column2.Index != 5)) && (column2.Index != 7)) {
                                 column2.ReadOnly = true;
-                            }
+                            } else { column2.ReadOnly = false; }
                         }
                     }
                 }
@@ -1182,6 +1182,11 @@ namespace WindowsFormsUI2.ProductForm
         /// </summary>
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Detached while the cells are written back below: Mono raises CellValueChanged again
+            // for each write, even of an equal value; finally re-attaches it on every path.
+            this.dataGridView1.CellValueChanged -= new DataGridViewCellEventHandler(this.dataGridView1_CellValueChanged);
+            try
+            {
             //手动修改变化
             DataGridViewCell cell = null;
             // The row comes from CurrentCell rather than from e.RowIndex, so the row recorded is
@@ -1307,6 +1312,11 @@ namespace WindowsFormsUI2.ProductForm
                     return;
                 }
                 nowrow.Dispose();
+            }
+            }
+            finally
+            {
+                this.dataGridView1.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridView1_CellValueChanged);
             }
         }
 

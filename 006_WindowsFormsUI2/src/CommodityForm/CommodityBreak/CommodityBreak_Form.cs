@@ -263,6 +263,10 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
                     {
                         item.ReadOnly = true;
                     }
+                    else
+                    {
+                        item.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
+                    }
                 }
 
                 // Jumps to column 7 of the last row and starts editing, so typed digits go
@@ -684,6 +688,10 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
         //主广表格数据改变事件
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Under Mono the edit is still open while its commit raises this event, so the
+            // DataSource = null of the rebuild below would commit the typed text again, over the
+            // value cleaned here, and raise this event again without end; the edit is closed first.
+            dataGridView1.CancelEdit();
             DataGridViewCell sentselectcell = null;
             DataGridViewRow sentselectrow = null;
             try

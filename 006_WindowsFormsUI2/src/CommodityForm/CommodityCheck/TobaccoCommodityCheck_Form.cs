@@ -328,6 +328,10 @@ namespace WindowsFormsUI2.CommodityForm.CommodityCheck
                     {
                         dgvc.ReadOnly = true;
                     }
+                    else
+                    {
+                        dgvc.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
+                    }
                 }
                 // -1 selects the last row. Any other value is used directly as a row index and
                 // must exist in the rebuilt grid.
@@ -737,6 +741,10 @@ namespace WindowsFormsUI2.CommodityForm.CommodityCheck
         /// <param name="e"></param>
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Under Mono the edit is still open while its commit raises this event, so the
+            // DataSource = null of the rebuild below would commit the typed text again, over the
+            // value cleaned here, and raise this event again without end; the edit is closed first.
+            dataGridView1.CancelEdit();
             DataGridViewCell currentCell = null;
             DataGridViewRow currentRow = null;
             try

@@ -297,6 +297,10 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
                     {
                         dgvc.ReadOnly = true;
                     }
+                    else
+                    {
+                        dgvc.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
+                    }
                 }
                 // The default of -1 moves the cursor to the last row, which is the line just
                 // appended; a given index keeps the cursor on that row instead.
@@ -828,6 +832,10 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
         /// </summary>
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Under Mono the edit is still open while its commit raises this event, so the
+            // DataSource = null of the rebuild below would commit the typed text again, over the
+            // value cleaned here, and raise this event again without end; the edit is closed first.
+            dataGridView1.CancelEdit();
             DataGridViewCell currentCell = null;
             DataGridViewRow currentRow = null;
             try //编辑之后datagridview切换的时候的操作

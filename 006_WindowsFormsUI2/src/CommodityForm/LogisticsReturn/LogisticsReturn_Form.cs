@@ -300,6 +300,10 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsReturn
         /// <param name="e"></param>
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Under Mono the edit is still open while its commit raises this event, so the
+            // DataSource = null of the rebuild below would commit the typed text again, over the
+            // value cleaned here, and raise this event again without end; the edit is closed first.
+            dataGridView1.CancelEdit();
             // cell and row are declared outside the try so the outer finally can reach them.
             DataGridViewCell cell = null;
             DataGridViewRow row = null;
@@ -492,6 +496,10 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsReturn
                     if (column.Index != 8 && column.Index != 9)
                     {
                         column.ReadOnly = true;
+                    }
+                    else
+                    {
+                        column.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
                     }
                 }
 
