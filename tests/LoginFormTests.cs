@@ -3,12 +3,14 @@
  * 再以保存的用户离线登录；两次都打开收银主界面。写本地库，所以在 "Database" 集合。
  */
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ClassLibrary.Entities;
 using ClassLibrary.TableStructure;
 using DataDAL.TableOperation;
+using Newtonsoft.Json.Linq;
 using WindowsFormsUI2.common;
 using WindowsFormsUI2.LoginForm;
 using Xunit;
@@ -58,6 +60,14 @@ namespace Tests
             // 本机已绑定的收银台（否则在线登录先弹出收银台绑定窗口）
             new SQLite_ShopCashClient_Op().Add(new ShopCashClient { ClientID = "CC0001", AccountID = "A10001", ClientCode = "001", ClientName = "1号收银台", IsBind = "1" });
             CloudServer.Server server = CloudServer.Server.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+            // 测试域的 BaseDirectory 末尾没有分隔符，登录界面的启动检查会把安装版本的每个升级程序文件判为超出程序目录；
+            // 这里先取走它们（启动检查在 SessionFormsTests 里以自己的域测试）
+            List<JObject> updaterFiles;
+            lock (server.State)
+            {
+                updaterFiles = server.State.Where("versionFiles", "versionId", "1").ToList();
+                updaterFiles.ForEach(f => f.Remove());
+            }
             try
             {
                 Login("onLine", "admin", "123456");
@@ -65,6 +75,10 @@ namespace Tests
             }
             finally
             {
+                lock (server.State)
+                {
+                    updaterFiles.ForEach(f => server.State.Rows("versionFiles").Add(f));
+                }
                 server.Stop();
             }
 

@@ -53,6 +53,14 @@ namespace Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>扫码：条码填入查找框，回车</summary>
+        private static void Scan(object main, string code)
+        {
+            TextBox find = Field<TextBox>(main, "TB_FindCom");
+            find.Text = code;
+            Call(main, "TB_FindCom_KeyDown", find, new KeyEventArgs(Keys.Enter));
+        }
+
         /// <summary>点一下格子（程序自己的 CellClick 进入编辑；没有 CellClick 的由表格自己在按键时进入），输入，回车提交</summary>
         internal static void TypeIntoCell(object form, DataGridView grid, string handler, int row, string column, string text)
         {
@@ -78,9 +86,7 @@ namespace Tests
             main.Show();
             try
             {
-                TextBox find = Field<TextBox>(main, "TB_FindCom");
-                find.Text = "6901000000012";
-                Call(main, "TB_FindCom_KeyDown", find, new KeyEventArgs(Keys.Enter));
+                Scan(main, "6901000000012");
                 Assert.Equal(23, main.GetTotalPrice(), 2);
 
                 TypeIntoCell(main, Field<DataGridView>(main, "listprint"), "listprint_CellClick", 0, "strComNumber", "3");
@@ -89,6 +95,33 @@ namespace Tests
             finally
             {
                 GlobalVar.Instance.List_MainTransShow.Clear();
+                main.Hide();
+            }
+        }
+
+        [Fact]
+        public void DefaultHotkeys_F11ParksTheSale_AndAltSClearsTheBasket()
+        {
+            GlobalVar.Instance.List_MainTransShow = new List<ClassLibrary.UIShow.MainTransShow>();
+            GlobalVar.Instance.HangLists.Clear();
+            WindowsFormsUI2.MainForm.MainForm main = new WindowsFormsUI2.MainForm.MainForm(null, "1号收银台");
+            main.Show();
+            try
+            {
+                Scan(main, "6901000000012");
+                Call(main, "MainForm_KeyDown", main, new KeyEventArgs(Keys.F11));
+                Assert.Equal("6901000000012", Assert.Single(Assert.Single(GlobalVar.Instance.HangLists).listMainTransShow).ComCode);
+                Assert.Empty(GlobalVar.Instance.List_MainTransShow);
+
+                Scan(main, "6901000000012");
+                Call(main, "MainForm_KeyDown", main, new KeyEventArgs(Keys.Alt | Keys.S));
+                Assert.Empty(GlobalVar.Instance.List_MainTransShow);
+                Assert.Equal(0, main.GetTotalPrice(), 2);
+                Assert.Single(GlobalVar.Instance.HangLists);
+            }
+            finally
+            {
+                GlobalVar.Instance.HangLists.Clear();
                 main.Hide();
             }
         }

@@ -393,6 +393,7 @@ namespace CloudServer
             Set(member, "id", NewId());
             Set(member, "createTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             Set(member, "memberIntegrations", new JArray());
+            Set(member, "genderExplain", S(member, "gender") == "2" ? "女" : "男");
             return State.Add("members", member).ToObject<Member>();
         }
 

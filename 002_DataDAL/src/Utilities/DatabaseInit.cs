@@ -54,11 +54,11 @@ namespace DataDAL.Utilities
             }
             if (sqliteDB.GetHotKeyTable("1 = 1") == null)
             {
-                // 默认热键：主界面（KeyType "1"）按界面和默认菜单上的提示（取单 F12、选会员 F6、菜单 F2-F5、新增会员 Alt+R），
-                // 迷你盒子（KeyType "0"）；其余未设键，在热键设置中设定
+                // 默认热键：主界面（KeyType "1"）按界面和默认菜单上的提示（挂单 F11、取单 F12、取消整单 Alt+S、选会员 F6、菜单 F2-F5、新增会员 Alt+R），
+                // 迷你盒子（KeyType "0"）按其热键设置页的提示只用 F1-F12，取主界面未用的 F7-F10；主界面其余未设键，在热键设置中设定
                 sqliteDB.AddHotKeyTable(new List<HotKeyTable> {
                     new HotKeyTable { KeyName = "DeleteRow", KeyValue = "", KeyType = "1", KeyDesc = "删除交易信息" },
-                    new HotKeyTable { KeyName = "Reset", KeyValue = "", KeyType = "1", KeyDesc = "重置交易信息" },
+                    new HotKeyTable { KeyName = "Reset", KeyValue = "Alt+S", KeyType = "1", KeyDesc = "重置交易信息" },
                     new HotKeyTable { KeyName = "ChooseUpRow", KeyValue = "", KeyType = "1", KeyDesc = "上一行" },
                     new HotKeyTable { KeyName = "ChooseDownRow", KeyValue = "", KeyType = "1", KeyDesc = "下一行" },
                     new HotKeyTable { KeyName = "ComCost", KeyValue = "", KeyType = "1", KeyDesc = "商品成本" },
@@ -71,17 +71,17 @@ namespace DataDAL.Utilities
                     new HotKeyTable { KeyName = "GoToTobaccoLogistics", KeyValue = "F4", KeyType = "1", KeyDesc = "烟草入库" },
                     new HotKeyTable { KeyName = "GoToTobaccoProduct", KeyValue = "F3", KeyType = "1", KeyDesc = "烟草库存" },
                     new HotKeyTable { KeyName = "DiscountPrice", KeyValue = "", KeyType = "1", KeyDesc = "优惠立减" },
-                    new HotKeyTable { KeyName = "HangList", KeyValue = "", KeyType = "1", KeyDesc = "挂单" },
+                    new HotKeyTable { KeyName = "HangList", KeyValue = "F11", KeyType = "1", KeyDesc = "挂单" },
                     new HotKeyTable { KeyName = "TakeList", KeyValue = "F12", KeyType = "1", KeyDesc = "取单" },
                     new HotKeyTable { KeyName = "SwToBigCom", KeyValue = "", KeyType = "1", KeyDesc = "切换为大件商品" },
                     new HotKeyTable { KeyName = "SwToSmallCom", KeyValue = "", KeyType = "1", KeyDesc = "切换为小件商品" },
                     new HotKeyTable { KeyName = "GoToTobaccoCommodityCheck", KeyValue = "F5", KeyType = "1", KeyDesc = "卷烟盘点" },
                     new HotKeyTable { KeyName = "AddMember", KeyValue = "Alt+R", KeyType = "1", KeyDesc = "新增会员" },
                     new HotKeyTable { KeyName = "FindMember", KeyValue = "F6", KeyType = "1", KeyDesc = "查询会员" },
-                    new HotKeyTable { KeyName = "OpenHook", KeyValue = "", KeyType = "0", KeyDesc = "授权码截取开关" },
-                    new HotKeyTable { KeyName = "MiniBoxLstTimPrt", KeyValue = "", KeyType = "0", KeyDesc = "打印最新交易" },
-                    new HotKeyTable { KeyName = "MiniBoxLstTimRedictPrt", KeyValue = "", KeyType = "0", KeyDesc = "打印最新重定向" },
-                    new HotKeyTable { KeyName = "UpdateScrCapWhdl", KeyValue = "", KeyType = "0", KeyDesc = "刷新截取句柄" } });
+                    new HotKeyTable { KeyName = "OpenHook", KeyValue = "F7", KeyType = "0", KeyDesc = "授权码截取开关" },
+                    new HotKeyTable { KeyName = "MiniBoxLstTimPrt", KeyValue = "F8", KeyType = "0", KeyDesc = "打印最新交易" },
+                    new HotKeyTable { KeyName = "MiniBoxLstTimRedictPrt", KeyValue = "F9", KeyType = "0", KeyDesc = "打印最新重定向" },
+                    new HotKeyTable { KeyName = "UpdateScrCapWhdl", KeyValue = "F10", KeyType = "0", KeyDesc = "刷新截取句柄" } });
             }
             if (CUpDB_ClientSoftwareVersion_Op.Get("1 = 1") == null)
             {
