@@ -127,6 +127,36 @@ namespace Tests
         }
 
         [Fact]
+        public void Basket_LinesAreDeletedThroughTheDeleteColumn_AndTheTotalFollows()
+        {
+            GlobalVar.Instance.List_MainTransShow = new List<ClassLibrary.UIShow.MainTransShow>();
+            WindowsFormsUI2.MainForm.MainForm main = new WindowsFormsUI2.MainForm.MainForm(null, "1号收银台");
+            main.Show();
+            try
+            {
+                foreach (string code in new[] { "6920000000017", "6920000000024", "6920000000031" })
+                {
+                    Scan(main, code);
+                }
+                Assert.Equal(7.5, main.GetTotalPrice(), 2);
+
+                DataGridView grid = Field<DataGridView>(main, "listprint");
+                foreach (double total in new[] { 3.0, 2.0 })
+                {
+                    Assert.NotEqual(0, grid.GetCellDisplayRectangle(grid.Columns["Delete"].Index, 1, false).Width);
+                    grid.CurrentCell = grid.Rows[1].Cells["Delete"];
+                    Call(main, "listprint_CellClick", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex));
+                    Assert.Equal(total, main.GetTotalPrice(), 2);
+                }
+            }
+            finally
+            {
+                GlobalVar.Instance.List_MainTransShow.Clear();
+                main.Hide();
+            }
+        }
+
+        [Fact]
         public void PartialRefund_ChosenQuantity_IsRefundedForItsSubtotal()
         {
             // 一笔现金交易：矿泉水 2 元 + 打火机 1 元，云端结算

@@ -231,11 +231,12 @@ namespace WindowsFormsUI2.MainForm
         {
             // Unbinding before rebinding makes the grid reload from the same list instance, which
             // was changed in place and would otherwise not be redrawn. Selecting -1 means the last
-            // line.
+            // line. A fresh binding context drops the old list position, which Mono would carry
+            // over past the end of a shortened list.
             listprint.Visible = false;
             this.CB_RelatedComTemp.Visible = false;
             listprint.DataSource = null;
-            listprint.Columns["Delete"].Visible = false;
+            listprint.BindingContext = new BindingContext();
             //副屏同步显示交易信息
             if (CommonParameters.Instance.subScreenMainForm == null)
             {

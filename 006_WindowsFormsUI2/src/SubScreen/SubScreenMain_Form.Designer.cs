@@ -109,6 +109,7 @@ namespace WindowsFormsUI2.SubScreen {
         /// <param name="selectedRowIndex">选中单元格所在行索引 默认不选中</param>
         public void dataGridView1Show(int selectedRowIndex = -1) {
             listPrint.DataSource = null; //清空datagridview数据源
+            listPrint.BindingContext = new BindingContext(); //新的绑定上下文，不沿用删除前的行位置
             if (ClassLibrary.Entities.GlobalVar.Instance.List_MainTransShow.Count > 0) {
 
                 listPrint.DataSource = ClassLibrary.Entities.GlobalVar.Instance.List_MainTransShow;//加载数据源
