@@ -174,6 +174,49 @@ namespace Tests
         }
 
         [Fact]
+        public void SystemMenu_ExitFromTheSettingsClosesTheLoginWindowOnceTheMenuIsClosed()
+        {
+            string errMessage, accountId, shopName;
+            Assert.True(new StaffManager().UserRemoteLogin("admin", "123456", "", out errMessage, out accountId, out shopName), errMessage);
+            WindowsFormsUI2.LoginForm.SysUserLogin_Form login = new WindowsFormsUI2.LoginForm.SysUserLogin_Form();
+            login.Show();
+            MainForm main = new MainForm(login, "1号收银台");
+            WindowsFormsUI2.common.CommonParameters.Instance.main_fm = main;
+            main.Show();
+            GlobalVar.Instance.List_FrontMenu_Info = new List<FrontMenu_Info> { new FrontMenu_Info { MenuID = "6" } };
+            // 更多功能 › 系统设置 › 退出系统 › 确定, each answered once when it shows; a menu still open afterwards is closed
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                string handler = top is menu ? "PB_SystemInfo_Click" : top is GetSysShopInfo_Form ? "BT_Exit_Click" : top is SmallMessage_Form ? "BT_Confirm_Click" : null;
+                if (handler != null && answered.Add(top))
+                    top.BeginInvoke((Action)(() => Call(top, handler)));
+                else if (top is menu)
+                    top.Close();
+            };
+            // the login window is the application's main form: closed inside the menu's modal loop, its end of the
+            // application would end only that loop
+            bool menuClosed = false, closedAfterMenu = false;
+            login.FormClosed += (s, e) => closedAfterMenu = menuClosed;
+            timer.Start();
+            try
+            {
+                Call(main, "LB_MoreMenus_Click");
+                menuClosed = true;
+                Application.DoEvents();
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+            Assert.True(login.IsDisposed);
+            Assert.True(closedAfterMenu);
+        }
+
+        [Fact]
         public void AutoRunSetting_WritesTheRunValueTheLoginReads()
         {
             using (SetAutoRun_Form form = new SetAutoRun_Form())

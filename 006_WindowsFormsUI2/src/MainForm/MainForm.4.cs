@@ -348,7 +348,9 @@ namespace WindowsFormsUI2.MainForm
 
 
             this.dataGridViewShowTrans.AllowUserToResizeRows = false;//
-            this.dataGridViewShowTrans.ScrollBars = ScrollBars.Both;//
+            // Vertical only: the Fill columns never need a horizontal bar, and under Mono one that
+            // comes and goes with the fill widths keeps the grid repainting.
+            this.dataGridViewShowTrans.ScrollBars = ScrollBars.Vertical;//
 
 
             this.dataGridViewShowTrans.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;

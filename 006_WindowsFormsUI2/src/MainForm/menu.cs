@@ -546,20 +546,24 @@ namespace WindowsFormsUI2.MainForm
             // the main form and this menu as they are.
             if (CommonParameters.Instance.main_fm.GetExit() == "1")
             {
+                // 先关闭本菜单，菜单的模态循环结束后再关闭窗体：Mono 不关闭被模态窗体挡着的窗体，
+                // 模态循环里关闭登录窗体也结束不了程序
+                this.Close();
                 // 隐藏主界面
                 CommonParameters.Instance.main_fm.Hide();
 
                 // The main form is already hidden when the login form's UserLogin_Cancel runs, so
                 // it is not on screen during that call.
-                form1.UserLogin_Cancel();
+                form1.BeginInvoke(new Action(form1.UserLogin_Cancel));
 
             }
             else if (CommonParameters.Instance.main_fm.GetExit() == "2")
             {
+                this.Close();
                 // 隐藏主界面
                 CommonParameters.Instance.main_fm.Hide();
                 //退出系统
-                CommonParameters.Instance.main_fm.Close();
+                CommonParameters.Instance.main_fm.BeginInvoke(new Action(CommonParameters.Instance.main_fm.Close));
             }
 
 
