@@ -319,14 +319,7 @@ namespace WindowsFormsUI2.MainForm
                 listprint.ReadOnly = false;
                 foreach (DataGridViewColumn item in listprint.Columns)
                 {
-                    if (item.Index != 9 && item.Index != 11)
-                    {
-                        item.ReadOnly = true;
-                    }
-                    else
-                    {
-                        item.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
-                    }
+                    item.ReadOnly = item.Index != 9 && item.Index != 11; // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
                 }
                 // A passed index must be a valid row of the list, because Rows[selectedRowIndex]
                 // throws otherwise; -1 moves the cursor to the newest line.

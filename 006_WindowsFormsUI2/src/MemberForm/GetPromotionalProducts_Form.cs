@@ -1082,10 +1082,7 @@ namespace WindowsFormsUI2.MemberForm
                 //除了兑换数量栏可编辑，其余均为只读
                 for (int i = 0; i < dataGridView_Exchange.Columns.Count; i++)
                 {
-                    if (dataGridView_Exchange.Columns[i].Index != 4)
-                        dataGridView_Exchange.Columns[i].ReadOnly = true;
-                    else
-                        dataGridView_Exchange.Columns[i].ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
+                    dataGridView_Exchange.Columns[i].ReadOnly = dataGridView_Exchange.Columns[i].Index != 4; // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
                 }
                 
                 // The default -1 puts the current cell on the last row's column 1, where

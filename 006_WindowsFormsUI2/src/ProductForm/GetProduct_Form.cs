@@ -625,16 +625,12 @@ namespace WindowsFormsUI2.ProductForm
                     sysGlobalParameterByID = bLLdb.GetSysGlobalParameterByID(sysGlobalParameterByID);
                     if (sysGlobalParameterByID != null && sysGlobalParameterByID.ParValue == "0") {
                         foreach (DataGridViewColumn column in this.dataGridView1.Columns) {
-                            if ((column.Index != 4) && (column.Index != 5)) {
-                                column.ReadOnly = true;
-                            } else { column.ReadOnly = false; }
+                            column.ReadOnly = (column.Index != 4) && (column.Index != 5); // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
                         }
                     }
                     else {
                         foreach (DataGridViewColumn column2 in this.dataGridView1.Columns) {
-                            if (((column2.Index != 4) && (column2.Index != 5)) && (column2.Index != 7)) {
-                                column2.ReadOnly = true;
-                            } else { column2.ReadOnly = false; }
+                            column2.ReadOnly = ((column2.Index != 4) && (column2.Index != 5)) && (column2.Index != 7); // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
                         }
                     }
                 }
@@ -739,16 +735,12 @@ namespace WindowsFormsUI2.ProductForm
                     sysGlobalParameterByID = bLLdb.GetSysGlobalParameterByID(sysGlobalParameterByID);
                     if (sysGlobalParameterByID != null && sysGlobalParameterByID.ParValue == "0") {
                         foreach (DataGridViewColumn column in this.dataGridView1.Columns) {
-                            if ((column.Index != 4) && (column.Index != 5)) {
-                                column.ReadOnly = true;
-                            } else { column.ReadOnly = false; }
+                            column.ReadOnly = (column.Index != 4) && (column.Index != 5); // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
                         }
                     }
                     else {
                         foreach (DataGridViewColumn column2 in this.dataGridView1.Columns) {
-                            if (((column2.Index != 4) && (column2.Index != 5)) && (column2.Index != 7)) {
-                                column2.ReadOnly = true;
-                            } else { column2.ReadOnly = false; }
+                            column2.ReadOnly = ((column2.Index != 4) && (column2.Index != 5)) && (column2.Index != 7); // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
                         }
                     }
                 }

@@ -762,14 +762,7 @@ namespace WindowsFormsUI2.TranscationForm
 				this.dataGridView2.ReadOnly = false;
 				foreach (DataGridViewColumn dataGridViewColumn in this.dataGridView2.Columns)
 				{
-					if (dataGridViewColumn.Index != 0)
-					{
-						dataGridViewColumn.ReadOnly = true;
-					}
-					else
-					{
-						dataGridViewColumn.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
-					}
+					dataGridViewColumn.ReadOnly = dataGridViewColumn.Index != 0; // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
 				}
 				if (selectedRowIndex == -1)
 				{

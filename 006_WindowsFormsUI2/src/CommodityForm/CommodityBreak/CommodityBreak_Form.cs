@@ -259,14 +259,7 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
                 {
                     // Index 7 is the column that CellValueChanged reads and copies into breakNum,
                     // so it is the only one left editable.
-                    if (item.Index != 7)
-                    {
-                        item.ReadOnly = true;
-                    }
-                    else
-                    {
-                        item.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
-                    }
+                    item.ReadOnly = item.Index != 7; // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
                 }
 
                 // Jumps to column 7 of the last row and starts editing, so typed digits go

@@ -324,14 +324,7 @@ namespace WindowsFormsUI2.CommodityForm.CommodityCheck
                 dataGridView1.ReadOnly = false;
                 foreach (DataGridViewColumn dgvc in dataGridView1.Columns)
                 {
-                    if (dgvc.Index != 16)
-                    {
-                        dgvc.ReadOnly = true;
-                    }
-                    else
-                    {
-                        dgvc.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
-                    }
+                    dgvc.ReadOnly = dgvc.Index != 16; // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
                 }
                 // -1 selects the last row. Any other value is used directly as a row index and
                 // must exist in the rebuilt grid.

@@ -293,14 +293,7 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
                 {
                     // Index 8 and 9 are the columns that CellValueChanged reads as quantity and
                     // unit cost, so they are the only cells the user can type into.
-                    if (dgvc.Index != 8 && dgvc.Index != 9)
-                    {
-                        dgvc.ReadOnly = true;
-                    }
-                    else
-                    {
-                        dgvc.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
-                    }
+                    dgvc.ReadOnly = dgvc.Index != 8 && dgvc.Index != 9; // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
                 }
                 // The default of -1 moves the cursor to the last row, which is the line just
                 // appended; a given index keeps the cursor on that row instead.

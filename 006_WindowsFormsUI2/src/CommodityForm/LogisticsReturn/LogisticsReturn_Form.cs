@@ -493,14 +493,7 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsReturn
                 dataGridView1.ReadOnly = false;
                 foreach (DataGridViewColumn column in dataGridView1.Columns)
                 {
-                    if (column.Index != 8 && column.Index != 9)
-                    {
-                        column.ReadOnly = true;
-                    }
-                    else
-                    {
-                        column.ReadOnly = false; // Mono 绑定 List 时生成的列默认只读
-                    }
+                    column.ReadOnly = column.Index != 8 && column.Index != 9; // Mono 绑定 List 时生成的列默认只读，可编辑列也要设
                 }
 
                 // The default of -1 selects column 8 of the last row, which after an add is the
