@@ -1,6 +1,6 @@
 /*
- * 收银主界面：扫码加入购物车后在“数量”格改数量并重算总额；交易管理的部分退款：在“需退款数量”格填数量，
- * 退款记录的金额是所选商品的小计。两处在 Mono 下绑定 List 的列原本都是只读的。
+ * 收银主界面：扫码加入购物车后在“数量”格改数量、在“删除”列删行并重算总额，默认热键 F11 挂单、Alt+S 清空；
+ * 交易管理的部分退款：在“需退款数量”格填数量，退款记录的金额是所选商品的小计。
  */
 using System;
 using System.Collections.Generic;
@@ -78,35 +78,42 @@ namespace Tests
             grid.EndEdit();
         }
 
-        [Fact]
-        public void Basket_ScannedProduct_QuantityCellIsEdited_AndTheTotalFollows()
-        {
-            GlobalVar.Instance.List_MainTransShow = new List<ClassLibrary.UIShow.MainTransShow>();
-            WindowsFormsUI2.MainForm.MainForm main = new WindowsFormsUI2.MainForm.MainForm(null, "1号收银台");
-            main.Show();
-            try
-            {
-                Scan(main, "6901000000012");
-                Assert.Equal(23, main.GetTotalPrice(), 2);
-
-                TypeIntoCell(main, Field<DataGridView>(main, "listprint"), "listprint_CellClick", 0, "strComNumber", "3");
-                Assert.Equal(69, main.GetTotalPrice(), 2);
-            }
-            finally
-            {
-                GlobalVar.Instance.List_MainTransShow.Clear();
-                main.Hide();
-            }
-        }
-
-        [Fact]
-        public void DefaultHotkeys_F11ParksTheSale_AndAltSClearsTheBasket()
+        /// <summary>空购物车、无挂单的收银主界面上做一件事，之后清空购物车与挂单</summary>
+        private static void OnMainForm(Action<WindowsFormsUI2.MainForm.MainForm> job)
         {
             GlobalVar.Instance.List_MainTransShow = new List<ClassLibrary.UIShow.MainTransShow>();
             GlobalVar.Instance.HangLists.Clear();
             WindowsFormsUI2.MainForm.MainForm main = new WindowsFormsUI2.MainForm.MainForm(null, "1号收银台");
             main.Show();
             try
+            {
+                job(main);
+            }
+            finally
+            {
+                GlobalVar.Instance.List_MainTransShow.Clear();
+                GlobalVar.Instance.HangLists.Clear();
+                main.Hide();
+            }
+        }
+
+        [Fact]
+        public void Basket_ScannedProduct_QuantityCellIsEdited_AndTheTotalFollows()
+        {
+            OnMainForm(main =>
+            {
+                Scan(main, "6901000000012");
+                Assert.Equal(23, main.GetTotalPrice(), 2);
+
+                TypeIntoCell(main, Field<DataGridView>(main, "listprint"), "listprint_CellClick", 0, "strComNumber", "3");
+                Assert.Equal(69, main.GetTotalPrice(), 2);
+            });
+        }
+
+        [Fact]
+        public void DefaultHotkeys_F11ParksTheSale_AndAltSClearsTheBasket()
+        {
+            OnMainForm(main =>
             {
                 Scan(main, "6901000000012");
                 Call(main, "MainForm_KeyDown", main, new KeyEventArgs(Keys.F11));
@@ -118,21 +125,13 @@ namespace Tests
                 Assert.Empty(GlobalVar.Instance.List_MainTransShow);
                 Assert.Equal(0, main.GetTotalPrice(), 2);
                 Assert.Single(GlobalVar.Instance.HangLists);
-            }
-            finally
-            {
-                GlobalVar.Instance.HangLists.Clear();
-                main.Hide();
-            }
+            });
         }
 
         [Fact]
         public void Basket_LinesAreDeletedThroughTheDeleteColumn_AndTheTotalFollows()
         {
-            GlobalVar.Instance.List_MainTransShow = new List<ClassLibrary.UIShow.MainTransShow>();
-            WindowsFormsUI2.MainForm.MainForm main = new WindowsFormsUI2.MainForm.MainForm(null, "1号收银台");
-            main.Show();
-            try
+            OnMainForm(main =>
             {
                 foreach (string code in new[] { "6920000000017", "6920000000024", "6920000000031" })
                 {
@@ -148,12 +147,7 @@ namespace Tests
                     Call(main, "listprint_CellClick", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex));
                     Assert.Equal(total, main.GetTotalPrice(), 2);
                 }
-            }
-            finally
-            {
-                GlobalVar.Instance.List_MainTransShow.Clear();
-                main.Hide();
-            }
+            });
         }
 
         [Fact]
