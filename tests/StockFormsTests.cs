@@ -95,9 +95,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// 运行 run；其间每个弹出的模态框（except 类型的除外）：有备注框的填 remark 后按 remarkButton，其它的按确定（没有确定键的关闭）
+        /// 运行 run；其间每个弹出的模态框（except 类型的除外）：有备注框的填 remark 后按 remarkButton，其它的按确定（没有确定键的关闭）；
+        /// 提示框的文字记入 shown
         /// </summary>
-        private static void Answering(string remark, string remarkButton, Action run, Type except = null)
+        private static void Answering(string remark, string remarkButton, Action run, Type except = null, List<string> shown = null)
         {
             bool busy = false;
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -110,6 +111,7 @@ namespace Tests
                         return;
                     }
                     busy = true;
+                    shown?.Add(dialog.GetType().GetField("message", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) as string);
                     string button = "BT_Confirm_Click";
                     if (dialog.Controls.Find("TB_Remark", true).Length > 0)
                     {
@@ -359,6 +361,32 @@ namespace Tests
                 Assert.Equal(2.5, CloudServer.State.D(server.State.Find("commodities", "ComCode", Water), "ComPrice"));
             }
             Assert.Equal(2.5, Local(Water).ComPrice);
+        }
+
+        [Fact]
+        public void ProductAdd_WithAnEmptyNameIsRefused_AndWithANameReachesTheCloudAndTheLocalData()
+        {
+            const string code = "6930000000026";
+            List<string> shown = new List<string>();
+            using (AddProduct_Form form = new AddProduct_Form("A10001", "admin", "A10001"))
+            {
+                form.Show();
+                Find<TextBox>(form, "TB_ComCode").Text = code;
+                Find<TextBox>(form, "TB_ComCost").Text = "1";
+                Find<TextBox>(form, "TB_ComPrice").Text = "2";
+                Find<TextBox>(form, "TB_ComNumber").Text = "10";
+                Answering(null, null, () => Call(form, "BT_AddCom_Click", null, EventArgs.Empty), null, shown);
+                Assert.StartsWith("商品名称不正确", shown.Single());
+                Assert.Null(Local(code));
+                Find<TextBox>(form, "TB_ComName").Text = "测试矿泉水";
+                Call(form, "BT_AddCom_Click", null, EventArgs.Empty);
+                Assert.True(form.IsDisposed);
+            }
+            lock (server.State)
+            {
+                Assert.Equal("测试矿泉水", (string)server.State.Find("commodities", "ComCode", code)["ComName"]);
+            }
+            Assert.Equal("测试矿泉水", Local(code).ComName);
         }
 
         [Fact]

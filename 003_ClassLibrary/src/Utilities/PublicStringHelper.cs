@@ -29,7 +29,7 @@ namespace ClassLibrary.Utilities
 
         /// <summary>
         /// 校验输入。rule：
-        /// "0" 字母或汉字（拼音码、商品名），"1" 数字，"3" 字母和数字（编码），"5" 一般文本（不含引号、反斜杠、尖括号和控制字符），
+        /// "0" 字母或汉字（拼音码、商品名），"1" 数字，"3" 字母和数字（编码），"5" 一般文本（非空，不含引号、反斜杠、尖括号和控制字符），
         /// "13" 非负小数，"14" 小数（可为负），"15" 时间 yyyy-MM-dd HH:mm:ss，"16" 快捷键文本（如 Ctrl+Alt+F1），
         /// "17" 密码（8-20位，含大小写字母和数字）；其他值为允许的字符集，每个字符都须在其中
         /// </summary>
@@ -48,7 +48,7 @@ namespace ClassLibrary.Utilities
                 case "3":
                     return Regex.IsMatch(text, @"^[A-Za-z0-9]+$");
                 case "5":
-                    return Regex.IsMatch(text, @"^[^'""\\<>\x00-\x1f]*$");
+                    return Regex.IsMatch(text, @"^[^'""\\<>\x00-\x1f]+$");
                 case "13":
                     return Regex.IsMatch(text, @"^[0-9]+(\.[0-9]+)?$");
                 case "14":
