@@ -90,6 +90,8 @@ namespace Tests
                 Sale(tag + "5", "U9C", "P-BANK", 3, now.AddMinutes(-10)),
                 Sale(tag + "6", "U9C", "P-CASH", 99, now.AddMinutes(-5), "1"),            // failed
                 Sale(tag + "7", "U9C", "P-CASH", 5.5, now.AddMinutes(-4), "0", "10"),     // refund
+                Sale(tag + "A", "U9C", "P-CASH", 6.5, now.AddMinutes(-4), "0", "01"),     // refunded in full
+                Sale(tag + "B", "U9C", "P-CASH", 28, now.AddMinutes(-4), "0", "02"),      // refunded in part
                 Sale(tag + "8", "U9C", "P-CASH", 50, now.AddHours(-2)),                  // before this shift
                 Sale(tag + "9", "U9X", "P-CASH", 40, now.AddMinutes(-3)) })              // another register
             {

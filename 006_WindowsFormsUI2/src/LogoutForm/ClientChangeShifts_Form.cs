@@ -58,8 +58,8 @@ namespace WindowsFormsUI2.LogoutForm
             {
                 foreach (TransDetail td in list)
                 {
-                    // 只计成功（"0"）的销售单，退款单（isRefund 首位 "1"）不计
-                    if (td.transState != "0" || (td.isRefund ?? "").StartsWith("1"))
+                    // 只计成功（"0"）且未退款（isRefund "00"）的销售单
+                    if (td.transState != "0" || td.isRefund != "00")
                     {
                         continue;
                     }
