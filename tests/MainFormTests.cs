@@ -13,7 +13,9 @@ using ClassLibrary.TableStructure;
 using ClientBusinessBLL;
 using ClientBusinessBLL.Utilities;
 using DataDAL.Utilities;
+using WindowsFormsUI2.common;
 using WindowsFormsUI2.MessageForm;
+using WindowsFormsUI2.Threads;
 using WindowsFormsUI2.TranscationForm;
 using Xunit;
 
@@ -187,6 +189,47 @@ namespace Tests
             string day = DateTime.Now.ToString("yyyyMMdd");
             TransDetail refund = Assert.Single(op.GetTransDetail("A10001", day + "000000", day + "235959"), t => t.refundClientTransCode == sale.clientTransCode);
             Assert.Equal(2, refund.customerPayTotal, 2);
+        }
+
+        [Fact]
+        public void RecentSales_AMainWindowClosedByReturnToLoginIsNoLongerInvoked_AndTheNextOneListsItsNewSale()
+        {
+            // 日志写在 BaseDirectory + "logs\run\"（测试域的 BaseDirectory 末尾没有分隔符）
+            string log = AppDomain.CurrentDomain.BaseDirectory + "logs/run/" + DateTime.Now.ToString("yyyy-MM-dd") + "_.log";
+            long before = File.Exists(log) ? new FileInfo(log).Length : 0;
+            WindowsFormsUI2.MainForm.MainForm closed = new WindowsFormsUI2.MainForm.MainForm(null, "1号收银台");
+            closed.Show();
+            closed.Dispose();
+            CommonParameters.Instance.main_fm = closed;
+            CommonParameters.Instance.listNewTransDetail.Clear();
+            MainShowNewTransInfoThread refresh = new MainShowNewTransInfoThread();
+            new System.Threading.Thread(refresh.ShowNewTransInfo) { IsBackground = true }.Start();
+            try
+            {
+                System.Threading.Thread.Sleep(9000);
+                using (FileStream stream = new FileStream(log, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    stream.Seek(before, SeekOrigin.Begin);
+                    Assert.DoesNotContain("显示最新订单信息失败", new StreamReader(stream).ReadToEnd());
+                }
+                OnMainForm(main =>
+                {
+                    CommonParameters.Instance.main_fm = main;
+                    CommonParameters.Instance.listNewTransDetail.Add(new TransDetail { clientTransCode = "T-NEXT", transTotal = 6.5, clientCreateTime = DateTime.Now.ToString("yyyyMMddHHmmss") });
+                    DataGridView grid = Field<DataGridView>(main, "dataGridViewShowTrans");
+                    for (int i = 0; i < 50 && grid.Rows.Count == 0; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    Assert.Equal("T-NEXT", grid.Rows[0].Cells["clientTransCode"].Value);
+                });
+            }
+            finally
+            {
+                refresh.stop();
+                CommonParameters.Instance.main_fm = null;
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 /*
  * Refreshes the main form's latest-orders grid every 2 seconds on a background thread, starting 8
- * seconds after launch, whenever CommonParameters.Instance.main_fm is set. The thread reference is
+ * seconds after launch, whenever CommonParameters.Instance.main_fm is set and not disposed (a
+ * main form closed by 返回登录 stays set until the next login). The thread reference is
  * kept in CommonParameters.Instance.showNewTransInfoThread, so start runs at most one such thread.
  * stop clears the instance flag, and the loop exits after its current sleep.
  */
@@ -26,7 +27,7 @@ namespace WindowsFormsUI2.Threads
             {
                 try
                 {
-                    if (CommonParameters.Instance.main_fm != null)
+                    if (CommonParameters.Instance.main_fm != null && !CommonParameters.Instance.main_fm.IsDisposed)
                     {
                         CommonParameters.Instance.main_fm.dataGridViewShowTransShowForInvoke();
                     }

@@ -2,7 +2,8 @@
  * Takes transactions queued in CommonParameters.Instance.listTransDetail one at a time, asks
  * PaymentManager for their message groups and hands them to the main form's price-comparison
  * display. After each dequeued transaction the loop waits 8 seconds. While the queue is empty it
- * polls every 2 seconds and clears the display once the counter i reaches 15 or more. The thread
+ * polls every 2 seconds and clears the display once the counter i reaches 15 or more. A main form
+ * closed by 返回登录 (kept in main_fm until the next login) is left alone. The thread
  * reference is kept in CommonParameters.Instance.showShowPriceComparisonInfoThread, so start runs
  * at most one such thread.
  */
@@ -43,7 +44,7 @@ namespace WindowsFormsUI2.Threads
                         if (PaymentManager.getClientMessageGroupListByTrans(_trans, out listClientMessageGroup))
                         {
                            
-                            if (CommonParameters.Instance.main_fm != null)
+                            if (CommonParameters.Instance.main_fm != null && !CommonParameters.Instance.main_fm.IsDisposed)
                             {
                                 // Showing a prompt restarts the count, so the clearing delay is
                                 // measured from the latest prompt.
@@ -60,7 +61,7 @@ namespace WindowsFormsUI2.Threads
                         // empty passes then see 8, 10, 12 and 14 and do nothing, and the pass that
                         // sees 16 clears the display and restarts the count, so clearing repeats
                         // about every 16 seconds while the queue stays empty.
-                        if (i >= 15)
+                        if (i >= 15 && !CommonParameters.Instance.main_fm.IsDisposed)
                         {
                             i = 0;
                             CommonParameters.Instance.main_fm.reSetPriceComparisonDisplay(null);

@@ -36,7 +36,8 @@ namespace WindowsFormsUI2.Threads
                     {
                         // The form receives the records read above, before AutoUploadTrans runs in
                         // this pass.
-                        CommonParameters.Instance.main_fm.UploadTransDelegateForInvoke(_listTransChgRecord);
+                        // a main form closed by 返回登录 (kept until the next login) is not invoked
+                        if (!CommonParameters.Instance.main_fm.IsDisposed) CommonParameters.Instance.main_fm.UploadTransDelegateForInvoke(_listTransChgRecord);
 
                         //每10分钟自动上传一次营业数据
                         LocalDataSyncUtilities.AutoUploadTrans(GlobalVar.Instance.accountid, GlobalVar.Instance.shopid, GlobalVar.Instance.userloginname, "3");
