@@ -186,16 +186,29 @@ namespace Tests
             WindowsFormsUI2.common.CommonParameters.Instance.main_fm = main;
             main.Show();
             GlobalVar.Instance.List_FrontMenu_Info = new List<FrontMenu_Info> { new FrontMenu_Info { MenuID = "6" } };
-            // 更多功能 › 系统设置 › 退出系统 › 确定, each answered once when it shows; a menu still open afterwards is closed
-            HashSet<Form> answered = new HashSet<Form>();
+            // 更多功能 › 系统设置 › 退出系统 › 确定, each answered once when it shows; a menu still open afterwards is closed.
+            // Answered from the form's next Paint, a message its modal loop dispatches as it does a user's click: Mono runs
+            // timer ticks and BeginInvoke calls inside the loop's fetch, where what the handler posts could run before the
+            // loop sees the form closed
+            HashSet<Form> answered = new HashSet<Form>(), done = new HashSet<Form>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
                 string handler = top is menu ? "PB_SystemInfo_Click" : top is GetSysShopInfo_Form ? "BT_Exit_Click" : top is SmallMessage_Form ? "BT_Confirm_Click" : null;
                 if (handler != null && answered.Add(top))
-                    top.BeginInvoke((Action)(() => Call(top, handler)));
-                else if (top is menu)
+                {
+                    PaintEventHandler paint = null;
+                    paint = (ps, pe) =>
+                    {
+                        top.Paint -= paint;
+                        Call(top, handler);
+                        done.Add(top);
+                    };
+                    top.Paint += paint;
+                    top.Invalidate();
+                }
+                else if (top is menu && done.Contains(top))
                     top.Close();
             };
             // the login window is the application's main form: closed inside the menu's modal loop, its end of the
