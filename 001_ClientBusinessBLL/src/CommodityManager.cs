@@ -428,7 +428,7 @@ namespace ClientBusinessBLL
                 Respones respones = JsonUtil.JsonString2Object<Respones>(response);
                 if (respones.code == 200)
                 {
-                    listAssembleSplitRule = JsonUtil.JsonString2Object<List<AssembleSplitRule>>(respones.result.ToString());
+                    listAssembleSplitRule = null != respones.result ? JsonUtil.JsonString2Object<List<AssembleSplitRule>>(respones.result.ToString()) : new List<AssembleSplitRule>();
                     SQLite_AssembleSplitRule_Op.importAssembleSplitRuleInfo(listAssembleSplitRule);
                     return true;
                 }
