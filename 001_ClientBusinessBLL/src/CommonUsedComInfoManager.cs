@@ -96,7 +96,7 @@ namespace ClientBusinessBLL
                                 if (listCommodityCat != null && listCommodityCat.Count > 0)
                                 {
                                     //删除对应商品表记录
-                                    SQLite_CommodityCat_Op.Delete("1 = 1");
+                                    SQLite_CommodityCat_Op.Delete(string.Format("accountID = '{0}'", (accountId ?? string.Empty).Replace("'", "''")));
                                     //增加本次获取记录
                                     SQLite_CommodityCat_Op.Add(listCommodityCat);
 
