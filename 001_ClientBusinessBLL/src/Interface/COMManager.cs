@@ -8,8 +8,7 @@ namespace ClientBusinessBLL.Interface
 {
     /// <summary>
     /// Drives the customer display and cash drawer over a serial port. Every call opens the port,
-    /// writes, and closes it again, and any error is logged, never thrown. If a write fails, Close
-    /// is skipped and the port may stay open.
+    /// writes, and closes it again, even when the write fails, and any error is logged, never thrown.
     /// </summary>
     public class COMManager
     {
@@ -47,7 +46,6 @@ namespace ClientBusinessBLL.Interface
                 // here.
                 string data = (char)STX + "M";
                 comcontrol.Write(data);
-                comcontrol.Close();
             }
             catch (Exception ex)
             {
@@ -56,6 +54,10 @@ namespace ClientBusinessBLL.Interface
                    st.GetFileName(), st.GetMethod().Name, st.GetFileLineNumber()),
                    string.Format(" {0} ", ex.Message));
                 GlobalVar.Instance.addDailyLogToQueue(ex, 1);
+            }
+            finally
+            {
+                comcontrol.Close();
             }
         }
 
@@ -231,7 +233,6 @@ namespace ClientBusinessBLL.Interface
             {
                 comcontrol.Open();
                 comcontrol.Write(Data);
-                comcontrol.Close();
             }
             catch (Exception ex)
             {
@@ -240,6 +241,10 @@ namespace ClientBusinessBLL.Interface
                    st.GetFileName(), st.GetMethod().Name, st.GetFileLineNumber()),
                    string.Format(" {0} ", ex.Message));
                 GlobalVar.Instance.addDailyLogToQueue(ex, 1);
+            }
+            finally
+            {
+                comcontrol.Close();
             }
         }
     }
