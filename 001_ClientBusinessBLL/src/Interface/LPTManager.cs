@@ -63,6 +63,7 @@ namespace ClientBusinessBLL.Interface
                    st.GetFileName(), st.GetMethod().Name, st.GetFileLineNumber()),
                    string.Format(" {0} ", ex.Message));
                 GlobalVar.Instance.addDailyLogToQueue(ex, 1);
+                Close();
             }
         }
 
@@ -83,6 +84,7 @@ namespace ClientBusinessBLL.Interface
                    st.GetFileName(), st.GetMethod().Name, st.GetFileLineNumber()),
                    string.Format(" {0} ", ex.Message));
                 GlobalVar.Instance.addDailyLogToQueue(ex, 1);
+                Close();
             }
         }
     }
