@@ -29,8 +29,7 @@ namespace ClientBusinessBLL.Interface
         
         /// <summary>
         /// Holds the text drawn by pd_PrintPage. NowPrint() refuses to print while it is null or
-        /// empty. A builder that throws keeps the previous content, so a failed build can leave an
-        /// older receipt here.
+        /// empty. A builder that throws leaves it empty, so a failed build prints nothing.
         /// </summary>
         private string printstring = "";
 
@@ -189,7 +188,7 @@ namespace ClientBusinessBLL.Interface
         #region 准星交易打印
         /// <summary>
         /// Builds a sale receipt from precise-market items. Any exception, including a short
-        /// transaction code, is logged and leaves printstring unchanged.
+        /// transaction code, is logged and leaves printstring empty.
         /// </summary>
         public void GetPrintStr(string shopid, string userloginname, TransDetail transdetail,List<PreciseTransationItem> listPreciseTransationItem)
         {
@@ -367,6 +366,7 @@ namespace ClientBusinessBLL.Interface
                 StackFrame frame = new StackTrace(new StackFrame(true)).GetFrame(0);
                 LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", frame.GetFileName(), frame.GetMethod().Name, frame.GetFileLineNumber()), string.Format(" {0} ", err.Message));
                 GlobalVar.Instance.addDailyLogToQueue(err, 1);
+                this.printstring = "";
             }
         }
         #endregion
@@ -531,6 +531,7 @@ namespace ClientBusinessBLL.Interface
                 StackFrame frame = new StackTrace(new StackFrame(true)).GetFrame(0);
                 LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", frame.GetFileName(), frame.GetMethod().Name, frame.GetFileLineNumber()), string.Format(" {0} ", err.Message));
                 GlobalVar.Instance.addDailyLogToQueue(err, 1);
+                this.printstring = "";
             }
         }
 
@@ -695,6 +696,7 @@ namespace ClientBusinessBLL.Interface
                 StackFrame frame = new StackTrace(new StackFrame(true)).GetFrame(0);
                 LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", frame.GetFileName(), frame.GetMethod().Name, frame.GetFileLineNumber()), string.Format(" {0} ", err.Message));
                 GlobalVar.Instance.addDailyLogToQueue(err, 1);
+                this.printstring = "";
             }
         }
 
@@ -767,6 +769,7 @@ namespace ClientBusinessBLL.Interface
                 StackFrame frame = new StackTrace(new StackFrame(true)).GetFrame(0);
                 LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", frame.GetFileName(), frame.GetMethod().Name, frame.GetFileLineNumber()), string.Format(" {0} ", err.Message));
                 GlobalVar.Instance.addDailyLogToQueue(err, 1);
+                this.printstring = "";
             }
         }         
 
@@ -789,7 +792,8 @@ namespace ClientBusinessBLL.Interface
             // receipt.
             pd.PrinterSettings.Copies = printNumber;
             
-            // Subscribes pd_PrintPage on each call.
+            // Subscribes pd_PrintPage once, removing any earlier subscription first.
+            pd.PrintPage -= new PrintPageEventHandler(pd_PrintPage);
             pd.PrintPage +=new PrintPageEventHandler(pd_PrintPage);
             PrintDialog printDialog1 = null;
             PageSetupDialog pageSetupDialog1 = null;
