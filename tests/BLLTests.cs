@@ -150,6 +150,17 @@ namespace Tests
         }
 
         [Fact]
+        public void OfflineSale_TwoLinesOfOneProduct_BothComeOffTheLocalStock()
+        {
+            double before = op.GetProductInfoByID("6920000000024", "A10001").ComNumber;
+            List<SubTransDetail> lines = new List<SubTransDetail> { new SubTransDetail { comCode = "6920000000024", transNumber = 1 }, new SubTransDetail { comCode = "6920000000024", transNumber = 2 } };
+            new UpdateLocalComStockThread(lines, "down").StartThreadUpdateLocalComStock();
+            WaitFor(() => op.GetProductInfoByID("6920000000024", "A10001").ComNumber == before - 3);
+            new UpdateLocalComStockThread(lines, "up").StartThreadUpdateLocalComStock();
+            WaitFor(() => op.GetProductInfoByID("6920000000024", "A10001").ComNumber == before);
+        }
+
+        [Fact]
         public void Refund_IsUploadedWithTheOriginalSale()
         {
             TransDetail sale = Register("6920000000017", 3);

@@ -42,7 +42,8 @@ namespace ClientBusinessBLL.Other
                         // The lookup is keyed by ComCode only. A null ComName on the result is
                         // taken to mean the commodity is not held locally, and that line is
                         // skipped.
-                        ComInfo = sqliteOp.GetCommodityInfoByID(ComInfo);
+                        Shop_ComInfo existing = comInfoList.Find(c => object.Equals(c.ComCode, ComInfo.ComCode));
+                        ComInfo = existing ?? sqliteOp.GetCommodityInfoByID(ComInfo);
                         if (ComInfo.ComName != null)
                         {
                             if ("down".Equals(type))
@@ -51,13 +52,13 @@ namespace ClientBusinessBLL.Other
                                 // rounds to 6.66 or 6.67 depending on the rounding mode. The
                                 // result can go negative.
                                 ComInfo.ComNumber = Math.Round(ComInfo.ComNumber - listSubTransDetail[i].transNumber, 2);
-                                comInfoList.Add(ComInfo);
+                                if (existing == null) comInfoList.Add(ComInfo);
 
                             }
                             else if ("up".Equals(type))
                             {
                                 ComInfo.ComNumber = Math.Round(ComInfo.ComNumber + listSubTransDetail[i].transNumber, 2);
-                                comInfoList.Add(ComInfo);
+                                if (existing == null) comInfoList.Add(ComInfo);
                             }
 
                         }
@@ -65,8 +66,7 @@ namespace ClientBusinessBLL.Other
                     if (comInfoList.Count > 0)
                     {
                         // All changes are written in one call after the loop. If the same code
-                        // appears twice, each entry is computed from the same stored value, so
-                        // only one of the changes may survive.
+                        // appears twice, its changes are combined into a single entry.
                         sqliteOp.UpdateCommodityInfo(comInfoList);
                     }
 
