@@ -392,10 +392,11 @@ namespace ClientBusinessBLL
             try
             {
                 //查询当前电脑操作系统 的版本 name caption 是一样的  
-                ManagementObjectSearcher mos = new ManagementObjectSearcher(new SelectQuery("select *from win32_OperatingSystem"));
+                using (ManagementObjectSearcher mos = new ManagementObjectSearcher(new SelectQuery("select *from win32_OperatingSystem")))
                 // Only the first operating system instance is used, and its fields are joined with
                 // ';'. If the query yields nothing or fails, "windows" is returned instead.
-                foreach (ManagementBaseObject mo in mos.Get())
+                using (ManagementObjectCollection moc = mos.Get())
+                foreach (ManagementBaseObject mo in moc)
                 {
                     return mo["Version"] + ";" + mo["Caption"] + ";" + mo["SerialNumber"] + ";" + mo["SystemDirectory"];
                 }
