@@ -61,10 +61,10 @@ namespace UpdateBLL
                            || listCurrentClientVersionFiles[i].fileType == "2")
                        {
                            path2 = path2 
-                               + listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\")
+                               + (listCurrentClientVersionFiles[i].relativePath ?? "").Replace("/", "\\")
                                + listCurrentClientVersionFiles[i].fileName;
                            ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, ""), path2);
-                           path1 += listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\");
+                           path1 += (listCurrentClientVersionFiles[i].relativePath ?? "").Replace("/", "\\");
                            ensureInsideFolder(pathBackup, path1);
                            ensureInsideFolder(pathBackup, path1 + listCurrentClientVersionFiles[i].fileName);
 
@@ -128,10 +128,10 @@ namespace UpdateBLL
                        if (listCurrentClientVersionFiles[i].fileType == "2")
                        {
                            path2 = path2
-                               + listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\")
+                               + (listCurrentClientVersionFiles[i].relativePath ?? "").Replace("/", "\\")
                                + listCurrentClientVersionFiles[i].fileName;
                            ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, ""), path2);
-                           path1 += listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\");
+                           path1 += (listCurrentClientVersionFiles[i].relativePath ?? "").Replace("/", "\\");
                            ensureInsideFolder(pathBackup, path1);
                            ensureInsideFolder(pathBackup, path1 + listCurrentClientVersionFiles[i].fileName);
 
@@ -189,11 +189,11 @@ namespace UpdateBLL
                            || listCurrentClientVersionFiles[i].fileType == "2")
                        {
                            path2 = path2
-                               + listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\")
+                               + (listCurrentClientVersionFiles[i].relativePath ?? "").Replace("/", "\\")
                                + listCurrentClientVersionFiles[i].fileName;
 
                            path1 = path1
-                               + listCurrentClientVersionFiles[i].relativePath.Replace("/", "\\")
+                               + (listCurrentClientVersionFiles[i].relativePath ?? "").Replace("/", "\\")
                                + listCurrentClientVersionFiles[i].fileName;
 
                            ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, "")
@@ -282,11 +282,11 @@ namespace UpdateBLL
                        {
 
                            path1 = path1
-                               + listLatestClientVersionFiles[i].relativePath.Replace("/", "\\")
+                               + (listLatestClientVersionFiles[i].relativePath ?? "").Replace("/", "\\")
                                + listLatestClientVersionFiles[i].fileName;
 
                            path2 = path2
-                               + listLatestClientVersionFiles[i].relativePath.Replace("/", "\\")
+                               + (listLatestClientVersionFiles[i].relativePath ?? "").Replace("/", "\\")
                                + listLatestClientVersionFiles[i].fileName;
 
                            ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, ""), path1);
@@ -313,7 +313,7 @@ namespace UpdateBLL
                        else if (listLatestClientVersionFiles[i].fileType == "1")
                        {
                            path1 = path1
-                             + listLatestClientVersionFiles[i].relativePath.Replace("/", "\\")
+                             + (listLatestClientVersionFiles[i].relativePath ?? "").Replace("/", "\\")
                              + listLatestClientVersionFiles[i].fileName;
 
                            ensureInsideFolder(AppDomain.CurrentDomain.BaseDirectory.Replace("autoUpdate" + Path.DirectorySeparatorChar, ""), path1);

@@ -49,9 +49,9 @@ namespace ClientBusinessBLL.UpdateUpdateProgram
                             if (listCurrentClientVersionFiles[i].fileType == "6" ||
                                 listCurrentClientVersionFiles[i].fileType == "7")
                             {
-                                fromFilename += listCurrentClientVersionFiles[i].relativePath.Replace("/", @"\") + listCurrentClientVersionFiles[i].fileName;
+                                fromFilename += (listCurrentClientVersionFiles[i].relativePath ?? "").Replace("/", @"\") + listCurrentClientVersionFiles[i].fileName;
 
-                                toFilename += listCurrentClientVersionFiles[i].relativePath.Replace("/", @"\");
+                                toFilename += (listCurrentClientVersionFiles[i].relativePath ?? "").Replace("/", @"\");
                                 if (!isPathUnderDirectory(AppDomain.CurrentDomain.BaseDirectory, fromFilename) ||
                                     !isPathUnderDirectory(backupTempDir, toFilename) ||
                                     !isPathUnderDirectory(backupTempDir, toFilename + listCurrentClientVersionFiles[i].fileName))
@@ -115,8 +115,8 @@ namespace ClientBusinessBLL.UpdateUpdateProgram
                                 listCurrentClientVersionFiles[i].fileType == "7")
                             {
                                 string backupBaseDir = backupTempDir;
-                                backupTempDir += listCurrentClientVersionFiles[i].relativePath.Replace("/", @"\") + listCurrentClientVersionFiles[i].fileName;
-                                fromFilename += listCurrentClientVersionFiles[i].relativePath.Replace("/", @"\") + listCurrentClientVersionFiles[i].fileName;
+                                backupTempDir += (listCurrentClientVersionFiles[i].relativePath ?? "").Replace("/", @"\") + listCurrentClientVersionFiles[i].fileName;
+                                fromFilename += (listCurrentClientVersionFiles[i].relativePath ?? "").Replace("/", @"\") + listCurrentClientVersionFiles[i].fileName;
 
                                 if (!isPathUnderDirectory(AppDomain.CurrentDomain.BaseDirectory, fromFilename) ||
                                     !isPathUnderDirectory(backupBaseDir, backupTempDir))
@@ -215,8 +215,8 @@ namespace ClientBusinessBLL.UpdateUpdateProgram
                             if (listLatestClientVersionFiles[i].fileType == "6" ||
                                 listLatestClientVersionFiles[i].fileType == "7")
                             {
-                                toFilename += listLatestClientVersionFiles[i].relativePath.Replace("/", @"\") + listLatestClientVersionFiles[i].fileName;
-                                fromFilename += listLatestClientVersionFiles[i].relativePath.Replace("/", @"\") + listLatestClientVersionFiles[i].fileName;
+                                toFilename += (listLatestClientVersionFiles[i].relativePath ?? "").Replace("/", @"\") + listLatestClientVersionFiles[i].fileName;
+                                fromFilename += (listLatestClientVersionFiles[i].relativePath ?? "").Replace("/", @"\") + listLatestClientVersionFiles[i].fileName;
 
                                 if (!isPathUnderDirectory(AppDomain.CurrentDomain.BaseDirectory, toFilename) ||
                                     !isPathUnderDirectory(AppDomain.CurrentDomain.BaseDirectory + @"autoUpdateTemp\", fromFilename))
@@ -243,7 +243,7 @@ namespace ClientBusinessBLL.UpdateUpdateProgram
                             else if(listLatestClientVersionFiles[i].fileType=="8")
                             {
                                 //文件夹
-                                toFilename += listLatestClientVersionFiles[i].relativePath.Replace("/", @"\") + listLatestClientVersionFiles[i].fileName;
+                                toFilename += (listLatestClientVersionFiles[i].relativePath ?? "").Replace("/", @"\") + listLatestClientVersionFiles[i].fileName;
 
                                 if (!isPathUnderDirectory(AppDomain.CurrentDomain.BaseDirectory, toFilename))
                                 {
