@@ -33,7 +33,7 @@ namespace DataDAL.Interface
             }
             catch
             {
-
+                throw;
             }
         }
         public void Close()
