@@ -225,8 +225,12 @@ namespace DataDAL.TableOperation.CapDBOperation
                 iRead.Close();
 
             }
-            catch
+            catch( Exception ex )
             {
+                StackFrame sf = new StackTrace( new StackFrame( true ) ).GetFrame( 0 );
+                LogHelper.WriteError( String.Format( "在 {0}.{1}.{2}", sf.GetFileName() , sf.GetMethod().Name, sf.GetFileLineNumber() )
+                                    , String.Format( " {0} ", ex.ToString() ));
+                return null;
             }
             finally
             {
