@@ -159,8 +159,10 @@ namespace DataDAL.TableOperation.CapDBOperation
                 dr.Close();
                 return qurey_result;
             }
-            catch
+            catch (Exception ex)
             {
+                System.Diagnostics.StackFrame sf = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
                 return null;
             }
             finally
@@ -235,8 +237,10 @@ namespace DataDAL.TableOperation.CapDBOperation
                 }
                 dr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                System.Diagnostics.StackFrame sf = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
             }
             finally
             {
