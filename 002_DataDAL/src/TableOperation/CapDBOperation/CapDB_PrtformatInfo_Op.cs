@@ -252,8 +252,11 @@ namespace DataDAL.TableOperation.CapDBOperation
                 }
                 dr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                System.Diagnostics.StackFrame sf = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                return null;
             }
             finally
             {
