@@ -214,8 +214,11 @@ namespace DataDAL.TableOperation.CapDBOperation
                 }
                 odr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                var frame = (new StackTrace(new StackFrame(true))).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", frame.GetFileName(), frame.GetMethod().Name, frame.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                return null;
             }
             finally
             {
