@@ -250,7 +250,7 @@ namespace DataDAL.TableOperation.ClientUpDBOperation
             }
             catch (System.Exception)
             {
-                return null;
+                throw;
             }
             finally
             {
@@ -313,6 +313,7 @@ namespace DataDAL.TableOperation.ClientUpDBOperation
             }
             catch (System.Exception)
             {
+                throw;
             }
             finally
             {
