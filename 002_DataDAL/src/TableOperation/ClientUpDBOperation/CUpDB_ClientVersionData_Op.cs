@@ -174,9 +174,9 @@ namespace DataDAL.TableOperation.ClientUpDBOperation
             }
             catch
             {
-                // A failed query also returns null, so callers cannot tell it apart from a missing
+                // A failed query is passed on to the caller, so it is not mistaken for a missing
                 // row.
-                return null;
+                throw;
             }
             finally
             {
@@ -221,6 +221,7 @@ namespace DataDAL.TableOperation.ClientUpDBOperation
             }
             catch
             {
+                throw;
             }
             finally
             {
