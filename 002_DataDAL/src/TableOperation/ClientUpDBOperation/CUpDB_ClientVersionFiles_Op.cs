@@ -242,8 +242,8 @@ namespace DataDAL.TableOperation.ClientUpDBOperation
                     ClientVersionFiles obj = new ClientVersionFiles();
                     obj.id = iRead["id"].ToString();
                     obj.versionId = iRead["versionId"].ToString();
-                    // A bad sortNumber or versionNo value stops the loop. Rows added before it are
-                    // still returned, because the error is swallowed.
+                    // A bad sortNumber or versionNo value stops the loop, and the catch below
+                    // discards the rows read so far.
                     obj.sortNumber = Convert.ToInt32( iRead["sortNumber"].ToString() );
                     obj.fileType = iRead["fileType"].ToString();
                     obj.relativePath = iRead["relativePath"].ToString();
@@ -258,6 +258,7 @@ namespace DataDAL.TableOperation.ClientUpDBOperation
             }
             catch
             {
+                result.Clear();
             }
             finally
             {
@@ -265,7 +266,7 @@ namespace DataDAL.TableOperation.ClientUpDBOperation
                 if( null != iCMD ) iCMD.Dispose();
                 ClientUpdateDBConnPool.Instance.ReleaseConnection( iConn );
             }
-            // No rows, or a failure before the first row, gives null rather than an empty list.
+            // No rows, or any failure, gives null rather than an empty list.
             if( result.Count > 0 )
                 return result;
             else
