@@ -217,8 +217,10 @@ namespace DataDAL.TableOperation.SQLiteOperation
 
                 return AssembleSplitRule;
             }
-            catch
+            catch (Exception ex)
             {
+                System.Diagnostics.StackFrame objStackFrame = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                ClassLibrary.Utilities.LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", objStackFrame.GetFileName(), objStackFrame.GetMethod().Name, objStackFrame.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
                 return null;
             }
             finally
@@ -282,9 +284,10 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 }
                 reader.Close();
             }
-            catch
+            catch (Exception ex)
             {
-
+                System.Diagnostics.StackFrame objStackFrame = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                ClassLibrary.Utilities.LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", objStackFrame.GetFileName(), objStackFrame.GetMethod().Name, objStackFrame.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
             }
             finally
             {
