@@ -195,13 +195,13 @@ namespace DataDAL.TableOperation.SQLiteOperation
                     ret_obj.LastEditBy = res["LastEditBy"].ToString();
                     ret_obj.LastEditTime = res["LastEditTime"].ToString();
                 }
-                // An exception is swallowed. The caller then gets whatever fields were filled
+                // An exception is logged. The caller then gets whatever fields were filled
                 // before the failure, which is no different from a record that was not found.
                 res.Close();
             }
-            catch
+            catch (Exception ex)
             {
-                // ignored
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0); ClassLibrary.Utilities.LogHelper.WriteError(String.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), String.Format(" {0} ", ex.Message));
             }
             finally
             {
@@ -263,9 +263,10 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 }
                 res.Close();
             }
-            catch
+            catch (Exception ex)
             {
-                // ignored
+                lst.Clear();
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0); ClassLibrary.Utilities.LogHelper.WriteError(String.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), String.Format(" {0} ", ex.Message));
             }
             finally
             {
@@ -273,7 +274,7 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 command?.Dispose();
                 SQLiteConnPool.Instance.ReleaseConnection(conn);
             }
-            // Both no matches and a swallowed exception return null, never an empty list, so
+            // Both no matches and a logged exception return null, never an empty list, so
             // callers must check for null.
             return lst.Count > 0 ? lst : null;
         }
