@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Diagnostics;
+using System.Globalization;
 using ClassLibrary.TableStructure;
 using ClassLibrary.Utilities;
 
@@ -126,22 +127,21 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 sbSQL.Append(clientChangeShifts.Field4.Name + " = '" + EscapeSql(clientChangeShifts.createUserName) + "',");
                 sbSQL.Append(clientChangeShifts.Field5.Name + " = '" + EscapeSql(clientChangeShifts.createTime) + "',");
                 sbSQL.Append(clientChangeShifts.Field6.Name + " = '" + EscapeSql(clientChangeShifts.endTime) + "',");
-                // Numeric fields are written without quotes using the default double ToString.
-                // Under a culture with a comma decimal mark, 12.5 becomes "12,5", which breaks the
-                // SET list.
-                sbSQL.Append(clientChangeShifts.Field7.Name + " = " + clientChangeShifts.transNumber + ",");
-                sbSQL.Append(clientChangeShifts.Field8.Name + " = " + clientChangeShifts.transTotal + ",");
-                sbSQL.Append(clientChangeShifts.Field9.Name + " = " + clientChangeShifts.transCashNumber + ",");
-                sbSQL.Append(clientChangeShifts.Field10.Name + " = " + clientChangeShifts.transCashTotal + ",");
-                sbSQL.Append(clientChangeShifts.Field11.Name + " = " + clientChangeShifts.cashReserve + ",");
-                sbSQL.Append(clientChangeShifts.Field12.Name + " = " + clientChangeShifts.cashCheck + ",");
-                sbSQL.Append(clientChangeShifts.Field13.Name + " = " + clientChangeShifts.cashTakeOut + ",");
-                sbSQL.Append(clientChangeShifts.Field14.Name + " = " + clientChangeShifts.transWechatNumber + ",");
-                sbSQL.Append(clientChangeShifts.Field15.Name + " = " + clientChangeShifts.transWechatTotal + ",");
-                sbSQL.Append(clientChangeShifts.Field16.Name + " = " + clientChangeShifts.transAlipayNumber + ",");
-                sbSQL.Append(clientChangeShifts.Field17.Name + " = " + clientChangeShifts.transAlipayTotal + ",");
-                sbSQL.Append(clientChangeShifts.Field18.Name + " = " + clientChangeShifts.transOtherNumber + ",");
-                sbSQL.Append(clientChangeShifts.Field19.Name + " = " + clientChangeShifts.transOtherTotal + "");
+                // Numeric fields are written without quotes using the invariant culture, so the
+                // decimal mark is always a dot.
+                sbSQL.Append(clientChangeShifts.Field7.Name + " = " + clientChangeShifts.transNumber.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field8.Name + " = " + clientChangeShifts.transTotal.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field9.Name + " = " + clientChangeShifts.transCashNumber.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field10.Name + " = " + clientChangeShifts.transCashTotal.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field11.Name + " = " + clientChangeShifts.cashReserve.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field12.Name + " = " + clientChangeShifts.cashCheck.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field13.Name + " = " + clientChangeShifts.cashTakeOut.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field14.Name + " = " + clientChangeShifts.transWechatNumber.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field15.Name + " = " + clientChangeShifts.transWechatTotal.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field16.Name + " = " + clientChangeShifts.transAlipayNumber.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field17.Name + " = " + clientChangeShifts.transAlipayTotal.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field18.Name + " = " + clientChangeShifts.transOtherNumber.ToString(CultureInfo.InvariantCulture) + ",");
+                sbSQL.Append(clientChangeShifts.Field19.Name + " = " + clientChangeShifts.transOtherTotal.ToString(CultureInfo.InvariantCulture) + "");
                 // Rows are matched on clientId. Every other column, from Field2 to Field19, is
                 // overwritten.
                 sbSQL.Append(" WHERE " + clientChangeShifts.Field1.Name + " = '" + EscapeSql(clientChangeShifts.clientId) + "' ;\r\n");
@@ -286,9 +286,10 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 }
                 res.Close();
             }
-            catch
+            catch (Exception ex)
             {
-                // ignored
+                // logged
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0); LogHelper.WriteError(String.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), String.Format(" {0} ", ex.ToString()));
             }
             finally
             {
