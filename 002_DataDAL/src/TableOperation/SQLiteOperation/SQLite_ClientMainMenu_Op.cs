@@ -240,8 +240,11 @@ namespace DataDAL.TableOperation.SQLiteOperation
 
                 return clientMainMenu;
             }
-            catch
+            catch (Exception ex)
             {
+                //写入日志
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                ClassLibrary.Utilities.LogHelper.WriteError("在 " + sf.GetFileName() + "." + sf.GetMethod().Name + "." + sf.GetFileLineNumber(), " " + ex.Message + " ");
                 return null;
             }
             finally
@@ -314,8 +317,12 @@ namespace DataDAL.TableOperation.SQLiteOperation
 
                 dr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                //写入日志
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                ClassLibrary.Utilities.LogHelper.WriteError("在 " + sf.GetFileName() + "." + sf.GetMethod().Name + "." + sf.GetFileLineNumber(), " " + ex.Message + " ");
+                return null;
             }
             finally
             {
