@@ -216,8 +216,11 @@ namespace DataDAL.TableOperation.SQLiteOperation
 
                 return clientUploadNote;
             }
-            catch
+            catch (Exception ex)
             {
+                //写入日志
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                ClassLibrary.Utilities.LogHelper.WriteError("在 " + sf.GetFileName() + "." + sf.GetMethod().Name + "." + sf.GetFileLineNumber(), " " + ex.ToString() + " ");
                 return null;
             }
             finally
@@ -284,8 +287,11 @@ namespace DataDAL.TableOperation.SQLiteOperation
 
                 dr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                //写入日志
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                ClassLibrary.Utilities.LogHelper.WriteError("在 " + sf.GetFileName() + "." + sf.GetMethod().Name + "." + sf.GetFileLineNumber(), " " + ex.ToString() + " ");
             }
             finally
             {
