@@ -228,7 +228,7 @@ namespace DataDAL.TableOperation.SQLiteOperation
             }
             catch
             {
-                return null;
+                throw;
             }
             finally
             {
@@ -283,6 +283,7 @@ namespace DataDAL.TableOperation.SQLiteOperation
             }
             catch
             {
+                throw;
             }
             finally
             {
