@@ -196,7 +196,7 @@ namespace DataDAL.TableOperation.SQLiteOperation
             }
             catch
             {
-                return null;
+                throw;
             }
             finally
             {
@@ -244,6 +244,7 @@ namespace DataDAL.TableOperation.SQLiteOperation
             }
             catch
             {
+                throw;
             }
             finally
             {
