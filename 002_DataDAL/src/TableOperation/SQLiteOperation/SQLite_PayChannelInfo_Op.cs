@@ -233,8 +233,10 @@ namespace DataDAL.TableOperation.SQLiteOperation
 
                 return Model_ret;
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame caller = (new StackTrace(new StackFrame(true)).GetFrame(0));
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", caller.GetFileName(), caller.GetMethod().Name, caller.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
                 return null;
             }
             finally
@@ -299,8 +301,11 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 }
                 sdr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame caller = (new StackTrace(new StackFrame(true)).GetFrame(0));
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", caller.GetFileName(), caller.GetMethod().Name, caller.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
+                Model_collection.Clear();
             }
             finally
             {
