@@ -263,8 +263,11 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 dataReader.Close();
                 return gm_tobaccoProductShow;
             }
-            catch
+            catch (Exception ex)
             {
+                //写入日志
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError("在 " + sf.GetFileName() + "." + sf.GetMethod().Name + "." + sf.GetFileLineNumber(), " " + ex.Message + " ");
                 return null;
             }
             finally
@@ -347,8 +350,11 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 dataReader.Close();
 
             }
-            catch
+            catch (Exception ex)
             {
+                //写入日志
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError("在 " + sf.GetFileName() + "." + sf.GetMethod().Name + "." + sf.GetFileLineNumber(), " " + ex.Message + " ");
             }
             finally
             {
@@ -418,8 +424,11 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 dataReader.Close();
 
             }
-            catch
+            catch (Exception ex)
             {
+                //写入日志
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError("在 " + sf.GetFileName() + "." + sf.GetMethod().Name + "." + sf.GetFileLineNumber(), " " + ex.Message + " ");
             }
             finally
             {
@@ -470,8 +479,11 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 dataReader.Close();
 
             }
-            catch
+            catch (Exception ex)
             {
+                //写入日志
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError("在 " + sf.GetFileName() + "." + sf.GetMethod().Name + "." + sf.GetFileLineNumber(), " " + ex.Message + " ");
             }
             finally
             {
@@ -526,8 +538,11 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 dataReader.Close();
 
             }
-            catch
+            catch (Exception ex)
             {
+                //写入日志
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError("在 " + sf.GetFileName() + "." + sf.GetMethod().Name + "." + sf.GetFileLineNumber(), " " + ex.Message + " ");
             }
             finally
             {
@@ -585,8 +600,11 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 dataReader.Close();
 
             }
-            catch
+            catch (Exception ex)
             {
+                //写入日志
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError("在 " + sf.GetFileName() + "." + sf.GetMethod().Name + "." + sf.GetFileLineNumber(), " " + ex.Message + " ");
             }
             finally
             {
