@@ -214,7 +214,7 @@ namespace DataDAL.TableOperation.SQLiteOperation
             }
             catch (System.Exception)
             {
-                return transchgrecord;
+                throw;
             }
             finally
             {
@@ -269,7 +269,7 @@ namespace DataDAL.TableOperation.SQLiteOperation
             }
             catch (System.Exception)
             {
-                return count;
+                throw;
             }
             finally
             {
@@ -330,8 +330,10 @@ namespace DataDAL.TableOperation.SQLiteOperation
                 }
                 tmp_SQLiteDataReader.Close();
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                System.Diagnostics.StackFrame ErrorInfo = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", ErrorInfo.GetFileName(), ErrorInfo.GetMethod().Name, ErrorInfo.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
             }
             finally
             {
