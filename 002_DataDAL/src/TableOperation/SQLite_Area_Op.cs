@@ -123,8 +123,10 @@ namespace DataDAL.TableOperation
                 }
                 sqliteDataReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame stackFrame = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", stackFrame.GetFileName(), stackFrame.GetMethod().Name, stackFrame.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
             }
             finally
             {
@@ -165,8 +167,10 @@ namespace DataDAL.TableOperation
                 }
                 sqliteDataReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame stackFrame = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", stackFrame.GetFileName(), stackFrame.GetMethod().Name, stackFrame.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
             }
             finally
             {
