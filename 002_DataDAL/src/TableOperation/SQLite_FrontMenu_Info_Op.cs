@@ -125,8 +125,11 @@ namespace DataDAL.TableOperation
                 }
                 sqliteDataReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame stackFrame = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", stackFrame.GetFileName(), stackFrame.GetMethod().Name, stackFrame.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                throw;
             }
             finally
             {
@@ -166,8 +169,10 @@ namespace DataDAL.TableOperation
                 }
                 sqliteDataReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame stackFrame = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", stackFrame.GetFileName(), stackFrame.GetMethod().Name, stackFrame.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
             }
             finally
             {
