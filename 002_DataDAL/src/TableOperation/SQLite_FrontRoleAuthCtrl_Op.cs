@@ -101,8 +101,10 @@ namespace DataDAL.TableOperation
                 }
                 sqliteDataReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame stackFrame = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", stackFrame.GetFileName(), stackFrame.GetMethod().Name, stackFrame.GetFileLineNumber()), ex.ToString());
             }
             finally
             {
@@ -149,8 +151,10 @@ namespace DataDAL.TableOperation
                 }
                 sqliteDataReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame stackFrame = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", stackFrame.GetFileName(), stackFrame.GetMethod().Name, stackFrame.GetFileLineNumber()), ex.ToString());
             }
             finally
             {
@@ -197,8 +201,10 @@ namespace DataDAL.TableOperation
                 }
                 sqliteDataReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame stackFrame = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", stackFrame.GetFileName(), stackFrame.GetMethod().Name, stackFrame.GetFileLineNumber()), ex.ToString());
             }
             finally
             {
