@@ -172,8 +172,10 @@ namespace DataDAL.TableOperation
                 }
                 myReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("GetHotKeyTableByKeyName", ex.Message);
+                throw;
             }
             finally
             {
@@ -218,8 +220,9 @@ namespace DataDAL.TableOperation
                 }
                 myReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("GetHotKeyTable", ex.Message);
             }
             finally
             {
@@ -270,8 +273,10 @@ namespace DataDAL.TableOperation
                 }
                 myReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("GetAllHotKeyTable", ex.Message);
+                throw;
             }
             finally
             {
