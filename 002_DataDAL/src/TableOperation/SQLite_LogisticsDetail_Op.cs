@@ -7,6 +7,7 @@ using ClassLibrary.TableStructure;
 using ClassLibrary.Utilities;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace DataDAL.TableOperation
 {
@@ -119,11 +120,11 @@ namespace DataDAL.TableOperation
                 strSQL += tmpLogisticsDetail.Field2.Name + " = '" + EscapeValue(tmpLogisticsDetail.AccountID) + "',";
                 strSQL += tmpLogisticsDetail.Field3.Name + " = '" + EscapeValue(tmpLogisticsDetail.LogisType) + "',";
                 strSQL += tmpLogisticsDetail.Field4.Name + " = '" + EscapeValue(tmpLogisticsDetail.ComCode) + "',";
-                strSQL += tmpLogisticsDetail.Field5.Name + " = " + tmpLogisticsDetail.LogisNO + ",";
-                strSQL += tmpLogisticsDetail.Field6.Name + " = " + tmpLogisticsDetail.LogisCost + ",";
-                strSQL += tmpLogisticsDetail.Field7.Name + " = " + tmpLogisticsDetail.LogisCostTotal + ",";
+                strSQL += tmpLogisticsDetail.Field5.Name + " = " + tmpLogisticsDetail.LogisNO.ToString(CultureInfo.InvariantCulture) + ",";
+                strSQL += tmpLogisticsDetail.Field6.Name + " = " + tmpLogisticsDetail.LogisCost.ToString(CultureInfo.InvariantCulture) + ",";
+                strSQL += tmpLogisticsDetail.Field7.Name + " = " + tmpLogisticsDetail.LogisCostTotal.ToString(CultureInfo.InvariantCulture) + ",";
                 strSQL += tmpLogisticsDetail.Field8.Name + " = '" + EscapeValue(tmpLogisticsDetail.SupplierID) + "',";
-                strSQL += tmpLogisticsDetail.Field9.Name + " = " + tmpLogisticsDetail.StockNO + ",";
+                strSQL += tmpLogisticsDetail.Field9.Name + " = " + tmpLogisticsDetail.StockNO.ToString(CultureInfo.InvariantCulture) + ",";
                 strSQL += tmpLogisticsDetail.Field10.Name + " = '" + EscapeValue(tmpLogisticsDetail.CreateBy) + "',";
                 strSQL += tmpLogisticsDetail.Field11.Name + " = '" + EscapeValue(tmpLogisticsDetail.CreateTime) + "',";
                 strSQL += tmpLogisticsDetail.Field12.Name + " = '" + EscapeValue(tmpLogisticsDetail.LastEditBy) + "',";
@@ -177,8 +178,11 @@ namespace DataDAL.TableOperation
                 }
                 rds.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("GetLogisticsDetailByID", ex.ToString());
+                tmpLogisticsDetail = new LogisticsDetail();
+                tmpLogisticsDetail.SubLogisID = input_logisticsdetail.SubLogisID;
             }
             finally
             {
@@ -228,8 +232,10 @@ namespace DataDAL.TableOperation
                 }
                 rds.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("GetLogisticsDetail", ex.ToString());
+                logisticsdetail_list.Clear();
             }
             finally
             {
@@ -268,8 +274,9 @@ namespace DataDAL.TableOperation
                 }
                 rds.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("GetLogisticsDetailCount", ex.ToString());
             }
             finally
             {
@@ -303,8 +310,9 @@ namespace DataDAL.TableOperation
                 }
                 rds.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("GetLogisticsDetailSum", ex.ToString());
             }
             finally
             {
