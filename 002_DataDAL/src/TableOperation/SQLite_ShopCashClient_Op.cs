@@ -150,8 +150,9 @@ namespace DataDAL.TableOperation
                 }
                 sqlReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("SQLite_ShopCashClient_Op.GetByID", ex.Message);
             }
             finally
             {
@@ -202,8 +203,9 @@ namespace DataDAL.TableOperation
                 }
                 sqlReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("SQLite_ShopCashClient_Op.GetByWhere", ex.Message);
             }
             finally
             {
