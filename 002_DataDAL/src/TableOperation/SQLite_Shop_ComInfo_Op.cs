@@ -263,8 +263,11 @@ namespace DataDAL.TableOperation
                 }
                 sqlReader.Close();
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                ClassLibrary.Utilities.LogHelper.WriteError("在 GetCommodityInfoByID", ex.Message);
+                commodityinfo = new Shop_ComInfo();
+                commodityinfo.ComCode = input_commodityinfo.ComCode;
             }
             finally 
             {   
@@ -337,8 +340,9 @@ namespace DataDAL.TableOperation
                 }
                 sqlReader.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ClassLibrary.Utilities.LogHelper.WriteError("在 GetCommodityInfo", ex.Message);
             }
             finally
             {
@@ -383,8 +387,9 @@ namespace DataDAL.TableOperation
                 }
                 sqlReader.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ClassLibrary.Utilities.LogHelper.WriteError("在 getShortCodeList", ex.Message);
             }
             finally
             {
@@ -426,8 +431,10 @@ namespace DataDAL.TableOperation
                 }
                 sqlReader.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ClassLibrary.Utilities.LogHelper.WriteError("在 GetCommodityInfoCount", ex.Message);
+                throw;
             }
             finally
             {
