@@ -237,8 +237,10 @@ namespace DataDAL.TableOperation
                 }
                 myReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("GetStaff_InfoByID", ex.Message);
+                throw;
             }
             finally
             {
@@ -290,8 +292,10 @@ namespace DataDAL.TableOperation
                 }
                 myReader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteError("GetStaff_Info", ex.Message);
+                throw;
             }
             finally
             {
