@@ -150,6 +150,7 @@ namespace DataDAL.TableOperation
                 return null;
             }
             SubTransDetail Item = new SubTransDetail();
+            bool found = false;
             Item.subTransCode = subTransCode;
             Item.accountId = accountId;
             Item.clientTransCode = clientTransCode;
@@ -173,6 +174,7 @@ namespace DataDAL.TableOperation
                 rdr = cmd.ExecuteReader();
                 while (rdr.Read())
                 {
+                    found = true;
                     Item.srvTransCode = rdr["srvTransCode"].ToString();
                     Item.comCode = rdr["comCode"].ToString();
                     Item.transNumber = Convert.ToDouble(rdr["transNumber"].ToString());
@@ -191,8 +193,12 @@ namespace DataDAL.TableOperation
                 }
                 rdr.Close();
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                System.Diagnostics.StackFrame loFrame = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(String.Format("在 {0}.{1}.{2}", loFrame.GetFileName(), loFrame.GetMethod().Name, loFrame.GetFileLineNumber()), String.Format(" {0} ", ex.Message));
+                throw;
+            }
             finally
             {
                 if (rdr != null)
@@ -202,6 +208,8 @@ namespace DataDAL.TableOperation
                 SQLiteConnPool.Instance.ReleaseConnection(conn);
             }
 
+            if (!found)
+            { return null; }
             return Item;
         }
         /// <summary>
@@ -249,8 +257,12 @@ namespace DataDAL.TableOperation
                 }
                 rdr.Close();
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                System.Diagnostics.StackFrame loFrame = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(String.Format("在 {0}.{1}.{2}", loFrame.GetFileName(), loFrame.GetMethod().Name, loFrame.GetFileLineNumber()), String.Format(" {0} ", ex.Message));
+                throw;
+            }
             finally
             {
                 if (rdr != null)
