@@ -175,7 +175,11 @@ namespace DataDAL.TableOperation
                 }
                 reader.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                LogHelper.WriteError("GetSysAccountInfoByID", ex.Message);
+                throw;
+            }
             finally
             {
                 if (reader != null) { reader.Dispose(); }
@@ -214,7 +218,11 @@ namespace DataDAL.TableOperation
                 }
                 reader.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                LogHelper.WriteError("GetSysAccountInfo", ex.Message);
+                throw;
+            }
             finally
             {
                 if (reader != null) { reader.Dispose(); }
@@ -254,7 +262,11 @@ namespace DataDAL.TableOperation
                 }
                 reader.Close();
             }
-            catch {}
+            catch (Exception ex)
+            {
+                LogHelper.WriteError("GetAllSysAccountInfo", ex.Message);
+                throw;
+            }
             finally
             {
                 if (reader != null) { reader.Dispose(); }
@@ -294,7 +306,11 @@ namespace DataDAL.TableOperation
                 }
                 reader.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                LogHelper.WriteError("staticGetAllSysAccountInfo", ex.Message);
+                throw;
+            }
             finally
             {
                 if (reader != null) { reader.Dispose(); }
