@@ -199,7 +199,7 @@ namespace DataDAL.TableOperation
                 sqliteReader.Close();
             }
             catch (Exception)
-            { }
+            { throw; }
             finally
             {
                 if (sqliteReader != null)
@@ -251,7 +251,7 @@ namespace DataDAL.TableOperation
                 sqliteReader.Close();
             }
             catch (Exception)
-            { }
+            { throw; }
             finally
             {
                 if (sqliteReader != null)
