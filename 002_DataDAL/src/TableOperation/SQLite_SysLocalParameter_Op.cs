@@ -45,8 +45,11 @@ namespace DataDAL.TableOperation
                 }
                 DataReader.Close();
             }
-            catch
+            catch (Exception e)
             {
+                System.Diagnostics.StackFrame sf = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", e.Message));
+                result.Clear();
             }
             finally
             {
@@ -108,8 +111,11 @@ namespace DataDAL.TableOperation
                 }
                 DataReader.Close();
             }
-            catch
+            catch (Exception e)
             {
+                System.Diagnostics.StackFrame sf = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", e.Message));
+                result = new SysLocalParameter();
             }
             finally
             {
