@@ -164,8 +164,10 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame sf = (new StackTrace(new StackFrame(true))).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
             }
             finally
             {
@@ -210,8 +212,10 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame sf = (new StackTrace(new StackFrame(true))).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
             }
             finally
             {
