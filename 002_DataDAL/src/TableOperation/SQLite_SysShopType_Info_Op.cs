@@ -149,8 +149,10 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame sf = (new StackTrace(new StackFrame(true))).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
             }
             finally
             {
@@ -195,8 +197,10 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame sf = (new StackTrace(new StackFrame(true))).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
             }
             finally
             {
@@ -246,8 +250,10 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame sf = (new StackTrace(new StackFrame(true))).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
             }
             finally
             {
