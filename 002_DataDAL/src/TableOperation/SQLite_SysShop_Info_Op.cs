@@ -235,8 +235,10 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame oSF = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", oSF.GetFileName(), oSF.GetMethod().Name, oSF.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
                 
             }
             finally
@@ -299,9 +301,10 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
-
+                StackFrame oSF = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", oSF.GetFileName(), oSF.GetMethod().Name, oSF.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
             }
             finally
             {
@@ -363,9 +366,10 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
-
+                StackFrame oSF = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", oSF.GetFileName(), oSF.GetMethod().Name, oSF.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
             }
             finally
             {
