@@ -165,9 +165,11 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
-
+                StackFrame oSF = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", oSF.GetFileName(), oSF.GetMethod().Name, oSF.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                throw;
             }
             finally
             {
@@ -224,9 +226,11 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
-
+                StackFrame oSF = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", oSF.GetFileName(), oSF.GetMethod().Name, oSF.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                throw;
             }
             finally
             {
@@ -292,9 +296,11 @@ namespace DataDAL.TableOperation
                 }
                 sqldr.Close();
             }
-            catch
+            catch (Exception ex)
             {
-
+                StackFrame oSF = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", oSF.GetFileName(), oSF.GetMethod().Name, oSF.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                throw;
             }
             finally
             {
