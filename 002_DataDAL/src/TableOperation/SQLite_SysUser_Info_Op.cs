@@ -206,8 +206,11 @@ namespace DataDAL.TableOperation
                 }
                 sqliteReader.Close();
             }
-            catch
-            { 
+            catch (Exception ex)
+            {
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                throw;
             }
             finally
             {
@@ -254,8 +257,11 @@ namespace DataDAL.TableOperation
                 }
                 sqliteReader.Close();
             }
-            catch
-            { 
+            catch (Exception ex)
+            {
+                StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                throw;
             }
             finally
             {
