@@ -90,8 +90,11 @@ namespace DataDAL.TableOperation
                 }
                 reader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame frame = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", frame.GetFileName(), frame.GetMethod().Name, frame.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                list.Clear();
             }
             finally
             {
@@ -143,8 +146,11 @@ namespace DataDAL.TableOperation
                 }
                 reader.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                StackFrame frame = new StackTrace(new StackFrame(true)).GetFrame(0);
+                LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", frame.GetFileName(), frame.GetMethod().Name, frame.GetFileLineNumber()), string.Format(" {0} ", ex.Message));
+                info = new Sys_Info();
             }
             finally
             {
