@@ -248,7 +248,7 @@ namespace DataDAL.TableOperation
             }
             catch
             {
-
+                throw;
             }
             finally
             {
@@ -320,7 +320,7 @@ namespace DataDAL.TableOperation
             }
             catch
             {
-
+                throw;
             }
             finally
             {
@@ -372,7 +372,7 @@ namespace DataDAL.TableOperation
             }
             catch
             {
-
+                throw;
             }
             finally
             {
@@ -419,7 +419,7 @@ namespace DataDAL.TableOperation
             }
             catch
             {
-
+                throw;
             }
             finally
             {
@@ -472,7 +472,7 @@ namespace DataDAL.TableOperation
             }
             catch
             {
-
+                throw;
             }
             finally
             {
@@ -526,7 +526,7 @@ namespace DataDAL.TableOperation
             }
             catch
             {
-
+                throw;
             }
             finally
             {
@@ -603,7 +603,7 @@ namespace DataDAL.TableOperation
             }
             catch
             {
-
+                throw;
             }
             finally
             {
