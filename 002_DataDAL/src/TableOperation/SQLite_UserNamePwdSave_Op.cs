@@ -218,8 +218,10 @@ namespace DataDAL.TableOperation
 
                 return UserNamePwdSave;
             }
-            catch
+            catch (Exception ex)
             {
+                System.Diagnostics.StackFrame objStackFrame = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                ClassLibrary.Utilities.LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", objStackFrame.GetFileName(), objStackFrame.GetMethod().Name, objStackFrame.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
                 return null;
             }
             finally
@@ -283,9 +285,10 @@ namespace DataDAL.TableOperation
                 }
                 reader.Close();
             }
-            catch
+            catch (Exception ex)
             {
-
+                System.Diagnostics.StackFrame objStackFrame = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0);
+                ClassLibrary.Utilities.LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", objStackFrame.GetFileName(), objStackFrame.GetMethod().Name, objStackFrame.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
             }
             finally
             {
