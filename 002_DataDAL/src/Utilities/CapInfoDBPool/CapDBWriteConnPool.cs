@@ -8,16 +8,22 @@ namespace DataDAL.Utilities.CapInfoDBPool
         private const int CONNECTION_SIZE = 1;
         private CapDBConnCol connCol = new CapDBConnCol();
 
+        private readonly object connLock = new object();
+
+        private static readonly object instanceLock = new object();
         private static CapDBWriteConnPool instance;
         public static CapDBWriteConnPool Instance
         {
             get
             {
-                if (null == instance)
+                lock (instanceLock)
                 {
-                    instance = new CapDBWriteConnPool();
+                    if (null == instance)
+                    {
+                        instance = new CapDBWriteConnPool();
+                    }
+                    return instance;
                 }
-                return instance;
             }
         }
         #region 公共方法
@@ -30,7 +36,13 @@ namespace DataDAL.Utilities.CapInfoDBPool
         {
             if (0 == connCol.Count && !connCol.GetIsAdd())
             {
-                AddConnection();
+                lock (connLock)
+                {
+                    if (0 == connCol.Count && !connCol.GetIsAdd())
+                    {
+                        AddConnection();
+                    }
+                }
                 return GetConnection();
             }
             else if (0 == connCol.Count && connCol.GetIsAdd())
@@ -38,21 +50,28 @@ namespace DataDAL.Utilities.CapInfoDBPool
                 bool areSet = true;
                 while (areSet)
                 {
-                    if (connCol.Count > 0)
+                    lock (connLock)
                     {
-                        return connCol.GetConnection();
+                        if (connCol.Count > 0)
+                        {
+                            return connCol.GetConnection();
+                        }
                     }
-                    else
-                    {
-                        Thread.Sleep(20);
-                    }
+                    Thread.Sleep(20);
 
                 }
                 return null;
             }
             else
             {
-                return connCol.GetConnection();
+                lock (connLock)
+                {
+                    if (connCol.Count > 0)
+                    {
+                        return connCol.GetConnection();
+                    }
+                }
+                return GetConnection();
             }
         }
 
@@ -62,7 +81,10 @@ namespace DataDAL.Utilities.CapInfoDBPool
         /// <returns></returns>
         public bool ReleaseConnection(SQLiteConnection conn)
         {
-            connCol.Add(conn);
+            lock (connLock)
+            {
+                connCol.Add(conn);
+            }
             return true;
         }
         #endregion 公共方法
