@@ -7,15 +7,20 @@ namespace DataDAL.Utilities.ClientUpdateDBPool
         private const int CONNECTION_SIZE = 1;
         private ClientUpdateDBConnCol connCol = new ClientUpdateDBConnCol();
         private static ClientUpdateDBWriteConnPool instance;
+        private static readonly object instanceLock = new object();
+        private readonly object connLock = new object();
         public static ClientUpdateDBWriteConnPool Instance
         {
             get
             {
-                if (null == instance)
+                lock (instanceLock)
                 {
-                    instance = new ClientUpdateDBWriteConnPool();
+                    if (null == instance)
+                    {
+                        instance = new ClientUpdateDBWriteConnPool();
+                    }
+                    return instance;
                 }
-                return instance;
             }
         }
         #region 公共方法
@@ -28,7 +33,13 @@ namespace DataDAL.Utilities.ClientUpdateDBPool
         {
             if (0 == connCol.Count && !connCol.GetIsAdd())
             {
-                AddConnection();
+                lock (connLock)
+                {
+                    if (0 == connCol.Count && !connCol.GetIsAdd())
+                    {
+                        AddConnection();
+                    }
+                }
                 return GetConnection();
             }
             else if (0 == connCol.Count && connCol.GetIsAdd())
@@ -36,21 +47,28 @@ namespace DataDAL.Utilities.ClientUpdateDBPool
                 bool areSet = true;
                 while (areSet)
                 {
-                    if (connCol.Count > 0)
+                    lock (connLock)
                     {
-                        return connCol.GetConnection();
+                        if (connCol.Count > 0)
+                        {
+                            return connCol.GetConnection();
+                        }
                     }
-                    else
-                    {
-                        Thread.Sleep(20);
-                    }
+                    Thread.Sleep(20);
 
                 }
                 return null;
             }
             else
             {
-                return connCol.GetConnection();
+                lock (connLock)
+                {
+                    if (connCol.Count > 0)
+                    {
+                        return connCol.GetConnection();
+                    }
+                }
+                return GetConnection();
             }
         }
 
@@ -60,7 +78,10 @@ namespace DataDAL.Utilities.ClientUpdateDBPool
         /// <returns></returns>
         public bool ReleaseConnection(SQLiteConnection conn)
         {
-            connCol.Add(conn);
+            lock (connLock)
+            {
+                connCol.Add(conn);
+            }
             return true;
         }
         #endregion 公共方法
