@@ -108,6 +108,7 @@ namespace DataDAL.Utilities
                         int i = 0;
                         for (i = 0; i < List_CommodityInfo.Count; i++)
                         {
+                            cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@ComCode", List_CommodityInfo[i].ComCode);
                             cmd.Parameters.AddWithValue("@AccountID", List_CommodityInfo[i].AccountID);
                             cmd.Parameters.AddWithValue("@ComName", List_CommodityInfo[i].ComName);
@@ -226,6 +227,7 @@ namespace DataDAL.Utilities
                         int i = 0;
                         for (i = 0; i < List_AssembleSplitRule.Count; i++)
                         {
+                            cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@id", List_AssembleSplitRule[i].id);
                             cmd.Parameters.AddWithValue("@accountId", List_AssembleSplitRule[i].accountId);
                             cmd.Parameters.AddWithValue("@bigComCode", List_AssembleSplitRule[i].bigComCode);
@@ -315,6 +317,7 @@ namespace DataDAL.Utilities
                         int i = 0;
                         for (i = 0; i < List_TobaccoProductShow.Count; i++)
                         {
+                            cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@id", List_TobaccoProductShow[i].id);
                             cmd.Parameters.AddWithValue("@accountId", List_TobaccoProductShow[i].accountId);
                             cmd.Parameters.AddWithValue("@shortCode", List_TobaccoProductShow[i].shortCode);
