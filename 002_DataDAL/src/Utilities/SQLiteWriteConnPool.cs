@@ -21,15 +21,22 @@ namespace DataDAL.Utilities
 
         static private SQLiteWriteConnPool instance = null;
 
+        static private readonly object instanceLock = new object();
+
+        private readonly object connLock = new object();
+
         static public SQLiteWriteConnPool Instance
         {
             get
             {
-                if (instance == null)
+                lock (instanceLock)
                 {
-                    instance = new SQLiteWriteConnPool();
+                    if (instance == null)
+                    {
+                        instance = new SQLiteWriteConnPool();
+                    }
+                    return instance;
                 }
-                return instance;
             }
         }
 
@@ -39,7 +46,13 @@ namespace DataDAL.Utilities
             // to waiting for a release.
             if (connCol.Count == 0 && !connCol.GetIsAdd())
             {
-                AddConnection();
+                lock (connLock)
+                {
+                    if (connCol.Count == 0 && !connCol.GetIsAdd())
+                    {
+                        AddConnection();
+                    }
+                }
                 return GetConnection();
             }
             else if(connCol.Count == 0 && connCol.GetIsAdd())
@@ -47,9 +60,12 @@ namespace DataDAL.Utilities
                 bool flag = true;
                 while (flag)
                 {
-                    if (connCol.Count > 0)
+                    lock (connLock)
                     {
-                        return connCol.GetConnection();
+                        if (connCol.Count > 0)
+                        {
+                            return connCol.GetConnection();
+                        }
                     }
                     // Checks Count every 20 ms until a release makes it nonzero, with no limit on
                     // how long it waits.
@@ -59,7 +75,14 @@ namespace DataDAL.Utilities
             }
             else
             {
-                return connCol.GetConnection();
+                lock (connLock)
+                {
+                    if (connCol.Count > 0)
+                    {
+                        return connCol.GetConnection();
+                    }
+                }
+                return GetConnection();
             }
         }
 
@@ -67,7 +90,10 @@ namespace DataDAL.Utilities
         {
             // Putting the connection back into the collection lets a caller polling in
             // GetConnection take it.
-            connCol.Add(conn);
+            lock (connLock)
+            {
+                connCol.Add(conn);
+            }
             return true;
         }
 
