@@ -331,7 +331,7 @@ namespace DataDAL.Utilities
 	        {
 	            char ch;
 	            int num = NextSecureInt();
-	            if ((num % 2) == 0)
+	            if ((NextSecureInt() % 2) == 0)
 	            {
 	                ch = (char)(0x30 + ((ushort)(num % 10)));
 	            }
@@ -356,9 +356,9 @@ namespace DataDAL.Utilities
 	        System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
 	        int tempLen = 0;
 	        byte[] s = ascii.GetBytes(str);
-	        foreach (byte b in s)
+	        foreach (char b in str)
 	        {
-	            if (b == 63)
+	            if (b > 127)
 	            {
 	                tempLen += 2;
 	            }
