@@ -158,9 +158,8 @@ namespace ClassLibrary.Utilities
 
             string appPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + ClassLibrary.Httplib.HttpConfig.getConfig("DataChangeExcel_Path", "SYVAVEXRetail").ToString();  //目录格式“c:\\User\\Personal\\SYVAVEXRetail”
 
-            // Only the date and milliseconds go into the name, so two exports on the same day can
-            // overwrite each other when their millisecond parts match; e.g. 20240105_123.xls.
-            string filename = DateTime.Now.ToString("yyyyMMdd_fff") + ".xls"; //生成文件名称
+            // The date, time of day and milliseconds go into the name; e.g. 20240105_093012_123.xls.
+            string filename = DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".xls"; //生成文件名称
 
             string strFilePath = appPath+"\\"+ filename;  //全路径名称
 
@@ -356,9 +355,9 @@ namespace ClassLibrary.Utilities
 
             try
             {
-                // Opened in append mode with the system ANSI code page, so any content already at
-                // this path stays ahead of the new text.
-                write = new StreamWriter(strFilePath, true, Encoding.Default);
+                // Opened with the system ANSI code page, replacing any content already at this
+                // path.
+                write = new StreamWriter(strFilePath, false, Encoding.Default);
 
                 write.Write("\r\n");
                 write.Write(string.Format("查询条件：\t起止时间段：\t{0} 到 {1}\t", begintime, endtime));
@@ -384,8 +383,8 @@ namespace ClassLibrary.Utilities
 
                     write.Write((GlobalVar.Instance.getPayChannelByPayChanelFlag(list_table[i].payChannel).payChanelName) + "\t");
 
-                    // Same null and index rules as the workbook path, but a failure here only
-                    // logs, and the file may then hold part of the rows.
+                    // Same null and index rules as the workbook path; a failure here logs and
+                    // returns an empty name, and the file may then hold part of the rows.
                     if (GetPayMethodShowByTypeCode(GlobalVar.Instance.getPayChannelByPayChanelFlag(list_table[i].payChannel).code).TypeValue == "1")     //类型微信
                     {
                         if (!string.IsNullOrEmpty(list_table[i].transPayMeth ) && (list_table[i].transPayMeth == "1"))
@@ -427,9 +426,9 @@ namespace ClassLibrary.Utilities
                 StackFrame current = new StackTrace(new StackFrame(true)).GetFrame(0);
                 LogHelper.WriteError(string.Format("在 {0}.{1}.{2}", current.GetFileName(), current.GetMethod().Name, current.GetFileLineNumber()), string.Format(" {0} ", ex.ToString()));
 
-                // Returns the filename even after an error, so callers cannot tell a failed or
-                // partial file from a complete one.
-                return filename;
+                // Returns an empty string after an error, signalling that no complete file was
+                // made.
+                return "";
             }
             finally
             {
