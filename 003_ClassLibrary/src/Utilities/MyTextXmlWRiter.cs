@@ -1,5 +1,5 @@
 /*
- * An XmlTextWriter that writes every non-empty text value as a CDATA section and never writes the
+ * An XmlTextWriter that writes non-empty element text without "]]>" as a CDATA section and never writes the
  * XML declaration. XmlSerializerUtil.toXmlString serializes through it.
  */
 using System.Xml;
@@ -32,7 +32,9 @@ namespace ClassLibrary.Utilities
             {
                 // Null or empty text writes nothing, so the element stays empty instead of holding
                 // an empty CDATA section.
-                if (!string.IsNullOrEmpty(text))
+                if (WriteState == WriteState.Attribute || (text != null && text.Contains("]]>")))
+                    base.WriteString(text);
+                else if (!string.IsNullOrEmpty(text))
                     WriteCData(text);
             }
             catch
