@@ -5,6 +5,7 @@
  * default(T) instead of throwing.
  */
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -14,6 +15,20 @@ namespace ClassLibrary.Utilities
 {
     public static class XmlSerializerUtil
     {
+        private static readonly ConcurrentDictionary<string, XmlSerializer> serializerCache = new ConcurrentDictionary<string, XmlSerializer>();
+
+        private static XmlSerializer getSerializer(Type type, Type[] types)
+        {
+            var key = new StringBuilder(type.AssemblyQualifiedName);
+            if (types != null)
+            {
+                foreach (var t in types)
+                {
+                    key.Append('|').Append(t == null ? string.Empty : t.AssemblyQualifiedName);
+                }
+            }
+            return serializerCache.GetOrAdd(key.ToString(), k => new XmlSerializer(type, types));
+        }
         /// <summary>
         /// 将对象转换为XML字符
         /// </summary>
@@ -38,7 +53,7 @@ namespace ClassLibrary.Utilities
 
                 // types lists the extra types the serializer must know, such as derived classes
                 // held in base-typed members.
-                XmlSerializer xz = new XmlSerializer(typeof(T), types);
+                XmlSerializer xz = getSerializer(typeof(T), types);
                 xwrite = new MyTextXmlWRiter(sw);
                 xwrite.Formatting = Formatting.Indented;
                 xwrite.Indentation = 2;
