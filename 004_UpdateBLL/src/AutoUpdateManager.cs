@@ -404,6 +404,11 @@ namespace UpdateBLL
                                    listClientVersionData.AddRange(listClientVersionDataTemp);
                                }
                            }
+                           else
+                           {
+                               listClientVersionData = null;
+                               return false;
+                           }
                        }
                    }
                }
