@@ -205,7 +205,7 @@ namespace UpdateDataDAL.TableOperation
             }
             catch
             {
-                return null;
+                throw;
             }
             finally
             {
@@ -264,6 +264,7 @@ namespace UpdateDataDAL.TableOperation
             }
             catch
             {
+                throw;
             }
             finally
             {
