@@ -181,6 +181,7 @@ namespace UpdateDataDAL.TableOperation
             }
             catch
             {
+                throw;
             }
             finally
             {
