@@ -226,6 +226,7 @@ namespace UpdateDataDAL.TableOperation
             }
             catch
             {
+                throw;
             }
             finally
             {
