@@ -21,13 +21,18 @@ namespace UpdateDataDAL.Utilities.CapInfoDBPool
         //实例
         static CapDBWriteConnPool instance;
 
+        static readonly object instanceLock = new object();
+
         public static CapDBWriteConnPool Instance
         {
             get
             {
-                if (instance == null)
+                lock (instanceLock)
                 {
-                    instance = new CapDBWriteConnPool();
+                    if (instance == null)
+                    {
+                        instance = new CapDBWriteConnPool();
+                    }
                 }
 
                 return instance;
@@ -45,7 +50,13 @@ namespace UpdateDataDAL.Utilities.CapInfoDBPool
             // and retry. If it exists but is in use, wait. If it is free, take it.
             if (connCol.Count == 0 && connCol.GetIsAdd() == false)
             {
-                AddConnection();
+                lock (connLock)
+                {
+                    if (connCol.Count == 0 && connCol.GetIsAdd() == false)
+                    {
+                        AddConnection();
+                    }
+                }
                 return GetConnection();
             }
             else if (connCol.Count == 0 && connCol.GetIsAdd() == true)
@@ -56,22 +67,29 @@ namespace UpdateDataDAL.Utilities.CapInfoDBPool
                 // another caller holds it.
                 while (IsSleep)
                 {
-                    if (connCol.Count > 0)
+                    lock (connLock)
                     {
-                        return connCol.GetConnection();
+                        if (connCol.Count > 0)
+                        {
+                            return connCol.GetConnection();
+                        }
                     }
-                    else
-                    {
-                       // Polling every 20 ms means a released connection is picked up within about
-                       // 20 ms.
-                       Thread.Sleep(20);
-                    }
+                    // Polling every 20 ms means a released connection is picked up within about
+                    // 20 ms.
+                    Thread.Sleep(20);
                 }
                 return null;
             }
             else
             {
-                return connCol.GetConnection();
+                lock (connLock)
+                {
+                    if (connCol.Count > 0)
+                    {
+                        return connCol.GetConnection();
+                    }
+                }
+                return GetConnection();
             }
         }
 
@@ -82,7 +100,10 @@ namespace UpdateDataDAL.Utilities.CapInfoDBPool
         public bool ReleaseConnection(SQLiteConnection conn)
         {
             // Returning the connection here ends the wait of any caller polling in GetConnection.
-            connCol.Add(conn);
+            lock (connLock)
+            {
+                connCol.Add(conn);
+            }
             return true;
         }
 
@@ -100,5 +121,7 @@ namespace UpdateDataDAL.Utilities.CapInfoDBPool
         }
 
         CapDBConnCol connCol = new CapDBConnCol();
+
+        readonly object connLock = new object();
     }
 }
