@@ -21,16 +21,23 @@ namespace UpdateDataDAL.Utilities.ClientUpdateDBPool
         //实例
         static ClientUpdateDBWriteConnPool instance;
 
+        private static readonly object instanceLock = new object();
+
+        private readonly object syncRoot = new object();
+
         public static ClientUpdateDBWriteConnPool Instance
         {
             get
             {
-                if (instance == null)
+                lock (instanceLock)
                 {
-                    instance = new ClientUpdateDBWriteConnPool();
-                }
+                    if (instance == null)
+                    {
+                        instance = new ClientUpdateDBWriteConnPool();
+                    }
 
-                return instance;
+                    return instance;
+                }
             }
 
         }
@@ -45,7 +52,13 @@ namespace UpdateDataDAL.Utilities.ClientUpdateDBPool
             // connection is in use; only the first case creates a connection.
             if (connCol.Count == 0 && connCol.GetIsAdd() == false)
             {
-                AddConnection();
+                lock (syncRoot)
+                {
+                    if (connCol.GetIsAdd() == false)
+                    {
+                        AddConnection();
+                    }
+                }
                 return GetConnection();
             }
             else if (connCol.Count == 0 && connCol.GetIsAdd() == true)
@@ -56,9 +69,10 @@ namespace UpdateDataDAL.Utilities.ClientUpdateDBPool
                 // as another caller holds it.
                 while (IsSleep)
                 {
-                    if (connCol.Count > 0)
+                    SQLiteConnection conn = TakeConnection();
+                    if (conn != null)
                     {
-                        return connCol.GetConnection();
+                        return conn;
                     }
                     else
                     {
@@ -71,7 +85,15 @@ namespace UpdateDataDAL.Utilities.ClientUpdateDBPool
             }
             else
             {
-                return connCol.GetConnection();
+                return TakeConnection() ?? GetConnection();
+            }
+        }
+
+        private SQLiteConnection TakeConnection()
+        {
+            lock (syncRoot)
+            {
+                return connCol.Count > 0 ? connCol.GetConnection() : null;
             }
         }
 
@@ -83,7 +105,10 @@ namespace UpdateDataDAL.Utilities.ClientUpdateDBPool
         {
             // Putting the connection back is what ends the wait of any caller polling in
             // GetConnection.
-            connCol.Add(conn);
+            lock (syncRoot)
+            {
+                connCol.Add(conn);
+            }
             return true;
         }
 
