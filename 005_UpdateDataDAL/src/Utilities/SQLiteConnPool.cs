@@ -36,16 +36,19 @@ namespace UpdateDataDAL.Utilities
         /// <returns></returns>
         public SQLiteConnection GetConnection()
         {
-            if (connCol.Count == 0)
+            lock (connCol)
             {
-                AddConnection();
-                // The recursive call takes the else branch, because AddConnection has just added
-                // ten connections, or it has thrown if a connection failed to open.
-                return GetConnection();
-            }
-            else
-            {
-                return connCol.GetConnection();
+                if (connCol.Count == 0)
+                {
+                    AddConnection();
+                    // The recursive call takes the else branch, because AddConnection has just added
+                    // ten connections, or it has thrown if a connection failed to open.
+                    return GetConnection();
+                }
+                else
+                {
+                    return connCol.GetConnection();
+                }
             }
         }
 
@@ -57,7 +60,10 @@ namespace UpdateDataDAL.Utilities
         {
             // Any connection passed in is appended, so the pool grows past ten if it is given
             // connections it did not hand out.
-            connCol.Add(conn);
+            lock (connCol)
+            {
+                connCol.Add(conn);
+            }
             return true;
         }
 
