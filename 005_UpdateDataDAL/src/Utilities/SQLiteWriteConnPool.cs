@@ -18,16 +18,23 @@ namespace UpdateDataDAL.Utilities
         //实例
         static SQLiteWriteConnPool instance;
 
+        static readonly object instanceLock = new object();
+
+        readonly object connLock = new object();
+
         public static SQLiteWriteConnPool Instance
         {
             get
             {
-                if (instance == null)
+                lock (instanceLock)
                 {
-                    instance = new SQLiteWriteConnPool();
-                }
+                    if (instance == null)
+                    {
+                        instance = new SQLiteWriteConnPool();
+                    }
 
-                return instance;
+                    return instance;
+                }
             }
 
         }
@@ -40,6 +47,8 @@ namespace UpdateDataDAL.Utilities
         {
             // There are three cases. If nothing was ever created, open the connection and retry.
             // If it was created but is out, wait for it. If it is in the pool, take it.
+            lock (connLock)
+            {
             if (connCol.Count == 0 && connCol.GetIsAdd()==false)
             {
                 AddConnection();
@@ -68,6 +77,7 @@ namespace UpdateDataDAL.Utilities
             }
             else {
                 return connCol.GetConnection();
+            }
             }
         }
 
