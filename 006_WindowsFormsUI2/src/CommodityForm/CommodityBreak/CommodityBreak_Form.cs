@@ -727,11 +727,11 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
                         }
                         finally
                         {
-                            //刷新DataGridView绑定
-                            dataGridView1Show();
-
                             //设置总金额
                             SetTotalCost();
+
+                            //刷新DataGridView绑定
+                            this.BeginInvoke(new MethodInvoker(dataGridView1Show));
                         }
                     }
                 }
@@ -790,6 +790,7 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
                         CB_BreakReasonTemp.Width = _Rectangle.Width;
                         CB_BreakReasonTemp.Height = _Rectangle.Height;
                         CB_BreakReasonTemp.Visible = true;
+                        CB_BreakReasonTemp.SelectedIndex = -1;
                     }
                 }
                 // Moving onto the quantity column starts editing at once, so no extra click is
@@ -920,12 +921,10 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
                 if (e.KeyCode == Keys.Up)
                 {
                     e.Handled = true;
-                    // The current row's position is found by matching comCode against the list. If
-                    // two lines share a code, the first match is used, so movement is measured
-                    // from that line.
+                    // The grid is bound to the list, so the current row's index is its line's index.
                     for (int i = 0; i < List_CommodityBreakShow.Count; i++)
                     {
-                        if ((dataGridView1.CurrentRow.Cells["comCode"].Value.ToString() == List_CommodityBreakShow[i].comCode) && (i >= 1))
+                        if ((i == dataGridView1.CurrentRow.Index) && (i >= 1))
                         {
                             // Moves to the quantity cell of the row above. The i >= 1 check keeps
                             // the top row from moving up.
@@ -935,7 +934,7 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
                             return;
                         }
                     }
-                    // Reached on the top row, or when no code matches; the cursor stays and
+                    // Reached on the top row; the cursor stays and
                     // editing restarts on the quantity cell.
                     dataGridView1.CurrentCell = dataGridView1.CurrentRow.Cells["breakNum"];
                     dataGridView1.BeginEdit(true);
@@ -946,7 +945,7 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
                     for (int i = 0; i < List_CommodityBreakShow.Count; i++)
                     {
                         // The (i + 1) < Count check keeps the last row from moving down.
-                        if ((dataGridView1.CurrentRow.Cells["comCode"].Value.ToString() == List_CommodityBreakShow[i].comCode) && ((i + 1) < List_CommodityBreakShow.Count))
+                        if ((i == dataGridView1.CurrentRow.Index) && ((i + 1) < List_CommodityBreakShow.Count))
                         {
                             dataGridView1.CurrentCell = dataGridView1.Rows[i + 1].Cells["breakNum"];
                             dataGridView1.CurrentRow.Selected = true;
