@@ -642,6 +642,22 @@ namespace WindowsFormsUI2.CommodityForm.CommodityCheck
                 }
             }
         }
+        private bool IsSharedByOtherRow(string comCode, int rowIndex)
+        {
+            for (int j = 0; j < this.List_SubCommodityCheckShow.Count; j++)
+            {
+                if (j == rowIndex)
+                {
+                    continue;
+                }
+                List<Shop_ComInfo> related = CommodityManager.getAllLocalRelatedComInfo(this.List_SubCommodityCheckShow[j].comCode);
+                if (related != null && related.Any(c => c.ComCode == comCode))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
         private void BT_DeleteRow_Click(object sender, EventArgs e)
         {
             try
@@ -653,7 +669,8 @@ namespace WindowsFormsUI2.CommodityForm.CommodityCheck
                     return;
                 }
                 // The linked items are looked up again from the row's comCode, and each of their
-                // entries leaves List_SubCommodityCheck, so none of them is saved.
+                // entries not shared with another listed row leaves List_SubCommodityCheck, so none
+                // of those is saved.
                 List<Shop_ComInfo> listShop_ComInfo = CommodityManager.getAllLocalRelatedComInfo(this.List_SubCommodityCheckShow[dataGridView1.CurrentRow.Index].comCode);
                 if (listShop_ComInfo != null && listShop_ComInfo.Count > 0)
                 {
@@ -662,7 +679,7 @@ namespace WindowsFormsUI2.CommodityForm.CommodityCheck
                         SubCommodityCheck subCommodityCheck = (from a in this.List_SubCommodityCheck
                                                                where a.comCode.Equals(listShop_ComInfo[i].ComCode)
                                                                select a).FirstOrDefault<SubCommodityCheck>();
-                        if (subCommodityCheck != null)
+                        if (subCommodityCheck != null && !IsSharedByOtherRow(subCommodityCheck.comCode, dataGridView1.CurrentRow.Index))
                         {
                             this.List_SubCommodityCheck.Remove(subCommodityCheck);
                         }
@@ -672,6 +689,7 @@ namespace WindowsFormsUI2.CommodityForm.CommodityCheck
                 // bound to this list in order. -1 then selects the last remaining row. Any
                 // exception in this handler is caught and ignored.
                 this.List_SubCommodityCheckShow.RemoveAt(dataGridView1.CurrentRow.Index);
+                globSelectedRowIndex = -1;
                 dataGridView1Show(-1);
             }
             catch
