@@ -354,10 +354,11 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsReturn
                             this.List_SubLogisticsReturnShow[cell.RowIndex].returnCostTotal = Math.Round(comNum * List_SubLogisticsReturnShow[cell.RowIndex].returnCost, 2);
                             // The list now holds the new quantity and a subtotal of quantity times
                             // the stored unit price, rounded to two decimals; for example, 3.46 ×
-                            // 12.50 = 43.25. The rebuild puts the current cell back on column 8 of
-                            // the last row, and the total is then re-summed.
-                            dataGridView1Show();
+                            // 12.50 = 43.25. The total is re-summed, and the rebuild, run once the
+                            // grid has finished committing the edit, puts the current cell back on
+                            // column 8 of the last row.
                             SetTotalCost();
+                            this.BeginInvoke(new Action(() => dataGridView1Show()));
                         }
                     }
                     // Column 9 is handled as the unit price. It mirrors the quantity branch but
@@ -395,8 +396,8 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsReturn
                             // The subtotal is recomputed from the stored quantity and the new
                             // price; for example, quantity 2 at 7.5 gives 15.00, which
                             // SetTotalCost then adds into the total.
-                            dataGridView1Show();
                             SetTotalCost();
+                            this.BeginInvoke(new Action(() => dataGridView1Show()));
                         }
                     }
                 }
@@ -1056,9 +1057,8 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsReturn
         /// <param name="e"></param>
         private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
         {
-            // Arrow navigation finds the current line by its comCode in the list and moves to the
-            // neighbour of the first line with that code. With duplicate codes the first match is
-            // the anchor, so the cursor can jump next to that first occurrence instead.
+            // Arrow navigation moves to the neighbour of the current line; the grid is bound to the
+            // list, so the current row's index is the line's index.
             if (List_SubLogisticsReturnShow.Count > 0 && dataGridView1.CurrentRow != null)
             {
                 if (e.KeyCode == Keys.Up)
@@ -1066,10 +1066,9 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsReturn
                     e.Handled = true;
                     for (int i = 0; i < List_SubLogisticsReturnShow.Count; i++)
                     {
-                        // The i >= 1 check keeps the first row from moving up. For example, on row
-                        // 0 with a unique code, the loop finds no usable match and editing
-                        // restarts on the current row's returnNum.
-                        if (dataGridView1.CurrentRow.Cells["comCode"].Value.ToString() == List_SubLogisticsReturnShow[i].comCode && i >= 1)
+                        // The i >= 1 check keeps the first row from moving up: on row 0 the loop
+                        // finds no usable match and editing restarts on the current row's returnNum.
+                        if (i == dataGridView1.CurrentRow.Index && i >= 1)
                         {
                             dataGridView1.CurrentCell = dataGridView1.Rows[i - 1].Cells["returnNum"];
                             dataGridView1.CurrentRow.Selected = true;
@@ -1090,7 +1089,7 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsReturn
                         {
                             // The same search for Down, bounded by the list size so the last row
                             // stays where it is.
-                            if (dataGridView1.CurrentRow.Cells["comCode"].Value.ToString() == List_SubLogisticsReturnShow[i].comCode && (i + 1) < List_SubLogisticsReturnShow.Count)
+                            if (i == dataGridView1.CurrentRow.Index && (i + 1) < List_SubLogisticsReturnShow.Count)
                             {
                                 dataGridView1.CurrentCell = dataGridView1.Rows[i + 1].Cells["returnNum"];
                                 dataGridView1.CurrentRow.Selected = true;
