@@ -181,10 +181,10 @@ namespace WindowsFormsUI2.CommodityForm.TobaccoLogistics
 
             TB_CurrentPage.Text = page.ToString();
             LB_PageExplain.Text = string.Format("共{0}页", pagetota.ToString());
-            // The 0 to 0 range stays only when page is 0. Example for a real page: page 3,
+            // The 0 to 0 range stays when page is 0 or the page has no rows. Example for a real page: page 3,
             // pageSize 20 and 7 rows give 显示41到47, with recodetota as the total.
             LB_RecordExplain.Text = string.Format("显示{0}到{1}，共{2}条记录", "0", "0", recodetota.ToString());
-            if (page > 0)
+            if (page > 0 && listObdatroOrderInfo.Count > 0)
             {
                 LB_RecordExplain.Text = string.Format("显示{0}到{1}，共{2}条记录", ((page - 1) * pageSize + 1).ToString(), ((page - 1) * pageSize + listObdatroOrderInfo.Count).ToString(), recodetota.ToString());
             }
@@ -789,7 +789,7 @@ namespace WindowsFormsUI2.CommodityForm.TobaccoLogistics
             // getTobaccoLogisticsOrderInfo; the call must return true and give a non-null detail.
             // The clicked cell is already current when CellClick fires. After the modal dialog
             // closes, the list is queried again with the same filters and page.
-            if (dataGridView1.CurrentCell.ColumnIndex == 1)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
                 ObdatroOrderInfoShow obdatroOrderInfoShow = null;
                 if (TobaccoLogisticsManager.getTobaccoLogisticsOrderInfo(dataGridView1.CurrentCell.Value.ToString(), out obdatroOrderInfoShow) && obdatroOrderInfoShow != null)
