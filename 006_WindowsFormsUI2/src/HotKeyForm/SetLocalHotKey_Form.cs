@@ -209,7 +209,7 @@ namespace WindowsFormsUI2.HotKeyForm
 		}
 
 		/// <summary>
-		/// Called at the end of Load; hides the Save and Cancel buttons and the two hint labels.
+		/// Hides the Save and Cancel buttons and the two hint labels.
 		/// </summary>
 		private void hidemenu()
 		{
@@ -759,7 +759,6 @@ namespace WindowsFormsUI2.HotKeyForm
 			SetInterfaceStyle();
 			// Puts the cursor in the first box so the user can start capturing a key right away.
 			SetTextBoxFocus(TB_DeleteRow);
-			hidemenu();
 		}
 
 		/// <summary>
