@@ -78,7 +78,7 @@ namespace WindowsFormsUI2.LoginForm
             BT_Cancel.FlatStyle = FlatStyle.Flat;
             BT_Cancel.FlatAppearance.BorderSize = 0;
             BT_Cancel.BackColor = System.Drawing.ColorTranslator.FromHtml("#0099CB");
-            BT_AddCashClient.ForeColor = System.Drawing.ColorTranslator.FromHtml("#FFFFFF");
+            BT_Cancel.ForeColor = System.Drawing.ColorTranslator.FromHtml("#FFFFFF");
         }
         #endregion
 
