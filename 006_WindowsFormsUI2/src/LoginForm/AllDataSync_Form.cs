@@ -157,6 +157,10 @@ namespace WindowsFormsUI2.LoginForm
         /// </summary>
         private void SetTextMesssage(int ipos, string vinfo)
         {
+            if (this.IsDisposed)
+            {
+                return;
+            }
             // True when called from the worker thread, because the controls belong to the UI
             // thread.
             if (this.InvokeRequired)
@@ -164,7 +168,16 @@ namespace WindowsFormsUI2.LoginForm
                 SetPos setpos = new SetPos(SetTextMesssage);
                 // Invoke is synchronous, so the worker waits until the UI thread has applied the
                 // update before starting the next download step.
-                this.Invoke(setpos, new object[] { ipos, vinfo });
+                try
+                {
+                    this.Invoke(setpos, new object[] { ipos, vinfo });
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
             else
             {
@@ -437,11 +450,11 @@ namespace WindowsFormsUI2.LoginForm
             // Starts as local time and is overwritten by GetServerTime; it is used only when that
             // call succeeds.
             System.DateTime servertime = DateTime.Now;
-            // A null value or any value other than "0" or "1" is stored as "1" in this branch of
-            // the if/else chain.
+            // A null value or any value other than "0" or "1" is stored as "1" before the
+            // if/else chain below runs.
             if (downloadtype == null || (downloadtype != "1" && downloadtype != "0"))
                 downloadtype = "1"; // 设置为 1
-            else if (downloadtype == "0")
+            if (downloadtype == "0")
             {
                 // 获取服务器时间
                 if (SysManager.GetServerTime(out servertime) == false)
