@@ -135,8 +135,8 @@ namespace WindowsFormsUI2.LoginForm
 
             if (List_CashClientShow != null)
             {
-                // Only a non-empty list is bound; an empty one leaves the grid unbound and the
-                // selection labels unchanged.
+                // Only a non-empty list is bound; an empty one leaves the grid unbound and clears
+                // the selection labels.
                 if (List_CashClientShow.Count > 0)
                 {
                     this.dataGridView1.DataSource = List_CashClientShow;
@@ -165,8 +165,10 @@ namespace WindowsFormsUI2.LoginForm
                 }
                 else
                 {
-                    // Both lists become empty, so a later bind finds no matching ClientID in
-                    // List_ShopCashClient.
+                    // Both lists become empty and the selection is cleared, so a later bind stops
+                    // before any server call.
+                    LB_CashClientID.Text = "";
+                    LB_CashClientName.Text = "尚未选择收银台";
                     List_ShopCashClient = new List<ClassLibrary.TableStructure.ShopCashClient>();
                     List_CashClientShow = new List<ClassLibrary.UIShow.CashClientShow>();
                 }
@@ -323,6 +325,7 @@ namespace WindowsFormsUI2.LoginForm
                 }
                 else
                 {
+                    shopcashclient.IsBind = "0";
                     WindowsFormsUI2.MessageForm.SmallMessage_Form smallmessage = new WindowsFormsUI2.MessageForm.SmallMessage_Form("绑定失败，请重试！");
                     smallmessage.ShowDialog();
                     smallmessage.Dispose();
