@@ -1077,9 +1077,8 @@ namespace WindowsFormsUI2.LoginForm
                             // Shown after Hide() has already run for this login.
                             smallmess_fm.ShowDialog();
                             smallmess_fm.Dispose();
-                            // IsExit becomes "1", so any later pass through a login checkpoint
-                            // closes the form until InterfaceModeShow resets it.
-                            MakeSureExit("1");
+                            // The login form is shown again so another login can be tried.
+                            Show();
                             return;
                         }
 
