@@ -41,8 +41,8 @@ namespace WindowsFormsUI2.MainForm
         private bool cash_hl;
         private bool isconfirm;
         /// <summary>
-        /// Keyboard position among the methods: 0 cash, 1 WeChat, 2 Alipay. Only the arrow-key
-        /// handler reads or changes it, and it clamps the value to 0..2.
+        /// Keyboard position among the methods: 0 cash, 1 WeChat, 2 Alipay. Each method's button
+        /// handler sets it, and the arrow-key handler steps it within 0..2.
         /// </summary>
         private int payMethodValue = 0;
         /// <summary>
@@ -162,6 +162,7 @@ namespace WindowsFormsUI2.MainForm
         {
             this.SetHighLight("Cash");
             this.paymethod = "0";
+            this.payMethodValue = 0;
             if ("Main".Equals(this.FormType))
             {
                 // The QR link is shown only for wallet methods in Main mode. In PreciseMarket mode
@@ -195,6 +196,7 @@ namespace WindowsFormsUI2.MainForm
         {
             this.SetHighLight("Wechat");
             this.paymethod = "1";
+            this.payMethodValue = 1;
             if ("Main".Equals(this.FormType))
             {
                 LB_GenerateQrCode.Visible = true;
@@ -211,7 +213,9 @@ namespace WindowsFormsUI2.MainForm
             LB_PayMethod.Text = "微信";
             // The logo is loaded from the Images folder under the application base directory on
             // every selection; Image.FromFile throws if the file is missing.
+            Image oldLogo = PB_PayMethLogo.Image;
             PB_PayMethLogo.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "Images\\" + "wechatpaymini" + ".png");
+            if (oldLogo != null) oldLogo.Dispose();
             PB_PayMethLogo.Visible = true;
 
             LB_Message.Text = "请扫入微信支付码：";
@@ -724,6 +728,7 @@ namespace WindowsFormsUI2.MainForm
         {
             this.SetHighLight("aliPay");
             this.paymethod = "2";
+            this.payMethodValue = 2;
             if ("Main".Equals(this.FormType))
             {
                 LB_GenerateQrCode.Visible = true;
@@ -738,7 +743,9 @@ namespace WindowsFormsUI2.MainForm
             LB_CustomerPayTotal.Text = this.totalfavprice.ToString("f2");
 
             LB_PayMethod.Text = "支付宝";
+            Image oldLogo = PB_PayMethLogo.Image;
             PB_PayMethLogo.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "Images\\" + "alipaymini" + ".png");
+            if (oldLogo != null) oldLogo.Dispose();
             PB_PayMethLogo.Visible = true;
 
             LB_Message.Text = "请扫入支付宝支付码：";
