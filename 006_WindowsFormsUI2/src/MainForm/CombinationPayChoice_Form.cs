@@ -652,9 +652,10 @@ namespace WindowsFormsUI2.MainForm
                         ct.ShowDialog();
                         ct.Dispose();
                         // A trade that did not report 0 stops the run here. Methods already paid
-                        // keep state 0 and are skipped on the next click.
+                        // keep state 0 and their amount, and are skipped on the next click.
                         if ("0".Equals(cashTransState))
                         {
+                            TB_CashPayTotal.ReadOnly = true;
                             LB_CashPayState.Visible = true;
                             LB_CashPayState.Refresh();
                         }
@@ -697,6 +698,7 @@ namespace WindowsFormsUI2.MainForm
                         // leaves the remaining methods for a retry.
                         if ("0".Equals(wechatPayTransState))
                         {
+                            TB_WechatPayTotal.ReadOnly = true;
                             LB_WechatPayState.Visible = true;
                             LB_WechatPayState.Refresh();
                         }
@@ -737,6 +739,7 @@ namespace WindowsFormsUI2.MainForm
                         // before the success message.
                         if ("0".Equals(aliPayTransState))
                         {
+                            TB_AliPayTotal.ReadOnly = true;
                             LB_AliPayState.Visible = true;
                             LB_AliPayState.Refresh();
                         }
