@@ -448,8 +448,8 @@ namespace WindowsFormsUI2.MainForm
         /// property name, so every name used here must be a property of MainTransShow. Several
         /// values come as a numeric column plus a str-prefixed text column. The numeric ones are
         /// hidden, leaving, left to right: short code, code, name, price, quantity, stock and
-        /// combined stock. A null or empty list skips everything, and the grid stays bound to
-        /// whatever sale it showed before.
+        /// combined stock, plus the cost text when ifdisplaycost is "1". A null or empty list
+        /// skips everything, and the grid stays bound to whatever sale it showed before.
         /// </summary>
         private void dataGridView2Show(List<MainTransShow> listMainTransShow)
         {
@@ -496,7 +496,7 @@ namespace WindowsFormsUI2.MainForm
                 this.dataGridView2.Columns["comprehensiveStockNumber"].Visible = false;
                 if (GlobalVar.Instance.ifdisplaycost == "1")
                 {
-                    this.dataGridView2.Columns["strComCost"].Visible = false;
+                    this.dataGridView2.Columns["strComCost"].Visible = true;
                 }
                 // DisplayIndex changes only where a column is drawn; lookups by name or by index
                 // are unaffected.
