@@ -449,8 +449,8 @@ namespace WindowsFormsUI2.MainForm
                     int queryNum = 11;
                     while (queryNum-- > 0)
                     {
-                        // If the query itself fails, ifSucc is false and the loop goes straight to
-                        // the next attempt without waiting.
+                        // If the query itself fails, ifSucc is false and the loop waits 5 seconds
+                        // before the next attempt.
                         ifSucc = PaymentManager.scanningPrePayQuery(transdetail, out updateTransVar, out failreason); //扫码预支付查询
                         if (ifSucc)
                         {
@@ -545,6 +545,10 @@ namespace WindowsFormsUI2.MainForm
                                 CommonParameters.Instance.isShowQrCode = false;
                                 return;
                             }
+                        }
+                        else
+                        {
+                            Thread.Sleep(5000);// 同步执行
                         }
                     }
 
@@ -656,6 +660,7 @@ namespace WindowsFormsUI2.MainForm
                     LogHelper.WriteError("展示收款二维码失败，交易流水号：" , CommonParameters.Instance.scanningPayTransDetail != null && 
                         !string.IsNullOrEmpty(CommonParameters.Instance.scanningPayTransDetail.clientTransCode) ? 
                         CommonParameters.Instance.scanningPayTransDetail.clientTransCode : "无法获取到客户端交易订单号");
+                    CommonParameters.Instance.showQrCodeForm.Close();
                     this.richtextmsg.Text = "提示：" + "展示收款二维码失败！";
                     MediumMessage_Form flushinf = new MediumMessage_Form(string.Format("展示收款二维码失败，请重试"), "0", "middle");
                     flushinf.ShowDialog();
