@@ -291,7 +291,7 @@ namespace WindowsFormsUI2.MainForm
                 listprint.Columns["Delete"].Visible = true;
                 if (GlobalVar.Instance.ifdisplaycost == "1")
                 {
-                    listprint.Columns["strComCost"].Visible = false;
+                    listprint.Columns["strComCost"].Visible = true;
                 }
 
                 // The display order is set apart from the bound property order, so the column
@@ -371,12 +371,11 @@ namespace WindowsFormsUI2.MainForm
                 return;
             }
             int i = 0;
-            // Lines are matched by the code in cell 1. Only the first entry with that code is
-            // removed, so when the same code appears on several lines the earliest of them goes,
-            // not necessarily the selected one.
+            // Lines are matched by the code in cell 1 and by the selected row's index, so when the
+            // same code appears on several lines the selected one is removed.
             for (i = 0; i < GlobalVar.Instance.List_MainTransShow.Count; i++)
             {
-                if (listprint.CurrentRow.Cells[1].Value.ToString() == GlobalVar.Instance.List_MainTransShow[i].ComCode)
+                if (i == listprint.CurrentRow.Index && listprint.CurrentRow.Cells[1].Value.ToString() == GlobalVar.Instance.List_MainTransShow[i].ComCode)
                 {
                     this.richtextmsg.Text = "提示：商品" + listprint.CurrentRow.Cells["ComCode"].Value.ToString() + " " + listprint.CurrentRow.Cells["ComName"].Value.ToString() + "--已删除！";
                     GlobalVar.Instance.List_MainTransShow.RemoveAt(i);
