@@ -629,13 +629,19 @@
           MainTrans_FormReSet();
       }
 
+      private ToolTip pictureBox2ToolTip;
+      private ToolTip pictureBox3ToolTip;
+      private ToolTip pictureBox4ToolTip;
+
       /// <summary>
-      /// A new ToolTip is created on every mouse entry and attached to pictureBox2 through
-      /// SetToolTip. From then on it shows according to its own delay settings.
+      /// A ToolTip is created on the first mouse entry, reused afterwards, and attached to
+      /// pictureBox2 through SetToolTip. From then on it shows according to its own delay settings.
       /// </summary>
       private void pictureBox2_MouseEnter(object sender, EventArgs e)
       {
-          ToolTip t1 = new ToolTip();
+          if (pictureBox2ToolTip == null)
+              pictureBox2ToolTip = new ToolTip(this.components);
+          ToolTip t1 = pictureBox2ToolTip;
           // Delays are in milliseconds: the tip appears after 1 second of hovering and stays for 2
           // seconds. A later tip shown as the pointer moves between controls also waits 1 second.
           t1.InitialDelay = 1000;
@@ -659,7 +665,9 @@
       /// </summary>
       private void pictureBox3_MouseEnter(object sender, EventArgs e)
       {
-          ToolTip t1 = new ToolTip();
+          if (pictureBox3ToolTip == null)
+              pictureBox3ToolTip = new ToolTip(this.components);
+          ToolTip t1 = pictureBox3ToolTip;
           t1.InitialDelay = 1000;
           t1.AutoPopDelay = 2000;
           t1.ReshowDelay = 1000;
@@ -678,7 +686,9 @@
       /// </summary>
       private void pictureBox4_MouseEnter(object sender, EventArgs e)
       {
-          ToolTip t1 = new ToolTip();
+          if (pictureBox4ToolTip == null)
+              pictureBox4ToolTip = new ToolTip(this.components);
+          ToolTip t1 = pictureBox4ToolTip;
           t1.InitialDelay = 1000;
           t1.AutoPopDelay = 2000;
           t1.ReshowDelay = 1000;
