@@ -109,6 +109,11 @@ namespace Tests
 
                 TypeIntoCell(main, Field<DataGridView>(main, "listprint"), "listprint_CellClick", 0, "strComNumber", "3");
                 Assert.Equal(69, main.GetTotalPrice(), 2);
+
+                // 称重一类的小数数量改价，小计按整个数量算
+                TypeIntoCell(main, Field<DataGridView>(main, "listprint"), "listprint_CellClick", 0, "strComNumber", "1.5");
+                TypeIntoCell(main, Field<DataGridView>(main, "listprint"), "listprint_CellClick", 0, "strComPrice", "10");
+                Assert.Equal(15, main.GetTotalPrice(), 2);
             });
         }
 

@@ -195,7 +195,7 @@ namespace WindowsFormsUI2.MainForm
                             // The subtotal uses the rounded price string, not the raw input:
                             // "12.50" with ComNumber 3 gives "37.50", which is then parsed back
                             // into the numeric SubTotal cell.
-                            this.listprint.CurrentRow.Cells["strSubTotal"].Value = (Convert.ToDouble(strprice) * Convert.ToInt32(this.listprint.CurrentRow.Cells["ComNumber"].Value)).ToString("f2");
+                            this.listprint.CurrentRow.Cells["strSubTotal"].Value = (Convert.ToDouble(strprice) * Convert.ToDouble(this.listprint.CurrentRow.Cells["ComNumber"].Value)).ToString("f2");
                             this.listprint.CurrentRow.Cells["SubTotal"].Value = Convert.ToDouble(this.listprint.CurrentRow.Cells["strSubTotal"].Value);
                             // Passes the edited row index to dataGridView1Show of
                             // CommonParameters.Instance.subScreenMainForm, so that grid also shows
@@ -549,11 +549,16 @@ namespace WindowsFormsUI2.MainForm
             dgid.ShowDialog();
             dgid.Dispose();
         }
+        private ToolTip versionToolTip;
         private void LB_VersionInfo_MouseEnter(object sender, EventArgs e)
         {
             // The tip appears after one second and stays for two seconds; ShowAlways shows it even
             // when this form is not active.
-            ToolTip toltp = new ToolTip();
+            if (versionToolTip == null)
+            {
+                versionToolTip = new ToolTip();
+            }
+            ToolTip toltp = versionToolTip;
             toltp.InitialDelay = 1000;
             toltp.AutoPopDelay = 2000;
             toltp.ReshowDelay = 1000;
@@ -635,8 +640,10 @@ namespace WindowsFormsUI2.MainForm
                 else if (GlobalVar.Instance.List_MainTransShow[i].ComCode != "000000000000000000" && GlobalVar.Instance.List_MainTransShow[i].ComPrice <= GlobalVar.Instance.List_MainTransShow[i].ComCost)
                 {
                     MessageForm.SmallTimerMessage_Form smtm = new MessageForm.SmallTimerMessage_Form(string.Format("注意：商品[{0}]成本大于或等于售价！", string.IsNullOrEmpty(GlobalVar.Instance.List_MainTransShow[i].ComName) ? "未命名" : GlobalVar.Instance.List_MainTransShow[i].ComName), 5000);
+                    GlobalVar.Instance.mainSwiIntMode = false;
                     smtm.ShowDialog();
                     smtm.Dispose();
+                    GlobalVar.Instance.mainSwiIntMode = true;
                 }
             }
             // The total is rounded to cents before the checks, and a total of zero or less returns
@@ -656,9 +663,11 @@ namespace WindowsFormsUI2.MainForm
                 return;
             }
             //聚合交易
+            GlobalVar.Instance.mainSwiIntMode = false;
             CombinationPayChoice_Form combinationfrm = new CombinationPayChoice_Form(this);
             combinationfrm.ShowDialog();
             combinationfrm.Dispose();
+            GlobalVar.Instance.mainSwiIntMode = true;
             return;
      
         }
@@ -685,6 +694,10 @@ namespace WindowsFormsUI2.MainForm
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (versionToolTip != null))
+            {
+                versionToolTip.Dispose();
             }
             base.Dispose(disposing);
         }
