@@ -177,7 +177,7 @@ namespace ClassLibrary.Utilities
             for (int i = 0; i < codeCount; i++)
             {
                 int num = NextSecureInt(seed);
-                sb.Append(num % 2 == 0 ? (char)('0' + num % 10) : (char)('A' + num % 26));
+                sb.Append(NextSecureInt(seed) % 2 == 0 ? (char)('0' + num % 10) : (char)('A' + num % 26));
             }
             return sb.ToString();
         }
