@@ -35,26 +35,31 @@ namespace DataDAL.Utilities
 
         public SQLiteConnection GetConnection()
         {
-            if (connCol.Count == 0)
+            lock (connCol)
             {
-                AddConnection();
-                // Retries after the batch is added, so this call lends from the refilled
-                // collection through the else branch.
-                return GetConnection();
+                if (connCol.Count == 0)
+                {
+                    AddConnection();
+                    // Retries after the batch is added, so this call lends from the refilled
+                    // collection through the else branch.
+                    return GetConnection();
+                }
+                else
+                {
+                    return connCol.GetConnection();
+                }
             }
-            else
-            {
-                return connCol.GetConnection();
-            }
-
         }
 
         public bool ReleaseConnection(SQLiteConnection conn)
         {
-            // The connection goes back into the same collection, so later calls reuse it instead
-            // of adding another batch.
-            connCol.Add(conn);
-            return true;
+            lock (connCol)
+            {
+                // The connection goes back into the same collection, so later calls reuse it instead
+                // of adding another batch.
+                connCol.Add(conn);
+                return true;
+            }
         }
 
         private bool AddConnection()
