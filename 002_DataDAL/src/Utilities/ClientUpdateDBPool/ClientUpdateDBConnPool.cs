@@ -28,13 +28,16 @@ namespace DataDAL.Utilities.ClientUpdateDBPool
         /// <returns></returns>
         public SQLiteConnection GetConnection()
         {
-            if (0 == connCol.Count)
+            lock (connCol)
             {
-                AddConnection();
-                return GetConnection();
-            }
+                if (0 == connCol.Count)
+                {
+                    AddConnection();
+                    return GetConnection();
+                }
 
-            return connCol.GetConnection();
+                return connCol.GetConnection();
+            }
         }
 
         /// <summary>
@@ -43,8 +46,11 @@ namespace DataDAL.Utilities.ClientUpdateDBPool
         /// <returns></returns>
         public bool ReleaseConnection(SQLiteConnection conn)
         {
-            connCol.Add(conn);
-            return true;
+            lock (connCol)
+            {
+                connCol.Add(conn);
+                return true;
+            }
         }
         #endregion 公共方法
 
