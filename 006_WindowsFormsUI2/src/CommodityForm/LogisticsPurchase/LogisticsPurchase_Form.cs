@@ -876,10 +876,11 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
                             // decimals; for example 4 × 2.5 = 10.
                             _List_LogisticsPurchaseShow[currentCell.RowIndex].purchaseCostTotal =
                                 Math.Round(num * _List_LogisticsPurchaseShow[currentCell.RowIndex].purchaseCost, 2);
-                            // Rebinding here moves the cursor to the last row's quantity cell,
-                            // whichever row was edited.
-                            dataGridView1Show();
+                            // The total is re-summed first, so a failed rebuild can't leave it
+                            // stale; the rebuild moves the cursor to the last row's quantity
+                            // cell, whichever row was edited.
                             SetTotalCost();
+                            dataGridView1Show();
                         }
                         // Stops the quantity path here, so the unit-cost block below never runs
                         // for the same edit.
@@ -921,8 +922,8 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
                                 Math.Round(
                                     _List_LogisticsPurchaseShow[currentCell.RowIndex].purchaseNum *
                                     cost, 2);
-                            dataGridView1Show();
                             SetTotalCost();
+                            dataGridView1Show();
                         }
                     }
                 }
@@ -1056,20 +1057,16 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
         //下上键，表格定位
         private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
         {
-            // Moves the edit cursor to the quantity cell of the row above or below. The current
-            // row's list position is found by comparing comCode values, not by using the row
-            // index.
+            // Moves the edit cursor to the quantity cell of the row above or below. The grid is
+            // bound to the list, so the current row's index is its list position.
             if (e.KeyCode == Keys.Up)
             {
                 e.Handled = true;
-                // The search stops at the first list item with a matching comCode, so when one
-                // code is on several rows, Up and Down move relative to the first of them.
                 for (var i = 0; i < _List_LogisticsPurchaseShow.Count; i++)
                 {
                     // The i >= 1 check keeps the first row in place; the loop then ends, and the
                     // code below just re-enters its quantity cell.
-                    if (dataGridView1.CurrentRow.Cells["comCode"].Value.ToString() ==
-                        _List_LogisticsPurchaseShow[i].comCode && i >= 1)
+                    if (i == dataGridView1.CurrentRow.Index && i >= 1)
                     {
                         dataGridView1.CurrentCell = dataGridView1.Rows[i - 1].Cells["purchaseNum"];
                         dataGridView1.CurrentRow.Selected = true;
@@ -1077,7 +1074,7 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
                         return;
                     }
                 }
-                // Reached when the current row is the first one or no comCode matches; the cursor
+                // Reached when the current row is the first one; the cursor
                 // stays on the current row.
                 dataGridView1.CurrentCell = dataGridView1.CurrentRow.Cells["purchaseNum"];
                 dataGridView1.BeginEdit(true);
@@ -1088,8 +1085,7 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
                 // Down works the same way, with a bound check at the last row.
                 for (var i = 0; i < _List_LogisticsPurchaseShow.Count; i++)
                 {
-                    if (dataGridView1.CurrentRow.Cells["comCode"].Value.ToString() ==
-                        _List_LogisticsPurchaseShow[i].comCode)
+                    if (i == dataGridView1.CurrentRow.Index)
                     {
                         // On the last row there is no row below, so the loop breaks and the code
                         // after it keeps the cursor on that row.
