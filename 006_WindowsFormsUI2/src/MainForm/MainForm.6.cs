@@ -369,8 +369,10 @@ namespace WindowsFormsUI2.MainForm
                     // payment still proceeds. A row with no name is shown as 未命名.
                     string comName = string.IsNullOrEmpty(GlobalVar.Instance.List_MainTransShow[i].ComName) ? "未命名" : GlobalVar.Instance.List_MainTransShow[i].ComName;
                     MessageForm.SmallTimerMessage_Form costForm = new MessageForm.SmallTimerMessage_Form(string.Format("注意：商品[{0}]成本大于或等于售价！", comName), 5000);
+                    GlobalVar.Instance.mainSwiIntMode = false;
                     costForm.ShowDialog();
                     costForm.Dispose();
+                    GlobalVar.Instance.mainSwiIntMode = true;
                 }
             }
 
@@ -490,8 +492,10 @@ namespace WindowsFormsUI2.MainForm
                 {
                     string comName = string.IsNullOrEmpty(GlobalVar.Instance.List_MainTransShow[i].ComName) ? "未命名" : GlobalVar.Instance.List_MainTransShow[i].ComName;
                     MessageForm.SmallTimerMessage_Form costForm = new MessageForm.SmallTimerMessage_Form(string.Format("注意：商品[{0}]成本大于或等于售价！", comName), 5000);
+                    GlobalVar.Instance.mainSwiIntMode = false;
                     costForm.ShowDialog();
                     costForm.Dispose();
+                    GlobalVar.Instance.mainSwiIntMode = true;
                 }
             }
 
@@ -605,8 +609,10 @@ namespace WindowsFormsUI2.MainForm
                 {
                     string comName = string.IsNullOrEmpty(GlobalVar.Instance.List_MainTransShow[i].ComName) ? "未命名" : GlobalVar.Instance.List_MainTransShow[i].ComName;
                     MessageForm.SmallTimerMessage_Form costForm = new MessageForm.SmallTimerMessage_Form(string.Format("注意：商品[{0}]成本大于或等于售价！", comName), 5000);
+                    GlobalVar.Instance.mainSwiIntMode = false;
                     costForm.ShowDialog();
                     costForm.Dispose();
+                    GlobalVar.Instance.mainSwiIntMode = true;
                 }
             }
 
