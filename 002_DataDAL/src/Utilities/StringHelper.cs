@@ -353,9 +353,7 @@ namespace DataDAL.Utilities
 	        if (str.Length == 0)
 	            return 0;
 
-	        System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
 	        int tempLen = 0;
-	        byte[] s = ascii.GetBytes(str);
 	        foreach (char b in str)
 	        {
 	            if (b > 127)
