@@ -556,7 +556,7 @@ namespace WindowsFormsUI2.MainForm
             // when this form is not active.
             if (versionToolTip == null)
             {
-                versionToolTip = new ToolTip();
+                versionToolTip = new ToolTip(this.components);
             }
             ToolTip toltp = versionToolTip;
             toltp.InitialDelay = 1000;
@@ -694,10 +694,6 @@ namespace WindowsFormsUI2.MainForm
             if (disposing && (components != null))
             {
                 components.Dispose();
-            }
-            if (disposing && (versionToolTip != null))
-            {
-                versionToolTip.Dispose();
             }
             base.Dispose(disposing);
         }
