@@ -164,7 +164,7 @@ namespace ClientBusinessBLL
                 string HttpUri = HttpConfig.getConfig("ORDERQRY_URL", HttpConfig.ORDERQRY_URL).ToString()
                        + HttpConfig.getConfig("Account_Mapping", HttpConfig.Account_Mapping).ToString()
                        + HttpConfig.getConfig("Restriction_Save", HttpConfig.Restriction_Save).ToString();
-                string strJsonAccountId = string.Format("\"shopName\":\"{0}\"", EscapeJsonString(shopName));
+                string strJsonAccountId = string.Format("\"shopName\":\"{0}\"", JsonUtil.EscapeJsonString(shopName));
                 string strJson = "{" + strJsonAccountId + "}";
 
                 LogHelper.WriteDebug("AccountManager", "saveAccountRestriction request : " + strJson);
@@ -215,14 +215,5 @@ namespace ClientBusinessBLL
             }
         }
         #endregion
-
-        private static string EscapeJsonString(string value)
-        {
-            if (value == null)
-            {
-                return value;
-            }
-            return value.Replace("\\", "\\\\").Replace("\"", "\\\"");
-        }
     }
 }

@@ -102,7 +102,7 @@ namespace ClientBusinessBLL
                     return false;
                 }
                 string urlAdd = HttpConfig.getConfig("ORDERQRY_URL", HttpConfig.ORDERQRY_URL).ToString() + HttpConfig.getConfig("Account_Mapping", HttpConfig.Account_Mapping).ToString() + HttpConfig.getConfig("Account_Login", HttpConfig.Account_Login).ToString();
-                string postData = string.Format("\"userName\":\"{0}\",\"userPlwd\":\"{1}\"", JsonEscape(GlobalVar.Instance.userloginname), pwd);
+                string postData = string.Format("\"userName\":\"{0}\",\"userPlwd\":\"{1}\"", JsonUtil.EscapeJsonString(GlobalVar.Instance.userloginname), pwd);
                 postData = "{" + postData + "}";
                 LogHelper.WriteDebug("StaffManager ", "UserRemoteLogin request : " + GlobalVar.Instance.userloginname);
                 string responseResult = HttpService.TokenPost(postData, urlAdd, GlobalVar.Instance.GetToken(),
@@ -378,7 +378,7 @@ namespace ClientBusinessBLL
             {
                 string pwd = ClientBusinessBLL.Utilities.SynevexSign.StringMd5Encryption(userpwd);
                 string urlAdd = HttpConfig.getConfig("ORDERQRY_URL", HttpConfig.ORDERQRY_URL).ToString() + HttpConfig.getConfig("Staff_Mapping", HttpConfig.Staff_Mapping).ToString() + HttpConfig.getConfig("Staff_Edit_Password", HttpConfig.Staff_Edit_Password).ToString();
-                string postData = string.Format("\"userName\":\"{0}\",\"accountId\":\"{1}\", \"oldPwd\":\"{2}\", \"newPwd\":\"{3}\"", JsonEscape(userloginname), JsonEscape(accountid), JsonEscape(oldpwd), pwd);
+                string postData = string.Format("\"userName\":\"{0}\",\"accountId\":\"{1}\", \"oldPwd\":\"{2}\", \"newPwd\":\"{3}\"", JsonUtil.EscapeJsonString(userloginname), JsonUtil.EscapeJsonString(accountid), JsonUtil.EscapeJsonString(oldpwd), pwd);
                 postData = "{" + postData + "}";
                 LogHelper.WriteDebug("StaffManager ", "NewUpdateUserStaffPwd request : " + userloginname);
                 string responseResult = HttpService.TokenPost(postData, urlAdd, GlobalVar.Instance.GetToken(),
@@ -407,11 +407,6 @@ namespace ClientBusinessBLL
                 GlobalVar.Instance.addDailyLogToQueue(ex, 1);
                 return false;
             }
-        }
-
-        private static string JsonEscape(string s)
-        {
-            return s == null ? s : s.Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
     }
 }

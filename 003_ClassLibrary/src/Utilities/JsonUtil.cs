@@ -228,5 +228,13 @@ namespace ClassLibrary.Utilities
             return JsonConvert.SerializeXmlNode(doc);
         }
 
+        /// <summary>
+        /// 转义要放进 JSON 字符串值的文本（反斜杠、双引号）；null 原样返回
+        /// </summary>
+        public static string EscapeJsonString(string value)
+        {
+            return value == null ? value : value.Replace("\\", "\\\\").Replace("\"", "\\\"");
+        }
+
     }
 }
