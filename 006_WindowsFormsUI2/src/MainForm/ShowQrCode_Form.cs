@@ -61,11 +61,10 @@ namespace WindowsFormsUI2.MainForm
             {
                 try
                 {
-                    this.Top = Screen.AllScreens[CommonParameters.Instance.screenNo].WorkingArea.Height / 2 - this.Height / 2;
-                    // Assumes screens sit side by side, each as wide as the primary one: with
-                    // screenNo 1, a 1920-pixel primary and a 563-wide window, Left = 960 - 281 +
-                    // 1920 = 2599. A bad index falls back to primary-screen centring.
-                    this.Left = Screen.AllScreens[CommonParameters.Instance.screenNo].WorkingArea.Width / 2 - this.Width / 2 + Screen.PrimaryScreen.Bounds.Width * CommonParameters.Instance.screenNo;
+                    this.Top = Screen.AllScreens[CommonParameters.Instance.screenNo].WorkingArea.Top + Screen.AllScreens[CommonParameters.Instance.screenNo].WorkingArea.Height / 2 - this.Height / 2;
+                    // Centres the window on the chosen screen's working area, using that
+                    // screen's own origin. A bad index falls back to primary-screen centring.
+                    this.Left = Screen.AllScreens[CommonParameters.Instance.screenNo].WorkingArea.Left + Screen.AllScreens[CommonParameters.Instance.screenNo].WorkingArea.Width / 2 - this.Width / 2;
                 }
                 catch
                 {
@@ -87,6 +86,7 @@ namespace WindowsFormsUI2.MainForm
 
                 MemoryStream ms = new MemoryStream();
                 bitmap.Save(ms, ImageFormat.Png);
+                bitmap.Dispose();
 
                 PB_QrCode.BackgroundImage = Image.FromStream(ms);
 
