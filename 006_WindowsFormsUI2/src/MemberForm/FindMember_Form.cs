@@ -193,8 +193,9 @@ namespace WindowsFormsUI2.MemberForm
                     }
                     else
                     {
-                        // Rebinds with the old list, so rows from an earlier search can still be
-                        // on screen when the message appears.
+                        // Clears the list before rebinding, so no rows from an earlier search
+                        // stay on screen when the message appears.
+                        listMember = new List<Member>();
                         dataGridView1Show();
                         SmallTimerMessage_Form frm_Message = new SmallTimerMessage_Form("没有此手机号的会员！", 2000);  //新建提示窗体
                         frm_Message.ShowDialog();
