@@ -163,6 +163,19 @@ namespace Tests
                 DataGridView basket = (DataGridView)form.Controls.Find("dataGridView_Exchange", true)[0];
                 MainFormTests.TypeIntoCell(form, basket, "dataGridView_Exchange_CellClick", 0, "exchangeNum", "2");
                 Assert.Equal("400", Text(form, "LB_NeedfulPoints"));
+
+                // 查到有积分的会员后，再查一位在本店没有积分的会员：积分归零，不留上一位的
+                lock (server.State)
+                {
+                    server.State.Find("members", "id", "MB02")["memberIntegrations"][0]["integrationSubject"] = "A99999";
+                }
+                foreach (string phone in new[] { "13912345678", "13787654321" })
+                {
+                    form.Controls.Find("TB_FindKey", true)[0].Text = phone;
+                    form.GetType().GetMethod("BT_FindMember_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(phone, Text(form, "LB_MemberPhone"));
+                    Assert.Equal(phone == "13912345678" ? "500" : "0", Text(form, "LB_MemberPoints"));
+                }
             }
         }
 

@@ -239,6 +239,7 @@ namespace WindowsFormsUI2.MemberForm
                                     currentExchangeMember = listMember[0];
                                     LB_MemberPhone.Text = string.IsNullOrEmpty(listMember[0].phone) ? "" : listMember[0].phone;
                                     LB_MemberName.Text = string.IsNullOrEmpty(listMember[0].username) ? "" : listMember[0].username;
+                                    LB_MemberPoints.Text = "0";
                                     if (listMember[0].memberIntegrations != null && listMember[0].memberIntegrations.Count > 0)
                                     {
                                         MemberIntegration memberIntegration = listMember[0].memberIntegrations.Where(t => { return GlobalVar.Instance.accountid.Equals(t.integrationSubject); }).FirstOrDefault();
