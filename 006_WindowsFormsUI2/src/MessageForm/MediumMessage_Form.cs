@@ -209,8 +209,8 @@ namespace WindowsFormsUI2.MessageForm
             }
             this.Size = new Size(form_widthmax, this.Height);
             BT_Confirm.Location = new System.Drawing.Point(BT_Confirm.Location.X, sheight);
-            BT_Cancel.TabStop = false;
-            BT_Cancel.Visible = false;
+            BT_Confirm.TabStop = false;
+            BT_Confirm.Visible = false;
             BT_Cancel.Location = new System.Drawing.Point(BT_Confirm.Location.X, BT_Confirm.Location.Y);
             BT_Cancel.TabStop = false;
             BT_Cancel.Visible = false;
