@@ -391,6 +391,7 @@ namespace WindowsFormsUI2.MiniBoxForm
                    r1.Bottom - r1.Top - 2 * nBorderWidth,
                    PatBltTypes.DSTINVERT);
             WindowApi.PatBlt(hDc, r1.Right, r1.Bottom - nBorderWidth, -(r1.Right - r1.Left), nBorderWidth, PatBltTypes.DSTINVERT);
+            WindowApi.ReleaseDC(hWnd, hDc);
         }
 
         #endregion
@@ -1093,15 +1094,19 @@ namespace WindowsFormsUI2.MiniBoxForm
         //屏幕截取的界面修改后，此事件也要改变
         private void CheckBox_ScreenCapture_CheckedChanged(object sender, EventArgs e)
         {
-            // Checking only reveals the mode panel; nothing is stored until a radio is chosen.
-            // Unchecking turns capture off in the head form, clears the picked target there,
-            // resets the picker image, and stores "0" in ParID 15 only when the stored value
-            // differs.
+            // Checking reveals the mode panel, and turns screen capture back on when its radio is
+            // still chosen; otherwise nothing is stored until a radio is chosen. Unchecking turns
+            // capture off in the head form, clears the picked target there, resets the picker
+            // image, and stores "0" in ParID 15 only when the stored value differs.
             if (CheckBox_ScreenCapture.Checked)
             {
                 if (!Panel_ScreenCapture.Visible)
                 {
                     Panel_ScreenCapture.Visible = true;
+                }
+                if (RadioBT_ScreenCapture.Checked)
+                {
+                    RadioBT_ScreenCapture_CheckedChanged(RadioBT_ScreenCapture, e);
                 }
             }
             else
