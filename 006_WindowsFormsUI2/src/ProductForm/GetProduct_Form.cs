@@ -1044,13 +1044,16 @@ namespace WindowsFormsUI2.ProductForm
                             this.List_CommodityInfo = new List<Shop_ComInfo>();
                             this.dataGridView1Show();
                         }
-                        // Every path through the try returns here. An exception is swallowed and
-                        // also returns silently, so only the offline case reaches the message
+                        // Every path through the try returns here. An exception shows a failure
+                        // message and also returns, so only the offline case reaches the message
                         // below.
                         return;
                     }
                     catch
                     {
+                        SmallMessage_Form form14 = new SmallMessage_Form("商品批量更新失败，请重试！");
+                        form14.ShowDialog();
+                        form14.Dispose();
                         return;
                     }
                 }
@@ -1147,13 +1150,11 @@ namespace WindowsFormsUI2.ProductForm
                 }
                 catch
                 {
-                    // Any exception while saving in batch mode clears the collected list as well
-                    // as the edit list.
-                    SmallMessage_Form form12 = new SmallMessage_Form("未搜索到修改信息，请重试！");
+                    // Any exception while saving in batch mode keeps the collected list and the
+                    // edit list, so the save can be tried again.
+                    SmallMessage_Form form12 = new SmallMessage_Form("商品批量更新失败，请重试！");
                     form12.ShowDialog();
                     form12.Dispose();
-                    this.update_List_int = new List<int>();
-                    this.List_CommodityInfo = new List<Shop_ComInfo>();
                     this.dataGridView1Show();
                     return;
                 }
@@ -2182,20 +2183,21 @@ namespace WindowsFormsUI2.ProductForm
         /// <summary>
         /// Moves the current cell one row up or down. It finds the current row's column-0 value
         /// among the ComCode values of List_CommodityInfo and selects column 2 of the neighbouring
-        /// row, assuming grid row i shows list item i. At the first or last item, or when no
-        /// ComCode matches, the current cell moves to column 2 of the same row. e.Handled stops the
-        /// grid's own arrow handling.
+        /// row, where grid row i shows list item i plus the page start in batch mode. At the first
+        /// or last row, or when no ComCode matches, the current cell moves to column 2 of the same
+        /// row. e.Handled stops the grid's own arrow handling.
         /// </summary>
         private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
         {
+            int offset = this.IsBatComMode ? (this.page - 1 < 0 ? 0 : this.page - 1) * this.pageSize : 0;
             if (((this.List_CommodityInfo.Count > 0) && (this.dataGridView1.CurrentRow != null)) && (e.KeyCode == Keys.Up))
             {
                 e.Handled = true;
                 for (int i = 0; i < this.List_CommodityInfo.Count; i++)
                 {
-                    if ((this.dataGridView1.CurrentRow.Cells[0].Value.ToString() == this.List_CommodityInfo[i].ComCode) && (i >= 1))
+                    if ((this.dataGridView1.CurrentRow.Cells[0].Value.ToString() == this.List_CommodityInfo[i].ComCode) && ((i - offset) >= 1))
                     {
-                        this.dataGridView1.CurrentCell = this.dataGridView1.Rows[i - 1].Cells[2];
+                        this.dataGridView1.CurrentCell = this.dataGridView1.Rows[i - 1 - offset].Cells[2];
                         this.dataGridView1.CurrentRow.Selected = true;
                         return;
                     }
@@ -2207,9 +2209,9 @@ namespace WindowsFormsUI2.ProductForm
                 e.Handled = true;
                 for (int j = 0; j < this.List_CommodityInfo.Count; j++)
                 {
-                    if ((this.dataGridView1.CurrentRow.Cells[0].Value.ToString() == this.List_CommodityInfo[j].ComCode) && ((j + 1) < this.List_CommodityInfo.Count))
+                    if ((this.dataGridView1.CurrentRow.Cells[0].Value.ToString() == this.List_CommodityInfo[j].ComCode) && ((j + 1 - offset) < this.dataGridView1.RowCount))
                     {
-                        this.dataGridView1.CurrentCell = this.dataGridView1.Rows[j + 1].Cells[2];
+                        this.dataGridView1.CurrentCell = this.dataGridView1.Rows[j + 1 - offset].Cells[2];
                         this.dataGridView1.CurrentRow.Selected = true;
                         return;
                     }
