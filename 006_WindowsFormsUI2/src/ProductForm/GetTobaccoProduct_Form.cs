@@ -1000,9 +1000,9 @@ namespace WindowsFormsUI2.ProductForm
 
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The click is checked through CurrentCell rather than e.ColumnIndex. The edit flow is
-            // started with null arguments and then searches again itself.
-            if (this.dataGridView1.CurrentCell.ColumnIndex == 17)//第17列超链接的索引，如果超链接不是在第17列，这个索引要改
+            // The click is checked through the clicked cell's row and column indexes. The edit flow
+            // is started with null arguments and then searches again itself.
+            if (e.RowIndex >= 0 && e.ColumnIndex == 17)//第17列超链接的索引，如果超链接不是在第17列，这个索引要改
             {
                 this.BT_UpdateCom_Click(null, null);
             }
