@@ -25,8 +25,8 @@ namespace WindowsFormsUI2.SubScreen {
                 try {
                     this.Width = Screen.AllScreens[WindowsFormsUI2.common.CommonParameters.Instance.screenNo].WorkingArea.Width / 4;
                     this.Height = Screen.AllScreens[WindowsFormsUI2.common.CommonParameters.Instance.screenNo].WorkingArea.Height;
-                    this.Top = 0;
-                    this.Left = Screen.AllScreens[WindowsFormsUI2.common.CommonParameters.Instance.screenNo].WorkingArea.Width - this.Width + Screen.PrimaryScreen.Bounds.Width * WindowsFormsUI2.common.CommonParameters.Instance.screenNo;
+                    this.Top = Screen.AllScreens[WindowsFormsUI2.common.CommonParameters.Instance.screenNo].WorkingArea.Top;
+                    this.Left = Screen.AllScreens[WindowsFormsUI2.common.CommonParameters.Instance.screenNo].WorkingArea.Right - this.Width;
                 }
                 catch {
                     this.Width = Screen.PrimaryScreen.Bounds.Width / 4;
