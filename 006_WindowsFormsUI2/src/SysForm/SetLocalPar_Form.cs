@@ -596,8 +596,7 @@ namespace WindowsFormsUI2.SysForm
                 if (model != null)
                 {
                     int everyTimes;
-                    // TryParse writes 0 when parsing fails. An empty box, or text containing the
-                    // '.' that the key filter lets through such as "1.5", is therefore saved as
+                    // TryParse writes 0 when parsing fails. An empty box is therefore saved as
                     // "0", which the caption beside the box treats as no full refresh. "012"
                     // parses to 12 and is saved as "12".
                     int.TryParse(TB_EveryTimes.Text, out everyTimes);
@@ -796,8 +795,8 @@ namespace WindowsFormsUI2.SysForm
             // Key code 8 is backspace. It skips every check, so deleting always works.
             if (e.KeyChar != 8)
             {
-                // Digits and '.' pass. Any other character is discarded by setting Handled.
-                if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != '.'))
+                // Digits pass. Any other character is discarded by setting Handled.
+                if (e.KeyChar < '0' || e.KeyChar > '9')
                 {
                     e.Handled = true;
                 }
