@@ -17,6 +17,7 @@ using ClassLibrary.Utilities;
 using ClientBusinessBLL;
 using DataDAL.TableOperation;
 using DataDAL.TableOperation.SQLiteOperation;
+using DataDAL.Utilities;
 using Newtonsoft.Json.Linq;
 using WindowsFormsUI2.LogoutForm;
 using WindowsFormsUI2.MainForm;
@@ -229,6 +230,29 @@ namespace Tests
             }
             Assert.True(login.IsDisposed);
             Assert.True(closedAfterMenu);
+        }
+
+        [Fact]
+        public void ReceiptSettings_EachDialogChoiceShowsItsOwnStoredValue()
+        {
+            DatabaseInit.CreateDatabases();
+            ClientBLLBaseOp op = new ClientBLLBaseOp();
+            SysLocalParameter pageSetup = op.GetSysLocalParameterByID("10");
+            pageSetup.ParValue = "0";
+            op.UpdateSysLocalParameter(pageSetup);
+            try
+            {
+                using (SetSmallTicKet_Form form = new SetSmallTicKet_Form("A10001", "admin"))
+                {
+                    form.Show();
+                    Assert.Equal(new object[] { "1", "0", "1" }, new[] { "CB_PrintDialog", "CB_PageSetupDialog", "CB_PrintPreviewDialog" }.Select(c => ((ComboBox)Find(form, c)).SelectedValue));
+                }
+            }
+            finally
+            {
+                pageSetup.ParValue = "1";
+                op.UpdateSysLocalParameter(pageSetup);
+            }
         }
 
         [Fact]

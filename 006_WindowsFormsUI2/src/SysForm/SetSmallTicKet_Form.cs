@@ -164,8 +164,8 @@ namespace WindowsFormsUI2.SysForm
                 TB_CustomData3.Text = syslocalpar.ParValue;
             }
 
-            // The same List_DisplayShow instance is bound to all three dialog boxes. Each box is
-            // then positioned from its own parameter: 9, 10 and 11 in turn.
+            // Each of the three dialog boxes is bound to its own copy of List_DisplayShow, so each
+            // keeps its own position, set from its own parameter: 9, 10 and 11 in turn.
             CB_PrintDialog.DataSource = List_DisplayShow;
             CB_PrintDialog.DisplayMember = "TypeName";
             CB_PrintDialog.ValueMember = "TypeValue";
@@ -177,7 +177,7 @@ namespace WindowsFormsUI2.SysForm
                 CB_PrintDialog.SelectedIndex = Convert.ToInt32(syslocalpar.ParValue);
             }
 
-            CB_PageSetupDialog.DataSource = List_DisplayShow;
+            CB_PageSetupDialog.DataSource = new List<TypeShow>(List_DisplayShow);
             CB_PageSetupDialog.DisplayMember = "TypeName";
             CB_PageSetupDialog.ValueMember = "TypeValue";
             syslocalpar = new ClassLibrary.TableStructure.SysLocalParameter();
@@ -188,7 +188,7 @@ namespace WindowsFormsUI2.SysForm
                 CB_PageSetupDialog.SelectedIndex = Convert.ToInt32(syslocalpar.ParValue);
             }
 
-            CB_PrintPreviewDialog.DataSource = List_DisplayShow;
+            CB_PrintPreviewDialog.DataSource = new List<TypeShow>(List_DisplayShow);
             CB_PrintPreviewDialog.DisplayMember = "TypeName";
             CB_PrintPreviewDialog.ValueMember = "TypeValue";
             syslocalpar = new ClassLibrary.TableStructure.SysLocalParameter();
