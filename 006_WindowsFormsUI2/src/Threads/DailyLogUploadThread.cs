@@ -38,6 +38,7 @@ namespace WindowsFormsUI2.Threads
                 catch (Exception ex)
                 {
                     LogHelper.WriteError("DailyLogUploadThread uploadDailyLog 上传日志信息失败", ex.Message);
+                    Thread.Sleep(30 * 1000);
                 }
             }
             LogHelper.WriteDebug("DailyLogUploadThread uploadDailyLog ", "线程自动安全退出");
