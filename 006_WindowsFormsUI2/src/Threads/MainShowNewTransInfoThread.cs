@@ -36,9 +36,10 @@ namespace WindowsFormsUI2.Threads
 
                 catch (Exception ex)
                 {
-                    // Errors are only logged, and the 2-second sleep is skipped on that pass, so
-                    // the next refresh starts at once.
+                    // Errors are only logged, and the next refresh still waits the usual
+                    // 2 seconds.
                     LogHelper.WriteError("MainShowNewTransInfoThread ShowNewTransInfo 显示最新订单信息失败", ex.Message);
+                    Thread.Sleep(2 * 1000);
                 }
             }
             LogHelper.WriteDebug("MainShowNewTransInfoThread ShowNewTransInfo ", "线程自动安全退出");
