@@ -61,7 +61,7 @@ namespace WindowsFormsUI2.Threads
                         // empty passes then see 8, 10, 12 and 14 and do nothing, and the pass that
                         // sees 16 clears the display and restarts the count, so clearing repeats
                         // about every 16 seconds while the queue stays empty.
-                        if (i >= 15 && !CommonParameters.Instance.main_fm.IsDisposed)
+                        if (i >= 15 && CommonParameters.Instance.main_fm != null && !CommonParameters.Instance.main_fm.IsDisposed)
                         {
                             i = 0;
                             CommonParameters.Instance.main_fm.reSetPriceComparisonDisplay(null);
