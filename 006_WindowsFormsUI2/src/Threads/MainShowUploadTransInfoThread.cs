@@ -43,14 +43,15 @@ namespace WindowsFormsUI2.Threads
                         LocalDataSyncUtilities.AutoUploadTrans(GlobalVar.Instance.accountid, GlobalVar.Instance.shopid, GlobalVar.Instance.userloginname, "3");
                     }
 
-                    // An exception skips this sleep, so after a failure the next pass begins
-                    // immediately.
+                    // An exception skips this sleep; the catch below waits the same interval
+                    // before the next pass.
                     Thread.Sleep(10 * 60 * 1000);
                 }
 
                 catch (Exception ex)
                 {
                     LogHelper.WriteError("MainShowUploadTransInfoThread showUploadTransInfo 显示未上传交易提示信息失败", ex.Message);
+                    Thread.Sleep(10 * 60 * 1000);
                 }
             }
             LogHelper.WriteDebug("MainShowUploadTransInfoThread showUploadTransInfo ", "线程自动安全退出");
