@@ -148,7 +148,7 @@ namespace WindowsFormsUI2.TranscationForm
 			// height.
 			this.dataGridView2.Left = this.dataGridView1.Right + 10;
 			this.dataGridView2.Top = dataGridView1.Top;
-			this.dataGridView2.Width = this.Width - this.dataGridView1.Width - 2;
+			this.dataGridView2.Width = this.Width - this.dataGridView2.Left - 2;
 			this.dataGridView2.Height = this.dataGridView1.Height;
 
 			// Grid styling runs while neither grid has columns yet, so per-column headers, widths
@@ -309,8 +309,7 @@ namespace WindowsFormsUI2.TranscationForm
 				// The highlight is judged on the clamped range, so a restriction falling inside a
 				// chosen day shortens the span and selects "None". Exact spans of 1 or 7 days mark
 				// daily or weekly. A span of 28 to 31 days marks monthly only when the end is
-				// exactly one calendar month after the begin; otherwise in that band no highlight
-				// call is made and the previous highlight stays.
+				// exactly one calendar month after the begin; otherwise that band selects "None".
 				TimeSpan totaltime = endtime - begintime;
 				if (totaltime.TotalDays == 1)
 				{
@@ -325,6 +324,10 @@ namespace WindowsFormsUI2.TranscationForm
 					if (endtime.AddMonths(-1) == begintime)
 					{
 						SetHighLight("Monthly");
+					}
+					else
+					{
+						SetHighLight("None");
 					}
 				}
 				else
