@@ -180,6 +180,10 @@ namespace Tests
             Assert.Equal("T20240601", saved.TransCode);
             Assert.Equal("建国便民烟酒店\r\n", saved.CapPrtInfHead);
             Assert.Equal("\r\n合计：5.50", saved.CapPrtInfTail);
+
+            // 明细项数减一不是列数的倍数（末尾多一项）时，照样排出已有的项
+            File.WriteAllText(receipt, "建国便民烟酒店\r\n====\r\n|可乐|2|3.00|5.50\r\n====\r\n合计：5.50", Encoding.Default);
+            Assert.Contains("可乐 3.00 5.50", PipeServer.PrtFileContentUpdate(receipt));
         }
     }
 }

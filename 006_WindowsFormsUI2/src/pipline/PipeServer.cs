@@ -60,6 +60,7 @@ namespace WindowsFormsUI2.pipline
                         printinfo.LstEditBy = printinfo.CreateBy;
                         printinfo.LstEditTime = printinfo.CreateTime;
                         item_value = filecontent.Split(new string[] { ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.HdTlDlmter }, StringSplitOptions.RemoveEmptyEntries);
+                        if (item_value.Length < 3) break;
                         printinfo.CapPrtInfHead = item_value[0];
                         printinfo.CapPrtInfBody = item_value[1];
                         printinfo.CapPrtInfTail = item_value[2];
@@ -82,6 +83,7 @@ namespace WindowsFormsUI2.pipline
                         printinfo.LstEditBy = printinfo.CreateBy;
                         printinfo.LstEditTime = printinfo.CreateTime;
                         item_value = filecontent.Split(new string[] { ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.HdTlDlmter }, StringSplitOptions.RemoveEmptyEntries);
+                        if (item_value.Length < 3) break;
                         printinfo.CapPrtInfHead = item_value[0];
                         printinfo.CapPrtInfBody = item_value[1];
                         printinfo.CapPrtInfTail = item_value[2];
@@ -104,6 +106,7 @@ namespace WindowsFormsUI2.pipline
                         printinfo.LstEditBy = printinfo.CreateBy;
                         printinfo.LstEditTime = printinfo.CreateTime;
                         item_value = filecontent.Split(new string[] { ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.HdTlDlmter }, StringSplitOptions.RemoveEmptyEntries);
+                        if (item_value.Length < 3) break;
                         printinfo.CapPrtInfHead = item_value[0];
                         printinfo.CapPrtInfBody = item_value[1];
                         printinfo.CapPrtInfTail = item_value[2];
@@ -193,6 +196,7 @@ namespace WindowsFormsUI2.pipline
                         printinfo.LstEditBy = printinfo.CreateBy;
                         printinfo.LstEditTime = printinfo.CreateTime;
                         item_value = filecontent.Split(new string[] { ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.HdTlDlmter }, StringSplitOptions.RemoveEmptyEntries);
+                        if (item_value.Length < 3) break;
                         printinfo.CapPrtInfHead = item_value[0];
                         printinfo.CapPrtInfBody = item_value[1];
                         printinfo.CapPrtInfTail = item_value[2];
@@ -248,8 +252,14 @@ namespace WindowsFormsUI2.pipline
                         {
                             case "0":
                                 PrintManager printmanager = new PrintManager(ClassLibrary.Entities.GlobalVar.Instance.printerName, ClassLibrary.Entities.GlobalVar.Instance.ifprintDialog, ClassLibrary.Entities.GlobalVar.Instance.ifPageSetupDialog, ClassLibrary.Entities.GlobalVar.Instance.ifPrintPreviewDialog);
-                                printmanager.NowPrint(filecontent);
-                                printmanager.Dispose();
+                                try
+                                {
+                                    printmanager.NowPrint(filecontent);
+                                }
+                                finally
+                                {
+                                    printmanager.Dispose();
+                                }
                                 break;
                             case "1":
                                 LPTManager lpt1 = new LPTManager("lpt1");
@@ -312,11 +322,11 @@ namespace WindowsFormsUI2.pipline
                                 }
                             }
                             filebody = filebody + "\r\n--------------------\r\n";
-                            for (int i = 1; i < body_item_value.Length; i = i + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count)
+                            for (int i = 1; i < body_item_value.Length && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count > 0; i = i + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count)
                             {
                                 for (int j = 0; j < ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count; j++)
                                 {
-                                    if (ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[j].IfPrt == "0")
+                                    if (i + j < body_item_value.Length && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[j].IfPrt == "0")
                                     {
                                         filebody = filebody + body_item_value[i + j] + " ";
                                     }
@@ -343,11 +353,11 @@ namespace WindowsFormsUI2.pipline
                                 }
                             }
                             filebody = filebody + "\r\n--------------------\r\n";
-                            for (int i = 1; i < body_item_value.Length; i = i + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count)
+                            for (int i = 1; i < body_item_value.Length && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count > 0; i = i + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count)
                             {
                                 for (int j = 0; j < ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count; j++)
                                 {
-                                    if (ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[j].IfPrt == "0")
+                                    if (i + j < body_item_value.Length && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[j].IfPrt == "0")
                                     {
                                         filebody = filebody + body_item_value[i + j] + " ";
                                     }
@@ -374,11 +384,11 @@ namespace WindowsFormsUI2.pipline
                                 }
                             }
                             filebody = filebody + "\r\n--------------------\r\n";
-                            for (int i = 1; i < body_item_value.Length; i = i + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count)
+                            for (int i = 1; i < body_item_value.Length && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count > 0; i = i + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count)
                             {
                                 for (int j = 0; j < ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count; j++)
                                 {
-                                    if (ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[j].IfPrt == "0")
+                                    if (i + j < body_item_value.Length && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[j].IfPrt == "0")
                                     {
                                         filebody = filebody + body_item_value[i + j] + " ";
                                     }
@@ -421,13 +431,13 @@ namespace WindowsFormsUI2.pipline
                             {
                                 LogHelper.WriteLog(string.Format("PrtFileContentUpdate body_item_value[{0}]", i.ToString()), body_item_value[i]);
                             }
-                            for (int i = 0; i < body_item_value.Length - 1; i = i + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count)
+                            for (int i = 0; i < body_item_value.Length - 1 && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count > 0; i = i + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count)
                             {
                                 LogHelper.WriteLog("PrtFileContentUpdate i", i.ToString());
                                 for (int j = 0; j < ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count; j++)
                                 {
                                     LogHelper.WriteLog("PrtFileContentUpdate j", j.ToString());
-                                    if (ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[j].IfPrt == "0")
+                                    if (i + j < body_item_value.Length - 1 && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[j].IfPrt == "0")
                                     {
                                         LogHelper.WriteLog("PrtFileContentUpdate i + j", (i + j).ToString());
                                         LogHelper.WriteLog("PrtFileContentUpdate body_item_value[i + j]", body_item_value[i + j]);
