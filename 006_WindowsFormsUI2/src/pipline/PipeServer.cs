@@ -49,51 +49,7 @@ namespace WindowsFormsUI2.pipline
                 switch (ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.PrtFomtType)
                 {
                     case "2":
-                        printinfo.ID = System.Guid.NewGuid().ToString("N");
-                        printinfo.AccountID = ClassLibrary.Entities.GlobalVar.Instance.accountid;
-                        printinfo.ShopID = ClassLibrary.Entities.GlobalVar.Instance.shopid;
-                        printinfo.ClientID = ClassLibrary.Entities.GlobalVar.Instance.cashclientid;
-                        printinfo.CapPrtInfo = filecontent;
-                        printinfo.TransCode = Trancode;
-                        printinfo.CreateBy = "system";
-                        printinfo.CreateTime = System.DateTime.Now.ToString("yyyyMMddHHmmss");
-                        printinfo.LstEditBy = printinfo.CreateBy;
-                        printinfo.LstEditTime = printinfo.CreateTime;
-                        item_value = filecontent.Split(new string[] { ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.HdTlDlmter }, StringSplitOptions.RemoveEmptyEntries);
-                        if (item_value.Length < 3) break;
-                        printinfo.CapPrtInfHead = item_value[0];
-                        printinfo.CapPrtInfBody = item_value[1];
-                        printinfo.CapPrtInfTail = item_value[2];
-                        CapPrintInfoManager.AddPrintInfoCap(printinfo);
-                        result = new string[4];
-                        result[0] = printinfo.CapPrtInfHead;
-                        result[1] = printinfo.CapPrtInfBody;
-                        result[2] = printinfo.CapPrtInfTail;
-                        result[3] = filecontent;
-                        break;
                     case "98161197756448769":
-                        printinfo.ID = System.Guid.NewGuid().ToString("N");
-                        printinfo.AccountID = ClassLibrary.Entities.GlobalVar.Instance.accountid;
-                        printinfo.ShopID = ClassLibrary.Entities.GlobalVar.Instance.shopid;
-                        printinfo.ClientID = ClassLibrary.Entities.GlobalVar.Instance.cashclientid;
-                        printinfo.CapPrtInfo = filecontent;
-                        printinfo.TransCode = Trancode;
-                        printinfo.CreateBy = "system";
-                        printinfo.CreateTime = System.DateTime.Now.ToString("yyyyMMddHHmmss");
-                        printinfo.LstEditBy = printinfo.CreateBy;
-                        printinfo.LstEditTime = printinfo.CreateTime;
-                        item_value = filecontent.Split(new string[] { ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.HdTlDlmter }, StringSplitOptions.RemoveEmptyEntries);
-                        if (item_value.Length < 3) break;
-                        printinfo.CapPrtInfHead = item_value[0];
-                        printinfo.CapPrtInfBody = item_value[1];
-                        printinfo.CapPrtInfTail = item_value[2];
-                        CapPrintInfoManager.AddPrintInfoCap(printinfo);
-                        result = new string[4];
-                        result[0] = printinfo.CapPrtInfHead;
-                        result[1] = printinfo.CapPrtInfBody;
-                        result[2] = printinfo.CapPrtInfTail;
-                        result[3] = filecontent;
-                        break;
                     case "98120603587837959":
                         printinfo.ID = System.Guid.NewGuid().ToString("N");
                         printinfo.AccountID = ClassLibrary.Entities.GlobalVar.Instance.accountid;
@@ -305,67 +261,7 @@ namespace WindowsFormsUI2.pipline
                 switch (ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.PrtFomtType)
                 {
                     case "2":
-                        filehead = "";
-                        filebody = "";
-                        filetail = "";
-                        item_value = filecontent.Split(new string[] { ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.HdTlDlmter }, StringSplitOptions.RemoveEmptyEntries);
-                        filehead = item_value[0] + "\r\n";
-                        filetail = item_value[2] + "\r\n\r\n\r\n";
-                        body_item_value = item_value[1].Split(new string[] { ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.BodyDlmter }, StringSplitOptions.RemoveEmptyEntries);
-                        if (body_item_value != null && body_item_value.Length > 0)
-                        {
-                            for (int i = 0; i < ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count; i++)
-                            {
-                                if (ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[i].IfPrt == "0")
-                                {
-                                    filebody = filebody + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[i].ColName + " ";
-                                }
-                            }
-                            filebody = filebody + "\r\n--------------------\r\n";
-                            for (int i = 1; i < body_item_value.Length && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count > 0; i = i + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count)
-                            {
-                                for (int j = 0; j < ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count; j++)
-                                {
-                                    if (i + j < body_item_value.Length && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[j].IfPrt == "0")
-                                    {
-                                        filebody = filebody + body_item_value[i + j] + " ";
-                                    }
-                                }
-                            }
-                        }
-                        filebody = filebody + "\r\n";
-                        return filehead + filebody + filetail;
                     case "98161197756448769":
-                        filehead = "";
-                        filebody = "";
-                        filetail = "";
-                        item_value = filecontent.Split(new string[] { ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.HdTlDlmter }, StringSplitOptions.RemoveEmptyEntries);
-                        filehead = item_value[0] + "\r\n";
-                        filetail = item_value[2] + "\r\n\r\n\r\n";
-                        body_item_value = item_value[1].Split(new string[] { ClassLibrary.Entities.GlobalVar.Instance.PrtFomtInfo.BodyDlmter }, StringSplitOptions.RemoveEmptyEntries);
-                        if (body_item_value != null && body_item_value.Length > 0)
-                        {
-                            for (int i = 0; i < ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count; i++)
-                            {
-                                if (ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[i].IfPrt == "0")
-                                {
-                                    filebody = filebody + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[i].ColName + " ";
-                                }
-                            }
-                            filebody = filebody + "\r\n--------------------\r\n";
-                            for (int i = 1; i < body_item_value.Length && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count > 0; i = i + ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count)
-                            {
-                                for (int j = 0; j < ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo.Count; j++)
-                                {
-                                    if (i + j < body_item_value.Length && ClassLibrary.Entities.GlobalVar.Instance.List_PrtColumnInfo[j].IfPrt == "0")
-                                    {
-                                        filebody = filebody + body_item_value[i + j] + " ";
-                                    }
-                                }
-                            }
-                        }
-                        filebody = filebody + "\r\n";
-                        return filehead + filebody + filetail;
                     case "98120603587837959":
                         filehead = "";
                         filebody = "";
