@@ -1316,13 +1316,11 @@ namespace DataDAL.TableOperation
         /// <summary>
         /// 查询一个物流单信息
         /// </summary>
-        /// <param name="staffkeycon">查询条件</param>
+        /// <param name="logisticsdetail">查询条件</param>
         /// <returns>一个物流单信息</returns>
-        public LogisticsDetail GetLogisticsDetailByID(LogisticsDetail staffkeycon)
+        public LogisticsDetail GetLogisticsDetailByID(LogisticsDetail logisticsdetail)
         {
-            // Despite the parameter name, this is a LogisticsDetail object that carries the key
-            // fields for the lookup.
-            return iLogisticsDetail.GetLogisticsDetailByID(staffkeycon);
+            return iLogisticsDetail.GetLogisticsDetailByID(logisticsdetail);
         }
 
         /// <summary>

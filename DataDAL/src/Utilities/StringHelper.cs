@@ -318,7 +318,7 @@ namespace DataDAL.Utilities
 	        for (int i = 0; i < codeCount; i++)
 	        {
 	            int num = NextSecureInt();
-	            char ch = (char)(0x30 + ((ushort)(num % 10)));
+	            char ch = (char)(0x30 + (num % 10));
 	            str = str + ch.ToString();
 	        }
 	        return str;
@@ -333,11 +333,11 @@ namespace DataDAL.Utilities
 	            int num = NextSecureInt();
 	            if ((NextSecureInt() % 2) == 0)
 	            {
-	                ch = (char)(0x30 + ((ushort)(num % 10)));
+	                ch = (char)(0x30 + (num % 10));
 	            }
 	            else
 	            {
-	                ch = (char)(0x41 + ((ushort)(num % 0x1a)));
+	                ch = (char)(0x41 + (num % 0x1a));
 	            }
 	            str = str + ch.ToString();
 	        }

@@ -193,8 +193,6 @@ namespace DataDAL.TableOperation.ClientUpDBOperation
         /// <returns>对象缓存列表</returns>
         public static List<ClientVersionData> Get( String condition )
         {
-            // The list is created before the query so rows read before a failure are still
-            // returned.
             List<ClientVersionData> result = new List<ClientVersionData>();
             string sSQL = SQLHelper.SimpleSelectSQL( "ClientVersionData", condition );
             SQLiteCommand iCMD = null;

@@ -288,7 +288,6 @@ namespace DataDAL.TableOperation.SQLiteOperation
             }
             catch (Exception ex)
             {
-                // logged
                 StackFrame sf = new StackTrace(new StackFrame(true)).GetFrame(0); LogHelper.WriteError(String.Format("在 {0}.{1}.{2}", sf.GetFileName(), sf.GetMethod().Name, sf.GetFileLineNumber()), String.Format(" {0} ", ex.ToString()));
             }
             finally

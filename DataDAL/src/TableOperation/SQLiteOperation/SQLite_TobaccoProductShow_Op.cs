@@ -307,11 +307,9 @@ namespace DataDAL.TableOperation.SQLiteOperation
         #endregion
 
         #region ListForPage
-        public static List<TobaccoProductShow> ListForPage(string condition)
+        public static List<TobaccoProductShow> ListForPage(string sql)
         {
             List<TobaccoProductShow> List_TobaccoProductShow = new List<TobaccoProductShow>();
-
-            string sql = condition;
 
 
             SQLiteCommand cmd = null;
@@ -503,7 +501,7 @@ namespace DataDAL.TableOperation.SQLiteOperation
         #endregion
 
         #region GetSumForNumberCostPriceProfit
-        public static List<string> GetSumForNumberCostPriceProfitV2(string condition)
+        public static List<string> GetSumForNumberCostPriceProfitV2(string sql)
         {
             List<string> ListSum = new List<string>();
 
@@ -513,8 +511,6 @@ namespace DataDAL.TableOperation.SQLiteOperation
             string SumForPrice = "0";
             string SumForProfit = "0";
 
-
-            string sql = condition;
 
             SQLiteCommand cmd = null;
             SQLiteConnection conn = null;
