@@ -82,8 +82,7 @@ namespace ClientBusinessBLL
                 string HttpUri = HttpConfig.getConfig("ORDERQRY_URL", HttpConfig.ORDERQRY_URL).ToString()
                                 + HttpConfig.getConfig("CashClient_Mapping", HttpConfig.CashClient_Mapping).ToString()
                                 + HttpConfig.getConfig("CashClient_Update", HttpConfig.CashClient_Update).ToString();
-                string strJsonAccountId = JsonUtil.Object2JsonStringWithDateTimeFormat(shopcashclient);
-                string strJson = strJsonAccountId;
+                string strJson = JsonUtil.Object2JsonStringWithDateTimeFormat(shopcashclient);
                 LogHelper.WriteDebug("CashClientManager ", "BindShopCashClient request : " + strJson);
                 //发送请求
                 string Result = HttpService.TokenPost(strJson, HttpUri, GlobalVar.Instance.GetToken(), HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, 50);
@@ -130,8 +129,7 @@ namespace ClientBusinessBLL
                 string HttpUri = HttpConfig.getConfig("ORDERQRY_URL", HttpConfig.ORDERQRY_URL).ToString()
                                 + HttpConfig.getConfig("CashClient_Mapping", HttpConfig.CashClient_Mapping).ToString()
                                 + HttpConfig.getConfig("CashClient_Add", HttpConfig.CashClient_Add).ToString();
-                string strJsonAccountId = JsonUtil.Object2JsonStringWithDateTimeFormat(shopcashclient);
-                string strJson = strJsonAccountId;
+                string strJson = JsonUtil.Object2JsonStringWithDateTimeFormat(shopcashclient);
                 LogHelper.WriteDebug("CashClientManager ", "NewAddShopCashClient request : " + strJson);
                 //发送请求
                 string Result = HttpService.TokenPost(strJson, HttpUri, GlobalVar.Instance.GetToken(), HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, 50);

@@ -778,12 +778,12 @@ namespace ClientBusinessBLL
         /// 获取设置客户端本地参数值
         /// </summary>
         /// <returns></returns> 
-        public SysLocalParameter GetSysLocalParameterByID(string prtId)
+        public SysLocalParameter GetSysLocalParameterByID(string parId)
         {
             // Wraps the bare id in a parameter object, so callers need not build one just to do a
             // lookup.
             SysLocalParameter syslocalpar = new SysLocalParameter();
-            syslocalpar.ParID = prtId;
+            syslocalpar.ParID = parId;
             return iSysManager.GetSysLocalParameterByID(syslocalpar);
         }
 

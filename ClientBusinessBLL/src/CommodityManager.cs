@@ -727,24 +727,24 @@ namespace ClientBusinessBLL
         {
             if (null != assembleSplitRule && !string.IsNullOrEmpty(assembleSplitRule.bigComCode) && !string.IsNullOrEmpty(assembleSplitRule.smallComCode) && !assembleSplitRule.bigComCode.Equals(assembleSplitRule.smallComCode))
             {
-                string realType = "";
+                string relatedComCode = "";
                 switch (type)
                 {
                     case "big":
                         {
-                            realType = assembleSplitRule.smallComCode;
+                            relatedComCode = assembleSplitRule.smallComCode;
                             break;
                         }
                     case "small":
                         {
-                            realType = assembleSplitRule.bigComCode;
+                            relatedComCode = assembleSplitRule.bigComCode;
                             break;
                         }
                 }
-                if (!string.IsNullOrEmpty(realType))
+                if (!string.IsNullOrEmpty(relatedComCode))
                 {
                     SQLiteBaseOp sqLiteBaseOp = new SQLiteBaseOp();
-                    string wherelist = string.Format("ComCode = '{0}'", escapeSql(realType));
+                    string wherelist = string.Format("ComCode = '{0}'", escapeSql(relatedComCode));
                     List<Shop_ComInfo> listShop_ComInfo = sqLiteBaseOp.GetCommodityInfo(wherelist);
                     if (listShop_ComInfo != null && listShop_ComInfo.Count > 0)
                     {

@@ -106,7 +106,6 @@ namespace ClientBusinessBLL
                 {
                     if (mResponse.result != null)
                     {
-                        //修复返回result为空时，程序报异常（恢复代码）
                         listProjectInfo = JsonUtil.JsonString2Object<List<ProjectInfo>>(mResponse.result.ToString());
                     }
 
@@ -160,7 +159,6 @@ namespace ClientBusinessBLL
                 {
                     if (mResponse.result != null)
                     {
-                        //修复返回result为空时，程序报异常（恢复代码）
                         listPreciseTransationItem = JsonUtil.JsonString2Object<List<PreciseTransationItem>>(mResponse.result.ToString());
                     }
 

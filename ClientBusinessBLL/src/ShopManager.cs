@@ -52,10 +52,10 @@ namespace ClientBusinessBLL
                 Respones response = JsonUtil.JsonString2Object<ClassLibrary.Entities.Respones>(resultstr);
                 if (response.code == 200)
                 {
-                    var ooo = new SQLiteBaseOp();
+                    var op = new SQLiteBaseOp();
                     // The local update happens only after the server has accepted the change, so a
                     // server rejection leaves local data unchanged.
-                    ooo.UpdateSysShopInfo(sysshop_info);
+                    op.UpdateSysShopInfo(sysshop_info);
                     return true;
                 }
                 else
@@ -79,10 +79,10 @@ namespace ClientBusinessBLL
         {
             // Only the first stored shop row is returned. null means there are no rows, or the
             // data layer returned null.
-            SQLiteBaseOp ooo = new SQLiteBaseOp();
+            SQLiteBaseOp op = new SQLiteBaseOp();
             List<SysShop_Info> sysshop_info = new List<SysShop_Info>();
             SysShop_Info shop_info = new SysShop_Info();
-            sysshop_info = ooo.GetAllSysShopInfo();
+            sysshop_info = op.GetAllSysShopInfo();
             if (sysshop_info != null && sysshop_info.Count > 0)
             {
                 return sysshop_info[0];
@@ -93,10 +93,10 @@ namespace ClientBusinessBLL
 
         public List<SysShopType_Info> GetAllShopTypeInfo()
         {
-            SQLiteBaseOp ooo = new SQLiteBaseOp();
+            SQLiteBaseOp op = new SQLiteBaseOp();
             List<SysShopType_Info> sysshop_info = new List<SysShopType_Info>();
             SysShopType_Info shop_info = new SysShopType_Info();
-            sysshop_info = ooo.GetAllSysShopTypeInfo();
+            sysshop_info = op.GetAllSysShopTypeInfo();
             // An empty list is returned as it is. null is returned only when the data layer itself
             // gives null.
             if (sysshop_info != null)
@@ -112,9 +112,9 @@ namespace ClientBusinessBLL
         /// </summary>
         public SysShopType_Info GetShopTypeInfoByID(SysShopType_Info sysshoptype)
         {
-            SQLiteBaseOp ooo = new SQLiteBaseOp();
+            SQLiteBaseOp op = new SQLiteBaseOp();
 
-            sysshoptype = ooo.GetSysShopTypeInfoByID(sysshoptype);
+            sysshoptype = op.GetSysShopTypeInfoByID(sysshoptype);
             // A null ShopTypeName is taken to mean "not found". If the lookup itself returns null,
             // this line throws NullReferenceException, because the method has no catch block.
             if (sysshoptype.ShopTypeName != null)

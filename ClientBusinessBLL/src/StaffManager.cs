@@ -106,7 +106,7 @@ namespace ClientBusinessBLL
                 postData = "{" + postData + "}";
                 LogHelper.WriteDebug("StaffManager ", "UserRemoteLogin request : " + GlobalVar.Instance.userloginname);
                 string responseResult = HttpService.TokenPost(postData, urlAdd, GlobalVar.Instance.GetToken(),
-                            HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, Convert.ToInt32(50));
+                            HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, 50);
                 LogHelper.WriteDebug("StaffManager", "UserRemoteLogin response received");
                 UserLoginResp resp = JsonUtil.JsonString2Object<UserLoginResp>(responseResult);
                 if (resp.code == 200)
@@ -220,7 +220,7 @@ namespace ClientBusinessBLL
                 string postData = JsonUtil.Object2JsonStringWithDateTimeFormat<UserLoginInfo>(userlogininfo);
                 LogHelper.WriteDebug("StaffManager ", "UserRemoteLogin request : " + userloginname);
                 string responseResult = HttpService.Post1(postData, urlAdd,
-                            HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, Convert.ToInt32(50));
+                            HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, 50);
                 LogHelper.WriteDebug("StaffManager", "UserRemoteLogin response received");
                 UserLoginResp resp = JsonUtil.JsonString2Object<UserLoginResp>(responseResult);
                 if (resp.code == 200)
@@ -337,7 +337,7 @@ namespace ClientBusinessBLL
                 string postData = JsonUtil.Object2JsonStringWithDateTimeFormat<ClassLibrary.Entities.SysStaffInfo>(sysstaffinfo);
                 LogHelper.WriteDebug("StaffManager ", "NewUpdateUserStaff request : " + postData);
                 string responseResult = HttpService.TokenPost(postData, urlAdd, GlobalVar.Instance.GetToken(),
-                            HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, Convert.ToInt32(50));
+                            HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, 50);
                 LogHelper.WriteDebug("StaffManager", "NewUpdateUserStaff response : " + responseResult);
                 Respones resp = JsonUtil.JsonString2Object<Respones>(responseResult);
                 if (resp.code == 200)
@@ -382,7 +382,7 @@ namespace ClientBusinessBLL
                 postData = "{" + postData + "}";
                 LogHelper.WriteDebug("StaffManager ", "NewUpdateUserStaffPwd request : " + userloginname);
                 string responseResult = HttpService.TokenPost(postData, urlAdd, GlobalVar.Instance.GetToken(),
-                            HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, Convert.ToInt32(50));
+                            HttpConfig.getConfig("Con_Type_Json", "application/json;charset=UTF-8").ToString(), false, 50);
                 LogHelper.WriteDebug("StaffManager", "NewUpdateUserStaffPwd response : " + responseResult);
                 Respones resp = JsonUtil.JsonString2Object<Respones>(responseResult);
                 if (resp.code == 200)

@@ -10,9 +10,7 @@ namespace ClientBusinessBLL.CaptureInfo
         /// </summary>
         public static PrtWareValue getPrtWareValueById(string id)
         {
-            PrtWareValue prtWareValue;
-            prtWareValue = CapDB_PrtWareValue_Op.GetByID(id);
-            return prtWareValue;
+            return CapDB_PrtWareValue_Op.GetByID(id);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace ClientBusinessBLL.Interface
                 comcontrol.Open();
                 // The STX control character followed by "M" is the serial drawer-open command sent
                 // here.
-                string data = (char)STX + "M";
+                string data = STX + "M";
                 comcontrol.Write(data);
             }
             catch (Exception ex)
@@ -68,7 +68,7 @@ namespace ClientBusinessBLL.Interface
             {
                 comcontrol.Open();
                 // ' 初始化指令 ESC @
-                string data = (char)ESC + "@";
+                string data = ESC + "@";
                 comcontrol.Write(data);
                 comcontrol.Close();
             }
@@ -88,7 +88,7 @@ namespace ClientBusinessBLL.Interface
             {
                 comcontrol.Open();
                 // FF, the form-feed character, clears the display.
-                string data = ((char)FF).ToString();
+                string data = FF.ToString();
                 comcontrol.Write(data);
                 comcontrol.Close();
             }
@@ -128,7 +128,7 @@ namespace ClientBusinessBLL.Interface
                 comcontrol.Open();
                 // ESC Q A is followed by the text, and CR ends the line. The text must not itself
                 // contain a CR, or the display ends the line early.
-                string data = (char)ESC + "Q" + "A" + text + (char)CR;
+                string data = ESC + "Q" + "A" + text + CR;
                 comcontrol.Write(data);
                 comcontrol.Close();
             }
@@ -149,7 +149,7 @@ namespace ClientBusinessBLL.Interface
                 comcontrol.Open();
                 // The state is added as decimal digits, e.g. 3 becomes the character '3', not the
                 // byte 0x03, so values of 10 and up send more than one character.
-                string data = (char)ESC + "s" + state;
+                string data = ESC + "s" + state;
                 comcontrol.Write(data);
                 comcontrol.Close();
             }
@@ -169,7 +169,7 @@ namespace ClientBusinessBLL.Interface
             {
                 comcontrol.Open();
                 // CAN is sent as a single control character to reset the cursor.
-                string data = ((char)CAN).ToString();
+                string data = CAN.ToString();
                 comcontrol.Write(data);
                 comcontrol.Close();
             }
@@ -188,7 +188,7 @@ namespace ClientBusinessBLL.Interface
             try
             {
                 comcontrol.Open();
-                string data = (char)ESC + "_" + state;
+                string data = ESC + "_" + state;
                 comcontrol.Write(data);
                 comcontrol.Close();
             }
@@ -210,7 +210,7 @@ namespace ClientBusinessBLL.Interface
                 comcontrol.Open();
                 // As in DisplayState, the number is sent as text, so 16 goes out as the two
                 // characters '1' and '6'.
-                string data = (char)ESC + "l" + state;
+                string data = ESC + "l" + state;
                 comcontrol.Write(data);
                 comcontrol.Close();
             }

@@ -67,14 +67,12 @@ namespace ClientBusinessBLL.Interface
             }
         }
 
-        public void Print(string strfile)
+        public void Print(string text)
         {
             try
             {
                 lptcontrol.Open();
-                // strfile is written as content passed through to LPTControl, not opened as a file
-                // path here.
-                lptcontrol.Write(strfile);
+                lptcontrol.Write(text);
                 lptcontrol.Close();
             }
             catch (Exception ex)
