@@ -15,7 +15,7 @@ namespace ClassLibrary.SynevexSign
                 doc.XmlResolver = null;
                 doc.LoadXml(xmltext);
                 XmlNodeList nodelist1 = doc.FirstChild.SelectNodes("//Encrypt");
-                rst[0] = 0;
+                rst[0] = AesException.OK;
                 rst[1] = nodelist1[0].InnerText;
                 return rst;
             }

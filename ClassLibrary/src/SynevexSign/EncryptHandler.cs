@@ -97,14 +97,14 @@ namespace ClassLibrary.SynevexSign
                 sa.IV = Encoding.ASCII.GetBytes(civ);
 
                 MemoryStream msOne = new MemoryStream(Convert.FromBase64String(ciphertext));
-                CryptoStream talvilixOne = new CryptoStream(msOne, sa.CreateDecryptor(),
+                CryptoStream csOne = new CryptoStream(msOne, sa.CreateDecryptor(),
                     CryptoStreamMode.Read);
 
-                StreamReader sr = new StreamReader(talvilixOne);
+                StreamReader sr = new StreamReader(csOne);
                 cleartext = sr.ReadToEnd();
                 //销毁流
                 sr.Dispose();
-                talvilixOne.Dispose();
+                csOne.Dispose();
                 msOne.Dispose();
                 //清除缓存
                 sa.Clear();
