@@ -177,11 +177,11 @@ namespace WindowsFormsUI2.HotKeyForm
 				TB_SwToBigCom.Text = hotkeymanager.IfExistKeyName("SwToBigCom").Key;
 				TB_SwToSmallCom.Text = hotkeymanager.IfExistKeyName("SwToSmallCom").Key;
 			}
-			catch (Exception tx)
+			catch (Exception ex)
 			{
 				// Any failure while filling the boxes is logged with its message, and the
 				// constructor stops early without filling the remaining boxes.
-				LogHelper.WriteError("SetLocalHotKey_Form 初始化失败,错误信息", tx.Message);
+				LogHelper.WriteError("SetLocalHotKey_Form 初始化失败,错误信息", ex.Message);
 				Close();
 				return;
 			}
@@ -346,9 +346,9 @@ namespace WindowsFormsUI2.HotKeyForm
 			// argument "16"; the same argument is used for every action.
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_DeleteRow.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx = new SmallMessage_Form("删除交易信息热键不正确，请重新输入！");
-				tx.ShowDialog();
-				tx.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("删除交易信息热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_DeleteRow.Focus();
 				return false;
 			}
@@ -356,12 +356,12 @@ namespace WindowsFormsUI2.HotKeyForm
 			// KeyExplain, which is that action's label text, is shown in the message. For example,
 			// if DeleteRow and TakeList are given the same key, DeleteRow is accepted first, and
 			// the TakeList check then names the DeleteRow label.
-			HotKey.HotKey tx2 = hotkeymanager.IfExistKeyValue(TB_DeleteRow.Text.Trim());
-			if (tx2 != null)
+			HotKey.HotKey deleteRowClash = hotkeymanager.IfExistKeyValue(TB_DeleteRow.Text.Trim());
+			if (deleteRowClash != null)
 			{
-				SmallMessage_Form tx3 = new SmallMessage_Form(string.Format("删除交易信息热键和{0}热键重复，请重新输入！", tx2.KeyExplain));
-				tx3.ShowDialog();
-				tx3.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("删除交易信息热键和{0}热键重复，请重新输入！", deleteRowClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_DeleteRow.Focus();
 				return false;
 			}
@@ -371,108 +371,108 @@ namespace WindowsFormsUI2.HotKeyForm
 			hotkeymanager.AddHotKey("DeleteRow", TB_DeleteRow.Text.Trim(), LB_DeleteRow.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_Reset.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx4 = new SmallMessage_Form("重置交易信息热键不正确，请重新输入！");
-				tx4.ShowDialog();
-				tx4.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("重置交易信息热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_Reset.Focus();
 				return false;
 			}
-			HotKey.HotKey tx5 = hotkeymanager.IfExistKeyValue(TB_Reset.Text.Trim());
-			if (tx5 != null)
+			HotKey.HotKey resetClash = hotkeymanager.IfExistKeyValue(TB_Reset.Text.Trim());
+			if (resetClash != null)
 			{
-				SmallMessage_Form tx6 = new SmallMessage_Form(string.Format("重置交易信息热键和{0}热键重复，请重新输入！", tx5.KeyExplain));
-				tx6.ShowDialog();
-				tx6.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("重置交易信息热键和{0}热键重复，请重新输入！", resetClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_Reset.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("Reset", TB_Reset.Text.Trim(), LB_Reset.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_ChooseUpRow.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx7 = new SmallMessage_Form("上一行热键不正确，请重新输入！");
-				tx7.ShowDialog();
-				tx7.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("上一行热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_ChooseUpRow.Focus();
 				return false;
 			}
-			HotKey.HotKey tx8 = hotkeymanager.IfExistKeyValue(TB_ChooseUpRow.Text.Trim());
-			if (tx8 != null)
+			HotKey.HotKey chooseUpRowClash = hotkeymanager.IfExistKeyValue(TB_ChooseUpRow.Text.Trim());
+			if (chooseUpRowClash != null)
 			{
-				SmallMessage_Form tx9 = new SmallMessage_Form(string.Format("上一行热键和{0}热键重复，请重新输入！", tx8.KeyExplain));
-				tx9.ShowDialog();
-				tx9.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("上一行热键和{0}热键重复，请重新输入！", chooseUpRowClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_ChooseUpRow.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("ChooseUpRow", TB_ChooseUpRow.Text.Trim(), LB_ChooseUpRow.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_ChooseDownRow.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx10 = new SmallMessage_Form("下一行热键不正确，请重新输入！");
-				tx10.ShowDialog();
-				tx10.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("下一行热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_ChooseDownRow.Focus();
 				return false;
 			}
-			HotKey.HotKey tx11 = hotkeymanager.IfExistKeyValue(TB_ChooseDownRow.Text.Trim());
-			if (tx11 != null)
+			HotKey.HotKey chooseDownRowClash = hotkeymanager.IfExistKeyValue(TB_ChooseDownRow.Text.Trim());
+			if (chooseDownRowClash != null)
 			{
-				SmallMessage_Form tx12 = new SmallMessage_Form(string.Format("下一行热键和{0}热键重复，请重新输入！", tx11.KeyExplain));
-				tx12.ShowDialog();
-				tx12.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("下一行热键和{0}热键重复，请重新输入！", chooseDownRowClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_ChooseDownRow.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("ChooseDownRow", TB_ChooseDownRow.Text.Trim(), LB_ChooseDownRow.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_ComCost.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx13 = new SmallMessage_Form("商品成本热键不正确，请重新输入！");
-				tx13.ShowDialog();
-				tx13.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("商品成本热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_ComCost.Focus();
 				return false;
 			}
-			HotKey.HotKey tx14 = hotkeymanager.IfExistKeyValue(TB_ComCost.Text.Trim());
-			if (tx14 != null)
+			HotKey.HotKey comCostClash = hotkeymanager.IfExistKeyValue(TB_ComCost.Text.Trim());
+			if (comCostClash != null)
 			{
-				SmallMessage_Form tx15 = new SmallMessage_Form(string.Format("商品成本热键和{0}热键重复，请重新输入！", tx14.KeyExplain));
-				tx15.ShowDialog();
-				tx15.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("商品成本热键和{0}热键重复，请重新输入！", comCostClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_ComCost.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("ComCost", TB_ComCost.Text.Trim(), LB_ComCost.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_ComPrice.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx16 = new SmallMessage_Form("商品售价热键不正确，请重新输入！");
-				tx16.ShowDialog();
-				tx16.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("商品售价热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_ComPrice.Focus();
 				return false;
 			}
-			HotKey.HotKey tx17 = hotkeymanager.IfExistKeyValue(TB_ComPrice.Text.Trim());
-			if (tx17 != null)
+			HotKey.HotKey comPriceClash = hotkeymanager.IfExistKeyValue(TB_ComPrice.Text.Trim());
+			if (comPriceClash != null)
 			{
-				SmallMessage_Form tx18 = new SmallMessage_Form(string.Format("商品售价热键和{0}热键重复，请重新输入！", tx17.KeyExplain));
-				tx18.ShowDialog();
-				tx18.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("商品售价热键和{0}热键重复，请重新输入！", comPriceClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_ComPrice.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("ComPrice", TB_ComPrice.Text.Trim(), LB_ComPrice.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_ComNumber.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx19 = new SmallMessage_Form("购买数量热键不正确，请重新输入！");
-				tx19.ShowDialog();
-				tx19.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("购买数量热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_ComNumber.Focus();
 				return false;
 			}
-			HotKey.HotKey tx20 = hotkeymanager.IfExistKeyValue(TB_ComNumber.Text.Trim());
-			if (tx20 != null)
+			HotKey.HotKey comNumberClash = hotkeymanager.IfExistKeyValue(TB_ComNumber.Text.Trim());
+			if (comNumberClash != null)
 			{
-				SmallMessage_Form tx21 = new SmallMessage_Form(string.Format("购买数量热键和{0}热键重复，请重新输入！", tx20.KeyExplain));
-				tx21.ShowDialog();
-				tx21.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("购买数量热键和{0}热键重复，请重新输入！", comNumberClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_ComNumber.Focus();
 				return false;
 			}
@@ -482,198 +482,198 @@ namespace WindowsFormsUI2.HotKeyForm
 			// blamed when the two share a key.
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_QuickWechatPay.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx22 = new SmallMessage_Form("快速微信支付热键不正确，请重新输入！");
-				tx22.ShowDialog();
-				tx22.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("快速微信支付热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_QuickWechatPay.Focus();
 				return false;
 			}
-			HotKey.HotKey tx23 = hotkeymanager.IfExistKeyValue(TB_QuickWechatPay.Text.Trim());
-			if (tx23 != null)
+			HotKey.HotKey quickWechatPayClash = hotkeymanager.IfExistKeyValue(TB_QuickWechatPay.Text.Trim());
+			if (quickWechatPayClash != null)
 			{
-				SmallMessage_Form tx24 = new SmallMessage_Form(string.Format("快速微信支付热键和{0}热键重复，请重新输入！", tx23.KeyExplain));
-				tx24.ShowDialog();
-				tx24.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("快速微信支付热键和{0}热键重复，请重新输入！", quickWechatPayClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_QuickWechatPay.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("QuickWechatPay", TB_QuickWechatPay.Text.Trim(), LB_QuickWechatPay.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_DirectCol.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx25 = new SmallMessage_Form("直接收款热键不正确，请重新输入！");
-				tx25.ShowDialog();
-				tx25.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("直接收款热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_DirectCol.Focus();
 				return false;
 			}
-			HotKey.HotKey tx26 = hotkeymanager.IfExistKeyValue(TB_DirectCol.Text.Trim());
-			if (tx26 != null)
+			HotKey.HotKey directColClash = hotkeymanager.IfExistKeyValue(TB_DirectCol.Text.Trim());
+			if (directColClash != null)
 			{
-				SmallMessage_Form tx27 = new SmallMessage_Form(string.Format("直接收款热键和{0}热键重复，请重新输入！", tx26.KeyExplain));
-				tx27.ShowDialog();
-				tx27.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("直接收款热键和{0}热键重复，请重新输入！", directColClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_DirectCol.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("DirectCol", TB_DirectCol.Text.Trim(), LB_DirectCol.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_GoToComMan.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx28 = new SmallMessage_Form("商品管理热键不正确，请重新输入！");
-				tx28.ShowDialog();
-				tx28.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("商品管理热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_GoToComMan.Focus();
 				return false;
 			}
-			HotKey.HotKey tx29 = hotkeymanager.IfExistKeyValue(TB_GoToComMan.Text.Trim());
-			if (tx29 != null)
+			HotKey.HotKey goToComManClash = hotkeymanager.IfExistKeyValue(TB_GoToComMan.Text.Trim());
+			if (goToComManClash != null)
 			{
-				SmallMessage_Form tx30 = new SmallMessage_Form(string.Format("商品管理热键和{0}热键重复，请重新输入！", tx29.KeyExplain));
-				tx30.ShowDialog();
-				tx30.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("商品管理热键和{0}热键重复，请重新输入！", goToComManClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_GoToComMan.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("GoToComMan", TB_GoToComMan.Text.Trim(), LB_GoToComMan.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_GoToTransMan.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx31 = new SmallMessage_Form("交易管理热键不正确，请重新输入！");
-				tx31.ShowDialog();
-				tx31.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("交易管理热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_GoToTransMan.Focus();
 				return false;
 			}
-			HotKey.HotKey tx32 = hotkeymanager.IfExistKeyValue(TB_GoToTransMan.Text.Trim());
-			if (tx32 != null)
+			HotKey.HotKey goToTransManClash = hotkeymanager.IfExistKeyValue(TB_GoToTransMan.Text.Trim());
+			if (goToTransManClash != null)
 			{
-				SmallMessage_Form tx33 = new SmallMessage_Form(string.Format("交易管理热键和{0}热键重复，请重新输入！", tx32.KeyExplain));
-				tx33.ShowDialog();
-				tx33.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("交易管理热键和{0}热键重复，请重新输入！", goToTransManClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_GoToTransMan.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("GoToTransMan", TB_GoToTransMan.Text.Trim(), LB_GoToTransMan.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_GoToTobaccoLogistics.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx34 = new SmallMessage_Form("物流进货热键不正确，请重新输入！");
-				tx34.ShowDialog();
-				tx34.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("物流进货热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_GoToTobaccoLogistics.Focus();
 				return false;
 			}
-			HotKey.HotKey tx35 = hotkeymanager.IfExistKeyValue(TB_GoToTobaccoLogistics.Text.Trim());
-			if (tx35 != null)
+			HotKey.HotKey goToTobaccoLogisticsClash = hotkeymanager.IfExistKeyValue(TB_GoToTobaccoLogistics.Text.Trim());
+			if (goToTobaccoLogisticsClash != null)
 			{
-				SmallMessage_Form tx36 = new SmallMessage_Form(string.Format("物流进货热键和{0}热键重复，请重新输入！", tx35.KeyExplain));
-				tx36.ShowDialog();
-				tx36.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("物流进货热键和{0}热键重复，请重新输入！", goToTobaccoLogisticsClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_GoToTobaccoLogistics.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("GoToTobaccoLogistics", TB_GoToTobaccoLogistics.Text.Trim(), LB_GoToTobaccoLogistics.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_GoToTobaccoProduct.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx37 = new SmallMessage_Form("商品拆分热键不正确，请重新输入！");
-				tx37.ShowDialog();
-				tx37.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("商品拆分热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_GoToTobaccoProduct.Focus();
 				return false;
 			}
-			HotKey.HotKey tx38 = hotkeymanager.IfExistKeyValue(TB_GoToTobaccoProduct.Text.Trim());
-			if (tx38 != null)
+			HotKey.HotKey goToTobaccoProductClash = hotkeymanager.IfExistKeyValue(TB_GoToTobaccoProduct.Text.Trim());
+			if (goToTobaccoProductClash != null)
 			{
-				SmallMessage_Form tx39 = new SmallMessage_Form(string.Format("商品拆分热键和{0}热键重复，请重新输入！", tx38.KeyExplain));
-				tx39.ShowDialog();
-				tx39.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("商品拆分热键和{0}热键重复，请重新输入！", goToTobaccoProductClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_GoToTobaccoProduct.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("GoToTobaccoProduct", TB_GoToTobaccoProduct.Text.Trim(), LB_GoToTobaccoProduct.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_DiscountPrice.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx40 = new SmallMessage_Form("优惠立减热键不正确，请重新输入！");
-				tx40.ShowDialog();
-				tx40.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("优惠立减热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_DiscountPrice.Focus();
 				return false;
 			}
-			HotKey.HotKey tx41 = hotkeymanager.IfExistKeyValue(TB_DiscountPrice.Text.Trim());
-			if (tx41 != null)
+			HotKey.HotKey discountPriceClash = hotkeymanager.IfExistKeyValue(TB_DiscountPrice.Text.Trim());
+			if (discountPriceClash != null)
 			{
-				SmallMessage_Form tx42 = new SmallMessage_Form(string.Format("优惠立减热键和{0}热键重复，请重新输入！", tx41.KeyExplain));
-				tx42.ShowDialog();
-				tx42.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("优惠立减热键和{0}热键重复，请重新输入！", discountPriceClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_DiscountPrice.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("DiscountPrice", TB_DiscountPrice.Text.Trim(), LB_DiscountPrice.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_HangList.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx43 = new SmallMessage_Form("挂单热键不正确，请重新输入！");
-				tx43.ShowDialog();
-				tx43.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("挂单热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_HangList.Focus();
 				return false;
 			}
-			HotKey.HotKey tx44 = hotkeymanager.IfExistKeyValue(TB_HangList.Text.Trim());
-			if (tx44 != null)
+			HotKey.HotKey hangListClash = hotkeymanager.IfExistKeyValue(TB_HangList.Text.Trim());
+			if (hangListClash != null)
 			{
-				SmallMessage_Form tx45 = new SmallMessage_Form(string.Format("挂单热键和{0}热键重复，请重新输入！", tx44.KeyExplain));
-				tx45.ShowDialog();
-				tx45.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("挂单热键和{0}热键重复，请重新输入！", hangListClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_HangList.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("HangList", TB_HangList.Text.Trim(), LB_HangList.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_TakeList.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx46 = new SmallMessage_Form("取单热键不正确，请重新输入！");
-				tx46.ShowDialog();
-				tx46.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("取单热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_TakeList.Focus();
 				return false;
 			}
-			HotKey.HotKey tx47 = hotkeymanager.IfExistKeyValue(TB_TakeList.Text.Trim());
-			if (tx47 != null)
+			HotKey.HotKey takeListClash = hotkeymanager.IfExistKeyValue(TB_TakeList.Text.Trim());
+			if (takeListClash != null)
 			{
-				SmallMessage_Form tx48 = new SmallMessage_Form(string.Format("取单热键和{0}热键重复，请重新输入！", tx47.KeyExplain));
-				tx48.ShowDialog();
-				tx48.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("取单热键和{0}热键重复，请重新输入！", takeListClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_TakeList.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("TakeList", TB_TakeList.Text.Trim(), LB_TakeList.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_SwToBigCom.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx49 = new SmallMessage_Form("切换为大件商品热键不正确，请重新输入！");
-				tx49.ShowDialog();
-				tx49.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("切换为大件商品热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_SwToBigCom.Focus();
 				return false;
 			}
-			HotKey.HotKey tx50 = hotkeymanager.IfExistKeyValue(TB_SwToBigCom.Text.Trim());
-			if (tx50 != null)
+			HotKey.HotKey swToBigComClash = hotkeymanager.IfExistKeyValue(TB_SwToBigCom.Text.Trim());
+			if (swToBigComClash != null)
 			{
-				SmallMessage_Form tx51 = new SmallMessage_Form(string.Format("切换为大件商品热键和{0}热键重复，请重新输入！", tx50.KeyExplain));
-				tx51.ShowDialog();
-				tx51.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("切换为大件商品热键和{0}热键重复，请重新输入！", swToBigComClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_SwToBigCom.Focus();
 				return false;
 			}
 			hotkeymanager.AddHotKey("SwToBigCom", TB_SwToBigCom.Text.Trim(), LB_SwToBigCom.Text);
 			if (!Utilities.PublicStringHelper.StringCheckChar(TB_SwToSmallCom.Text.Trim(), "16"))
 			{
-				SmallMessage_Form tx52 = new SmallMessage_Form("切换为小件商品热键不正确，请重新输入！");
-				tx52.ShowDialog();
-				tx52.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("切换为小件商品热键不正确，请重新输入！");
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_SwToSmallCom.Focus();
 				return false;
 			}
-			HotKey.HotKey tx53 = hotkeymanager.IfExistKeyValue(TB_SwToSmallCom.Text.Trim());
-			if (tx53 != null)
+			HotKey.HotKey swToSmallComClash = hotkeymanager.IfExistKeyValue(TB_SwToSmallCom.Text.Trim());
+			if (swToSmallComClash != null)
 			{
-				SmallMessage_Form tx54 = new SmallMessage_Form(string.Format("切换为小件商品热键和{0}热键重复，请重新输入！", tx53.KeyExplain));
-				tx54.ShowDialog();
-				tx54.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form(string.Format("切换为小件商品热键和{0}热键重复，请重新输入！", swToSmallComClash.KeyExplain));
+				frm.ShowDialog();
+				frm.Dispose();
 				TB_SwToSmallCom.Focus();
 				return false;
 			}
@@ -738,9 +738,9 @@ namespace WindowsFormsUI2.HotKeyForm
 			{
 				// On failure the dialog stays open with the boxes unchanged, so the user can press
 				// Save again.
-				SmallMessage_Form tx = new SmallMessage_Form("热键设置失败，请重试！");
-				tx.ShowDialog();
-				tx.Dispose();
+				SmallMessage_Form frm = new SmallMessage_Form("热键设置失败，请重试！");
+				frm.ShowDialog();
+				frm.Dispose();
 			}
 		}
 
@@ -767,13 +767,13 @@ namespace WindowsFormsUI2.HotKeyForm
 		/// </summary>
 		private void SetInterfaceStyle()
 		{
-			string a = GlobalVar.Instance.interfacestyletype;
+			string interfacestyletype = GlobalVar.Instance.interfacestyletype;
 			// The nested test returns only when the value is neither "1" nor "2". A value of "2"
 			// skips both the return and the else block, so execution continues to the blue
 			// settings after it.
-			if (!(a == "1"))
+			if (!(interfacestyletype == "1"))
 			{
-				if (!(a == "2"))
+				if (!(interfacestyletype == "2"))
 				{
 					return;
 				}
