@@ -232,15 +232,15 @@ namespace WindowsFormsUI2.TranscationForm
 				}
 				else
 				{
-					ClientBLLBaseOp clientBLLBaseOp2 = new ClientBLLBaseOp();
+					ClientBLLBaseOp clientBLLBaseOp = new ClientBLLBaseOp();
 					// The given header is not reused here; the list comes from the query, so an
 					// empty result leaves listTransDetail empty and Load closes the window.
-					this.listTransDetail = clientBLLBaseOp2.GetTransDetailByCombinationCode(transDetail.accountId, "0", transDetail.combinationCode);
+					this.listTransDetail = clientBLLBaseOp.GetTransDetailByCombinationCode(transDetail.accountId, "0", transDetail.combinationCode);
 					if (this.listTransDetail != null && this.listTransDetail.Count > 0)
 					{
 						// Item lines are requested only when at least one part was found;
 						// otherwise the null check below leaves an empty list.
-						this.listSubTransDetail = clientBLLBaseOp2.GetSubTransDetailByCombinationCode(transDetail.accountId, transDetail.combinationCode);
+						this.listSubTransDetail = clientBLLBaseOp.GetSubTransDetailByCombinationCode(transDetail.accountId, transDetail.combinationCode);
 					}
 					if (this.listSubTransDetail == null)
 					{
@@ -270,8 +270,7 @@ namespace WindowsFormsUI2.TranscationForm
 			this.listprintstyle2();
 			// The sale grid spans the form with equal left and right margins.
 			this.dataGridView1.Width = base.Width - this.dataGridView1.Location.X * 2;
-			int num = this.dataGridView1.Location.Y + this.dataGridView1.Height + 2;
-			this.label1.Location = new Point(this.label1.Location.X, num);
+			this.label1.Location = new Point(this.label1.Location.X, this.dataGridView1.Location.Y + this.dataGridView1.Height + 2);
 			this.dataGridView2.Location = new Point(this.dataGridView2.Location.X, this.label1.Location.Y + this.label1.Height + 2);
 			this.dataGridView2.Width = this.dataGridView1.Width;
 			// The item grid gets the height left after the label, the button height, two 2-pixel
@@ -287,64 +286,64 @@ namespace WindowsFormsUI2.TranscationForm
 			if (this.listTransDetail != null && this.listTransDetail.Count > 0)
 			{
 				this.List_TranscationShow = new List<TranscationShow>();
-				foreach (TransDetail current in this.listTransDetail)
+				foreach (TransDetail transDetail in this.listTransDetail)
 				{
 					TranscationShow transcationShow = new TranscationShow();
-					transcationShow.clientTransCode = current.clientTransCode;
-					transcationShow.accountId = current.accountId;
-					transcationShow.clientId = current.clientId;
+					transcationShow.clientTransCode = transDetail.clientTransCode;
+					transcationShow.accountId = transDetail.accountId;
+					transcationShow.clientId = transDetail.clientId;
 					transcationShow.clientIdName = "";
 					// The cashier client name is looked up by client id and stays blank when it is
 					// not found or is empty.
-					ShopCashClient shopCashClientByID = CashClientManager.GetShopCashClientByID(current.clientId);
+					ShopCashClient shopCashClientByID = CashClientManager.GetShopCashClientByID(transDetail.clientId);
 					if (shopCashClientByID != null && !string.IsNullOrEmpty(shopCashClientByID.ClientName))
 					{
 						transcationShow.clientIdName = shopCashClientByID.ClientName;
 					}
-					transcationShow.transDesc = current.transDesc;
-					transcationShow.transTotal = current.transTotal;
-					transcationShow.strTransTotal = current.transTotal.ToString("f2");
-					transcationShow.transCostTotal = current.transCostTotal;
-					transcationShow.strTransCostTotal = current.transCostTotal.ToString("f2");
-					transcationShow.fee = current.fee;
-					transcationShow.strFee = current.fee.ToString("f2");
-					transcationShow.payChannel = current.payChannel;
+					transcationShow.transDesc = transDetail.transDesc;
+					transcationShow.transTotal = transDetail.transTotal;
+					transcationShow.strTransTotal = transDetail.transTotal.ToString("f2");
+					transcationShow.transCostTotal = transDetail.transCostTotal;
+					transcationShow.strTransCostTotal = transDetail.transCostTotal.ToString("f2");
+					transcationShow.fee = transDetail.fee;
+					transcationShow.strFee = transDetail.fee.ToString("f2");
+					transcationShow.payChannel = transDetail.payChannel;
 					// GlobalVar maps the stored payChannel flag to a channel code, and the code is
 					// then mapped to a display name. Unknown codes fall back to the cash name.
-					transcationShow.payChannelName = this.GetPayMethodShowByTypeCode(GlobalVar.Instance.getPayChannelByPayChanelFlag(current.payChannel).code).TypeName;
-					transcationShow.transPayMeth = current.transPayMeth;
+					transcationShow.payChannelName = this.GetPayMethodShowByTypeCode(GlobalVar.Instance.getPayChannelByPayChanelFlag(transDetail.payChannel).code).TypeName;
+					transcationShow.transPayMeth = transDetail.transPayMeth;
 					transcationShow.transPayMethName = "";
 					// The detailed method name is filled in only for the channel whose TypeValue
 					// is 1, and transPayMeth 1 selects the alternative name. dataGridView1Show
 					// hides this column.
-					if (this.GetPayMethodShowByTypeCode(GlobalVar.Instance.getPayChannelByPayChanelFlag(current.payChannel).code).TypeValue == "1")
+					if (this.GetPayMethodShowByTypeCode(GlobalVar.Instance.getPayChannelByPayChanelFlag(transDetail.payChannel).code).TypeValue == "1")
 					{
 						transcationShow.transPayMethName = "刷卡支付";
-						if (!string.IsNullOrEmpty(current.transPayMeth) && current.transPayMeth == "1")
+						if (!string.IsNullOrEmpty(transDetail.transPayMeth) && transDetail.transPayMeth == "1")
 						{
 							transcationShow.transPayMethName = "公众号支付";
 						}
 					}
-					transcationShow.customerPayId = current.customerPayId;
-					transcationShow.srvTransCode = current.srvTransCode;
-					transcationShow.createUserName = current.createUserName;
+					transcationShow.customerPayId = transDetail.customerPayId;
+					transcationShow.srvTransCode = transDetail.srvTransCode;
+					transcationShow.createUserName = transDetail.createUserName;
 					// clientCreateTime is stored as yyyyMMddHHmmss. Each Insert position counts
 					// the characters added before it, so the result is yyyy-MM-dd HH:mm:ss for
 					// Convert.ToDateTime; a string shorter than 14 characters makes Insert throw.
-					transcationShow.clientCreateTime = Convert.ToDateTime(current.clientCreateTime.Insert(4, "-").Insert(7, "-").Insert(10, " ").Insert(13, ":").Insert(16, ":"));
-					transcationShow.transState = current.transState;
+					transcationShow.clientCreateTime = Convert.ToDateTime(transDetail.clientCreateTime.Insert(4, "-").Insert(7, "-").Insert(10, " ").Insert(13, ":").Insert(16, ":"));
+					transcationShow.transState = transDetail.transState;
 					// transState must be a digit from 0 to 2 because it is used as an index into
 					// TransStateShow.
-					transcationShow.transStateName = this.TransStateShow[Convert.ToInt32(current.transState)].TypeName;
-					transcationShow.isRefund = current.isRefund;
+					transcationShow.transStateName = this.TransStateShow[Convert.ToInt32(transDetail.transState)].TypeName;
+					transcationShow.isRefund = transDetail.isRefund;
 					// isRefund needs at least two digit characters: the first picks the order type
 					// from TransTypeShow and the second the refund status from RefundShow. For
 					// example, 02 reads as a sale order that was partly refunded.
-					transcationShow.isRefundNO1Name = this.TransTypeShow[Convert.ToInt32(current.isRefund[0].ToString())].TypeName;
-					transcationShow.isRefundNO2Name = this.RefundShow[Convert.ToInt32(current.isRefund[1].ToString())].TypeName;
-					transcationShow.refundTransCode = current.refundTransCode;
-					transcationShow.memberPhone = current.memberPhone;
-					transcationShow.combinationCode = current.combinationCode;
+					transcationShow.isRefundNO1Name = this.TransTypeShow[Convert.ToInt32(transDetail.isRefund[0].ToString())].TypeName;
+					transcationShow.isRefundNO2Name = this.RefundShow[Convert.ToInt32(transDetail.isRefund[1].ToString())].TypeName;
+					transcationShow.refundTransCode = transDetail.refundTransCode;
+					transcationShow.memberPhone = transDetail.memberPhone;
+					transcationShow.combinationCode = transDetail.combinationCode;
 					this.List_TranscationShow.Add(transcationShow);
 				}
 				// Every item row starts with zero entered quantity and zero subtotal, so the
@@ -352,38 +351,38 @@ namespace WindowsFormsUI2.TranscationForm
 				this.List_SubTransDetailShow = new List<SubTransDetailShowExt>();
 				if (this.listSubTransDetail != null && this.listSubTransDetail.Count > 0)
 				{
-					foreach (SubTransDetail current2 in this.listSubTransDetail)
+					foreach (SubTransDetail subTransDetail in this.listSubTransDetail)
 					{
 						// A line with this fixed comCode gets a fixed name, no product lookup, an
 						// empty unit and size, and blank cost strings. Every other line is filled
 						// in from the product lookup in the else branch.
-						if (current2.comCode == "000000000000000000")
+						if (subTransDetail.comCode == "000000000000000000")
 						{
 							SubTransDetailShowExt item = new SubTransDetailShowExt
 							{
-								subTransCode = current2.subTransCode,
-								accountId = current2.accountId,
-								clientTransCode = current2.clientTransCode,
-								comCode = current2.comCode,
+								subTransCode = subTransDetail.subTransCode,
+								accountId = subTransDetail.accountId,
+								clientTransCode = subTransDetail.clientTransCode,
+								comCode = subTransDetail.comCode,
 								comName = "优惠立减",
 								comUnit = "",
 								comSize = "",
-								transNumber = current2.transNumber,
-								strTransNumber = current2.transNumber.ToString("f2"),
-								transPrice = current2.transPrice,
-								strTransPrice = current2.transPrice.ToString("f2"),
-								transTotal = current2.transTotal,
-								strTransTotal = current2.transTotal.ToString("f2"),
-								transCost = current2.transCost,
+								transNumber = subTransDetail.transNumber,
+								strTransNumber = subTransDetail.transNumber.ToString("f2"),
+								transPrice = subTransDetail.transPrice,
+								strTransPrice = subTransDetail.transPrice.ToString("f2"),
+								transTotal = subTransDetail.transTotal,
+								strTransTotal = subTransDetail.transTotal.ToString("f2"),
+								transCost = subTransDetail.transCost,
 								strTransCost = "",
-								transCostTotal = current2.transCostTotal,
+								transCostTotal = subTransDetail.transCostTotal,
 								strTransCostTotal = "",
-								combinationCode = current2.combinationCode,
-								isRefund = current2.isRefund,
-								isRefundNO1Name = this.TransTypeShow[Convert.ToInt32(current2.isRefund[0].ToString())].TypeName,
-								isRefundNO2Name = this.RefundShow[Convert.ToInt32(current2.isRefund[1].ToString())].TypeName,
-								refundNumber = current2.refundNumber,
-								strRefundNumber = current2.refundNumber.ToString("f2"),
+								combinationCode = subTransDetail.combinationCode,
+								isRefund = subTransDetail.isRefund,
+								isRefundNO1Name = this.TransTypeShow[Convert.ToInt32(subTransDetail.isRefund[0].ToString())].TypeName,
+								isRefundNO2Name = this.RefundShow[Convert.ToInt32(subTransDetail.isRefund[1].ToString())].TypeName,
+								refundNumber = subTransDetail.refundNumber,
+								strRefundNumber = subTransDetail.refundNumber.ToString("f2"),
 								nowRefundNumber = 0.0,
 								nowRefundSubTotal = 0.0
 							};
@@ -395,38 +394,38 @@ namespace WindowsFormsUI2.TranscationForm
 							// product lookup.
 							ClientBLLBaseOp clientBLLBaseOp = new ClientBLLBaseOp();
 							SubTransDetailShowExt subTransDetailShowExt = new SubTransDetailShowExt();
-							subTransDetailShowExt.subTransCode = current2.subTransCode;
-							subTransDetailShowExt.accountId = current2.accountId;
-							subTransDetailShowExt.clientTransCode = current2.clientTransCode;
-							subTransDetailShowExt.comCode = current2.comCode;
-							subTransDetailShowExt.comName = current2.comName;
+							subTransDetailShowExt.subTransCode = subTransDetail.subTransCode;
+							subTransDetailShowExt.accountId = subTransDetail.accountId;
+							subTransDetailShowExt.clientTransCode = subTransDetail.clientTransCode;
+							subTransDetailShowExt.comCode = subTransDetail.comCode;
+							subTransDetailShowExt.comName = subTransDetail.comName;
 							// Product details are looked up by comCode under the logged-in
 							// account, not the sale's accountId. The lookup must return an object.
 							// When its ComName is null, the stored name is kept and unit and size
 							// stay unset.
-							Shop_ComInfo productInfoByID = clientBLLBaseOp.GetProductInfoByID(current2.comCode, GlobalVar.Instance.accountid);
+							Shop_ComInfo productInfoByID = clientBLLBaseOp.GetProductInfoByID(subTransDetail.comCode, GlobalVar.Instance.accountid);
 							if (productInfoByID.ComName != null)
 							{
 								subTransDetailShowExt.comName = productInfoByID.ComName;
 								subTransDetailShowExt.comUnit = productInfoByID.ComUnit;
 								subTransDetailShowExt.comSize = productInfoByID.ComSize;
 							}
-							subTransDetailShowExt.transNumber = current2.transNumber;
-							subTransDetailShowExt.strTransNumber = current2.transNumber.ToString("f2");
-							subTransDetailShowExt.transPrice = current2.transPrice;
-							subTransDetailShowExt.strTransPrice = current2.transPrice.ToString("f2");
-							subTransDetailShowExt.transTotal = current2.transTotal;
-							subTransDetailShowExt.strTransTotal = current2.transTotal.ToString("f2");
-							subTransDetailShowExt.transCost = current2.transCost;
-							subTransDetailShowExt.strTransCost = current2.transCost.ToString("f2");
-							subTransDetailShowExt.transCostTotal = current2.transCostTotal;
-							subTransDetailShowExt.strTransCostTotal = current2.transCostTotal.ToString("f2");
-							subTransDetailShowExt.combinationCode = current2.combinationCode;
-							subTransDetailShowExt.isRefund = current2.isRefund;
-							subTransDetailShowExt.isRefundNO1Name = this.TransTypeShow[Convert.ToInt32(current2.isRefund[0].ToString())].TypeName;
-							subTransDetailShowExt.isRefundNO2Name = this.RefundShow[Convert.ToInt32(current2.isRefund[1].ToString())].TypeName;
-							subTransDetailShowExt.refundNumber = current2.refundNumber;
-							subTransDetailShowExt.strRefundNumber = current2.refundNumber.ToString("f2");
+							subTransDetailShowExt.transNumber = subTransDetail.transNumber;
+							subTransDetailShowExt.strTransNumber = subTransDetail.transNumber.ToString("f2");
+							subTransDetailShowExt.transPrice = subTransDetail.transPrice;
+							subTransDetailShowExt.strTransPrice = subTransDetail.transPrice.ToString("f2");
+							subTransDetailShowExt.transTotal = subTransDetail.transTotal;
+							subTransDetailShowExt.strTransTotal = subTransDetail.transTotal.ToString("f2");
+							subTransDetailShowExt.transCost = subTransDetail.transCost;
+							subTransDetailShowExt.strTransCost = subTransDetail.transCost.ToString("f2");
+							subTransDetailShowExt.transCostTotal = subTransDetail.transCostTotal;
+							subTransDetailShowExt.strTransCostTotal = subTransDetail.transCostTotal.ToString("f2");
+							subTransDetailShowExt.combinationCode = subTransDetail.combinationCode;
+							subTransDetailShowExt.isRefund = subTransDetail.isRefund;
+							subTransDetailShowExt.isRefundNO1Name = this.TransTypeShow[Convert.ToInt32(subTransDetail.isRefund[0].ToString())].TypeName;
+							subTransDetailShowExt.isRefundNO2Name = this.RefundShow[Convert.ToInt32(subTransDetail.isRefund[1].ToString())].TypeName;
+							subTransDetailShowExt.refundNumber = subTransDetail.refundNumber;
+							subTransDetailShowExt.strRefundNumber = subTransDetail.refundNumber.ToString("f2");
 							subTransDetailShowExt.nowRefundNumber = 0.0;
 							subTransDetailShowExt.nowRefundSubTotal = 0.0;
 							this.List_SubTransDetailShow.Add(subTransDetailShowExt);
@@ -443,7 +442,7 @@ namespace WindowsFormsUI2.TranscationForm
 			}
 			// Reached when the constructor found no sale header or failed to load one; the window
 			// closes after the message.
-			SmallMessage_Form smallMessage_Form = new SmallMessage_Form(string.Format("没有查询到原交易信息，无法退款！", new object[0]));
+			SmallMessage_Form smallMessage_Form = new SmallMessage_Form("没有查询到原交易信息，无法退款！");
 			smallMessage_Form.ShowDialog();
 			smallMessage_Form.Dispose();
 			base.Close();
@@ -748,8 +747,8 @@ namespace WindowsFormsUI2.TranscationForm
 				// but never less than 240. For example, a 1051-pixel grid with 700 pixels of other
 				// columns gives 349; with 900 pixels the result would be 149, so 240 is used
 				// instead.
-				int num = this.dataGridView2.Width - this.dataGridView2.Columns["subTransCode"].Width - this.dataGridView2.Columns["comUnit"].Width - this.dataGridView2.Columns["strTransNumber"].Width - this.dataGridView2.Columns["strTransPrice"].Width - this.dataGridView2.Columns["strRefundNumber"].Width - this.dataGridView2.Columns["nowRefundNumber"].Width - this.dataGridView2.Columns["nowRefundSubTotal"].Width - this.dataGridView2.Columns["isRefundNO2Name"].Width - 2;
-				this.dataGridView2.Columns["comName"].Width = ((num > 240) ? num : 240);
+				int comNameWidth = this.dataGridView2.Width - this.dataGridView2.Columns["subTransCode"].Width - this.dataGridView2.Columns["comUnit"].Width - this.dataGridView2.Columns["strTransNumber"].Width - this.dataGridView2.Columns["strTransPrice"].Width - this.dataGridView2.Columns["strRefundNumber"].Width - this.dataGridView2.Columns["nowRefundNumber"].Width - this.dataGridView2.Columns["nowRefundSubTotal"].Width - this.dataGridView2.Columns["isRefundNO2Name"].Width - 2;
+				this.dataGridView2.Columns["comName"].Width = ((comNameWidth > 240) ? comNameWidth : 240);
 				// Text in column 0, the editable column, is drawn red on every row, and text in
 				// column 24 is drawn blue, so the bound type must supply at least 25 columns.
 				for (int i = 0; i < this.dataGridView2.RowCount; i++)
@@ -814,33 +813,33 @@ namespace WindowsFormsUI2.TranscationForm
 				if (dataGridViewCell != null && dataGridViewCell.ColumnIndex == 0)
 				{
 					dataGridViewRow = this.dataGridView2.CurrentRow;
-					double num = 0.0;
+					double nowRefundNumber = 0.0;
 					try
 					{
-						num = Math.Round(Convert.ToDouble(dataGridViewRow.Cells[0].Value), 2);
+						nowRefundNumber = Math.Round(Convert.ToDouble(dataGridViewRow.Cells[0].Value), 2);
 						// A negative entry becomes 0 instead of raising an error.
-						if (num < 0.0)
+						if (nowRefundNumber < 0.0)
 						{
 							dataGridViewRow.Cells[0].Value = 0;
-							num = 0.0;
+							nowRefundNumber = 0.0;
 						}
 						// The entry plus the quantity already refunded may not exceed the sold
 						// quantity. For example, with 3 sold and 1 already refunded, entering 2 is
 						// accepted, while entering 2.5 gives 3.5, shows the message and resets the
 						// entry to 0.
-						if (num + this.List_SubTransDetailShow[dataGridViewCell.RowIndex].refundNumber > this.List_SubTransDetailShow[dataGridViewCell.RowIndex].transNumber)
+						if (nowRefundNumber + this.List_SubTransDetailShow[dataGridViewCell.RowIndex].refundNumber > this.List_SubTransDetailShow[dataGridViewCell.RowIndex].transNumber)
 						{
-							SmallMessage_Form smallMessage_Form = new SmallMessage_Form(string.Format("需退款数量大于剩余的可退款数量，请重新输入！", new object[0]));
+							SmallMessage_Form smallMessage_Form = new SmallMessage_Form("需退款数量大于剩余的可退款数量，请重新输入！");
 							smallMessage_Form.ShowDialog();
 							smallMessage_Form.Dispose();
 							dataGridViewRow.Cells[0].Value = 0;
-							num = 0.0;
+							nowRefundNumber = 0.0;
 						}
 					}
 					catch
 					{
 						dataGridViewRow.Cells[0].Value = 0;
-						num = 0.0;
+						nowRefundNumber = 0.0;
 					}
 					finally
 					{
@@ -849,10 +848,10 @@ namespace WindowsFormsUI2.TranscationForm
 						// detached, and the rebind reselects the same row.
 						int rowIndex = dataGridViewCell.RowIndex;
 						this.dataGridView2.DataSource = null;
-						this.List_SubTransDetailShow[rowIndex].nowRefundNumber = num;
+						this.List_SubTransDetailShow[rowIndex].nowRefundNumber = nowRefundNumber;
 						// The subtotal is unit price times entered quantity, rounded to two
 						// decimals; 2 at 4.35 gives 8.70.
-						this.List_SubTransDetailShow[rowIndex].nowRefundSubTotal = Math.Round(this.List_SubTransDetailShow[rowIndex].transPrice * num, 2);
+						this.List_SubTransDetailShow[rowIndex].nowRefundSubTotal = Math.Round(this.List_SubTransDetailShow[rowIndex].transPrice * nowRefundNumber, 2);
 						this.dataGridView2Show(rowIndex);
 						this.setNowRefundTotal();
 					}
@@ -883,19 +882,19 @@ namespace WindowsFormsUI2.TranscationForm
 		/// </summary>
 		private void BT_FullRefund_Click(object sender, EventArgs e)
 		{
-			// flag limits the non-cash notice to one showing, flag2 makes the confirmation appear
-			// only on the first part, and flag3 keeps the confirmation result for the remaining
-			// parts.
-			bool flag = true;
-			bool flag2 = true;
-			bool flag3 = false;
-			string text = "是否确认对订单号为";
-			double num = 0.0;
-			foreach (TransDetail current in this.listTransDetail)
+			// showMobileRefundNotice limits the non-cash notice to one showing, askConfirm makes the
+			// confirmation appear only on the first part, and confirmed keeps the confirmation
+			// result for the remaining parts.
+			bool showMobileRefundNotice = true;
+			bool askConfirm = true;
+			bool confirmed = false;
+			string confirmMessage = "是否确认对订单号为";
+			double refundTotal = 0.0;
+			foreach (TransDetail transDetail in this.listTransDetail)
 			{
 				// Only a successful sale order can be refunded: the first isRefund digit must be 0
 				// and transState must be 0.
-				if (current.isRefund[0] != '0' || current.transState != "0")
+				if (transDetail.isRefund[0] != '0' || transDetail.transState != "0")
 				{
 					SmallMessage_Form smallMessage_Form = new SmallMessage_Form("此订单不是交易订单或者交易状态不正常，不能全额退款！");
 					smallMessage_Form.ShowDialog();
@@ -904,14 +903,14 @@ namespace WindowsFormsUI2.TranscationForm
 				}
 				// Any earlier refund, full or partial, blocks the full refund, and the message
 				// points the cashier to the partial refund.
-				if (current.isRefund[1] != '0')
+				if (transDetail.isRefund[1] != '0')
 				{
 					SmallMessage_Form smallMessage_Form2 = new SmallMessage_Form("此交易已经退过款，请检查，如需继续退款，请尝试[部分退款]！");
 					smallMessage_Form2.ShowDialog();
 					smallMessage_Form2.Dispose();
 					return;
 				}
-				if (current.transTotal <= 0.0)
+				if (transDetail.transTotal <= 0.0)
 				{
 					SmallMessage_Form smallMessage_Form3 = new SmallMessage_Form("交易金额小于等于0，无法退款！");
 					smallMessage_Form3.ShowDialog();
@@ -921,8 +920,8 @@ namespace WindowsFormsUI2.TranscationForm
 				DateTime now = DateTime.Now;
 				// The age check compares calendar years only. A year difference of 6 is refused,
 				// while a difference of exactly 5 is accepted whatever the month and day.
-				DateTime d = Convert.ToDateTime(current.clientCreateTime.Insert(4, "-").Insert(7, "-").Insert(10, " ").Insert(13, ":").Insert(16, ":"));
-				if (now.Year - d.Year > 5)
+				DateTime clientDatetime = Convert.ToDateTime(transDetail.clientCreateTime.Insert(4, "-").Insert(7, "-").Insert(10, " ").Insert(13, ":").Insert(16, ":"));
+				if (now.Year - clientDatetime.Year > 5)
 				{
 					SmallMessage_Form smallMessage_Form4 = new SmallMessage_Form("交易时间超过5年，无法退款！");
 					smallMessage_Form4.ShowDialog();
@@ -931,9 +930,9 @@ namespace WindowsFormsUI2.TranscationForm
 				}
 				// otherInfo holds JSON, and a preciseMarket value of 1 marks a sale that this
 				// window refuses to refund.
-				if (!string.IsNullOrEmpty(current.otherInfo))
+				if (!string.IsNullOrEmpty(transDetail.otherInfo))
 				{
-					TransDetailOtherInfo transDetailOtherInfo = JsonUtil.JsonString2Object<TransDetailOtherInfo>(current.otherInfo);
+					TransDetailOtherInfo transDetailOtherInfo = JsonUtil.JsonString2Object<TransDetailOtherInfo>(transDetail.otherInfo);
 					if ("1".Equals(transDetailOtherInfo.preciseMarket))
 					{
 						SmallMessage_Form smallMessage_Form5 = new SmallMessage_Form("此交易为套餐订单交易，无法退款！");
@@ -944,43 +943,43 @@ namespace WindowsFormsUI2.TranscationForm
 				}
 				// A non-cash channel triggers only a two-second notice, shown once; the refund
 				// still goes ahead as cash.
-				if (!string.IsNullOrEmpty(current.payChannel) && GlobalVar.Instance.getPayChannelByPayChanelFlag(current.payChannel).code != "amount" && flag)
+				if (!string.IsNullOrEmpty(transDetail.payChannel) && GlobalVar.Instance.getPayChannelByPayChanelFlag(transDetail.payChannel).code != "amount" && showMobileRefundNotice)
 				{
-					flag = false;
+					showMobileRefundNotice = false;
 					SmallTimerMessage_Form smallTimerMessage_Form = new SmallTimerMessage_Form("移动支付交易目前只能使用现金退款流程！", 2000);
 					smallTimerMessage_Form.ShowDialog();
 					smallTimerMessage_Form.Dispose();
 				}
 				// The prompt total adds each part's transTotal, rounding after each addition.
-				num = Math.Round(num + current.transTotal, 2);
-				text += string.Format(" [{0}]", current.clientTransCode);
+				refundTotal = Math.Round(refundTotal + transDetail.transTotal, 2);
+				confirmMessage += string.Format(" [{0}]", transDetail.clientTransCode);
 			}
-			text += string.Format("的交易进行全额退款？退款总金额：￥{0}元，退款方式：{1}", num.ToString("f2"), "现金退款");
+			confirmMessage += string.Format("的交易进行全额退款？退款总金额：￥{0}元，退款方式：{1}", refundTotal.ToString("f2"), "现金退款");
 			for (int i = 0; i < this.listTransDetail.Count; i++)
 			{
 				TransDetail transDetail = this.listTransDetail[i];
-				if (flag2)
+				if (askConfirm)
 				{
-					flag2 = false;
-					SmallMessage_Form smallMessage_Form6 = new SmallMessage_Form(text, "1", this, "middle");
+					askConfirm = false;
+					SmallMessage_Form smallMessage_Form6 = new SmallMessage_Form(confirmMessage, "1", this, "middle");
 					smallMessage_Form6.ShowDialog();
 					smallMessage_Form6.Dispose();
 					// isconfirm is read right after the dialog closes and then reset to false.
-					// Without a confirmation, flag3 stays false and no part is refunded.
+					// Without a confirmation, confirmed stays false and no part is refunded.
 					if (this.isconfirm)
 					{
 						this.isconfirm = false;
-						flag3 = true;
+						confirmed = true;
 					}
 				}
-				if (flag3)
+				if (confirmed)
 				{
 					ClientBLLBaseOp clientBLLBaseOp = new ClientBLLBaseOp();
 					// Each part gets its own new refund order code from PaymentManager.
 					string clientTransCode = PaymentManager.GetClientTransCode();
-					TransDetail transDetail2 = null;
+					TransDetail refundTransDetail = null;
 					List<SubTransDetail> listRefundSubTransDetail = null;
-					List<SubTransDetail> list = null;
+					List<SubTransDetail> listOriginalSubTransDetail = null;
 					string code = GlobalVar.Instance.getPayChannelByPayChanelFlag(transDetail.payChannel).code;
 					// Only the cash, wx and Alipay channel codes are processed; a part with any
 					// other code is skipped without a message.
@@ -988,11 +987,11 @@ namespace WindowsFormsUI2.TranscationForm
 					{
 						// This part's item lines are fetched again from storage under the
 						// logged-in account, rather than taken from the grid.
-						list = clientBLLBaseOp.GetSubTransDetail(GlobalVar.Instance.accountid, transDetail.clientTransCode);
-						if (list != null && list.Count > 0)
+						listOriginalSubTransDetail = clientBLLBaseOp.GetSubTransDetail(GlobalVar.Instance.accountid, transDetail.clientTransCode);
+						if (listOriginalSubTransDetail != null && listOriginalSubTransDetail.Count > 0)
 						{
 							listRefundSubTransDetail = new List<SubTransDetail>();
-							for (int j = 0; j < list.Count; j++)
+							for (int j = 0; j < listOriginalSubTransDetail.Count; j++)
 							{
 								SubTransDetail subTransDetail = new SubTransDetail();
 								// Refund lines are numbered from 1 and copy the original line's
@@ -1003,15 +1002,15 @@ namespace WindowsFormsUI2.TranscationForm
 								subTransDetail.accountId = GlobalVar.Instance.accountid;
 								subTransDetail.clientTransCode = clientTransCode;
 								subTransDetail.srvTransCode = "";
-								subTransDetail.comCode = list[j].comCode;
-								subTransDetail.transNumber = list[j].transNumber;
-								subTransDetail.transPrice = list[j].transPrice;
+								subTransDetail.comCode = listOriginalSubTransDetail[j].comCode;
+								subTransDetail.transNumber = listOriginalSubTransDetail[j].transNumber;
+								subTransDetail.transPrice = listOriginalSubTransDetail[j].transPrice;
 								subTransDetail.transTotal = Math.Round(subTransDetail.transNumber * subTransDetail.transPrice, 2);
-								subTransDetail.transCost = list[j].transCost;
+								subTransDetail.transCost = listOriginalSubTransDetail[j].transCost;
 								subTransDetail.transCostTotal = Math.Round(subTransDetail.transNumber * subTransDetail.transCost, 2);
-								subTransDetail.customerPay = list[j].customerPay;
+								subTransDetail.customerPay = listOriginalSubTransDetail[j].customerPay;
 								subTransDetail.customerPayTotal = Math.Round(subTransDetail.transNumber * subTransDetail.customerPay, 2);
-								subTransDetail.comName = list[j].comName;
+								subTransDetail.comName = listOriginalSubTransDetail[j].comName;
 								subTransDetail.combinationCode = "";
 								subTransDetail.isRefund = "10";
 								subTransDetail.refundNumber = 0.0;
@@ -1020,20 +1019,20 @@ namespace WindowsFormsUI2.TranscationForm
 								// its refunded quantity is set to the full sold quantity. These
 								// updated originals go to CashPayRefund together with the refund
 								// lines.
-								list[j].isRefund = "01";
-								list[j].refundNumber = subTransDetail.transNumber;
+								listOriginalSubTransDetail[j].isRefund = "01";
+								listOriginalSubTransDetail[j].refundNumber = subTransDetail.transNumber;
 							}
 						}
 						// The refund header is saved before the cash refund runs, with the
 						// original customerPayTotal as the refund amount.
-						transDetail2 = this.RegisterRefundDetailBeforeTrans(transDetail, clientTransCode, transDetail.customerPayTotal, listRefundSubTransDetail, true);
+						refundTransDetail = this.RegisterRefundDetailBeforeTrans(transDetail, clientTransCode, transDetail.customerPayTotal, listRefundSubTransDetail, true);
 						// The status argument is the same 01/02 code the partial refund computes;
 						// a full refund always passes 01.
-						if (PaymentManager.CashPayRefund("01", transDetail2, listRefundSubTransDetail, transDetail, list))
+						if (PaymentManager.CashPayRefund("01", refundTransDetail, listRefundSubTransDetail, transDetail, listOriginalSubTransDetail))
 						{
 							if (this.listTransDetail.Count == 1)
 							{
-								SmallMessage_Form smallMessage_Form7 = new SmallMessage_Form(string.Format("全额退款成功！", new object[0]));
+								SmallMessage_Form smallMessage_Form7 = new SmallMessage_Form("全额退款成功！");
 								smallMessage_Form7.ShowDialog();
 								smallMessage_Form7.Dispose();
 							}
@@ -1052,7 +1051,7 @@ namespace WindowsFormsUI2.TranscationForm
 						}
 						else if (this.listTransDetail.Count == 1)
 						{
-							SmallMessage_Form smallMessage_Form9 = new SmallMessage_Form(string.Format("全额退款失败，请重试！", new object[0]));
+							SmallMessage_Form smallMessage_Form9 = new SmallMessage_Form("全额退款失败，请重试！");
 							smallMessage_Form9.ShowDialog();
 							smallMessage_Form9.Dispose();
 						}
@@ -1075,8 +1074,8 @@ namespace WindowsFormsUI2.TranscationForm
 		/// </summary>
 		private void BT_PartialRefund_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
-			string text = "是否确认对订单号为";
+			bool hasRefundQuantity = false;
+			string confirmMessage = "是否确认对订单号为";
 			if (this.listSubTransDetail == null || this.listSubTransDetail.Count <= 0)
 			{
 				SmallMessage_Form smallMessage_Form = new SmallMessage_Form("此订单没有详细交易明细，不支持[部分退款]，请使用[全额退款]！");
@@ -1118,8 +1117,8 @@ namespace WindowsFormsUI2.TranscationForm
 				return;
 			}
 			DateTime now = DateTime.Now;
-			DateTime d = Convert.ToDateTime(transDetail.clientCreateTime.Insert(4, "-").Insert(7, "-").Insert(10, " ").Insert(13, ":").Insert(16, ":"));
-			if (now.Year - d.Year > 5)
+			DateTime clientDatetime = Convert.ToDateTime(transDetail.clientCreateTime.Insert(4, "-").Insert(7, "-").Insert(10, " ").Insert(13, ":").Insert(16, ":"));
+			if (now.Year - clientDatetime.Year > 5)
 			{
 				SmallMessage_Form smallMessage_Form6 = new SmallMessage_Form("交易时间超过5年，无法退款！");
 				smallMessage_Form6.ShowDialog();
@@ -1142,11 +1141,11 @@ namespace WindowsFormsUI2.TranscationForm
 			{
 				if (this.List_SubTransDetailShow[i].nowRefundNumber != 0.0)
 				{
-					flag = true;
+					hasRefundQuantity = true;
 					break;
 				}
 			}
-			if (!flag)
+			if (!hasRefundQuantity)
 			{
 				SmallMessage_Form smallMessage_Form8 = new SmallMessage_Form("您尚未指定需要退款的商品数量，请检查！");
 				smallMessage_Form8.ShowDialog();
@@ -1161,9 +1160,9 @@ namespace WindowsFormsUI2.TranscationForm
 				smallTimerMessage_Form.ShowDialog();
 				smallTimerMessage_Form.Dispose();
 			}
-			text += string.Format(" [{0}]", transDetail.clientTransCode);
-			text += string.Format("的交易进行部分退款？退款总金额：￥{0}元，退款方式：{1}", this.nowRefundTotal.ToString("f2"), "现金退款");
-			SmallMessage_Form smallMessage_Form9 = new SmallMessage_Form(text, "1", this, "middle");
+			confirmMessage += string.Format(" [{0}]", transDetail.clientTransCode);
+			confirmMessage += string.Format("的交易进行部分退款？退款总金额：￥{0}元，退款方式：{1}", this.nowRefundTotal.ToString("f2"), "现金退款");
+			SmallMessage_Form smallMessage_Form9 = new SmallMessage_Form(confirmMessage, "1", this, "middle");
 			smallMessage_Form9.ShowDialog();
 			smallMessage_Form9.Dispose();
 			// Proceeds only if isconfirm is true after the dialog closes.
@@ -1171,33 +1170,33 @@ namespace WindowsFormsUI2.TranscationForm
 			{
 				ClientBLLBaseOp clientBLLBaseOp = new ClientBLLBaseOp();
 				string clientTransCode = PaymentManager.GetClientTransCode();
-				TransDetail transDetail2 = null;
-				List<SubTransDetail> list = null;
-				List<SubTransDetail> list2 = null;
+				TransDetail refundTransDetail = null;
+				List<SubTransDetail> listRefundSubTransDetail = null;
+				List<SubTransDetail> listOriginalSubTransDetail = null;
 				string code = GlobalVar.Instance.getPayChannelByPayChanelFlag(transDetail.payChannel).code;
 				if (code == "amount" || code == "wx" || code == "Alipay")
 				{
-					// text2 is the original sale's new refund status. It starts at 01 and becomes
+					// refundType is the original sale's new refund status. It starts at 01 and becomes
 					// 02 as soon as a line refunded now still has quantity left.
-					string text2 = "01";
-					// list2 is the same list object as listSubTransDetail, so the updates below
-					// change that field's objects directly.
-					list2 = this.listSubTransDetail;
+					string refundType = "01";
+					// listOriginalSubTransDetail is the same list object as listSubTransDetail, so the
+					// updates below change that field's objects directly.
+					listOriginalSubTransDetail = this.listSubTransDetail;
 					if (this.List_SubTransDetailShow != null && this.List_SubTransDetailShow.Count > 0)
 					{
-						list = new List<SubTransDetail>();
-						int num = 0;
+						listRefundSubTransDetail = new List<SubTransDetail>();
+						int subTransCode = 0;
 						// Index j addresses both lists because Load built one display row per item
 						// line, in the same order.
 						for (int j = 0; j < this.List_SubTransDetailShow.Count; j++)
 						{
 							if (this.List_SubTransDetailShow[j].nowRefundNumber != 0.0)
 							{
-								num++;
+								subTransCode++;
 								SubTransDetail subTransDetail = new SubTransDetail();
 								// Refund lines are numbered consecutively over the selected rows
 								// only, so skipped rows leave no gaps.
-								subTransDetail.subTransCode = num;
+								subTransDetail.subTransCode = subTransCode;
 								subTransDetail.accountId = GlobalVar.Instance.accountid;
 								subTransDetail.clientTransCode = clientTransCode;
 								subTransDetail.srvTransCode = "";
@@ -1215,22 +1214,22 @@ namespace WindowsFormsUI2.TranscationForm
 								subTransDetail.combinationCode = "";
 								subTransDetail.isRefund = "10";
 								subTransDetail.refundNumber = 0.0;
-								list.Add(subTransDetail);
+								listRefundSubTransDetail.Add(subTransDetail);
 								// For example, with 3 sold, 1 refunded before and 2 now,
 								// refundNumber becomes 3, reaches transNumber and the line is
 								// marked 01. Refunding only 1 now gives 2, so the line is marked
-								// 02 and text2 becomes 02.
-								list2[j].refundNumber = Math.Round(list2[j].refundNumber + subTransDetail.transNumber, 2);
-								if (list2[j].refundNumber >= list2[j].transNumber)
+								// 02 and refundType becomes 02.
+								listOriginalSubTransDetail[j].refundNumber = Math.Round(listOriginalSubTransDetail[j].refundNumber + subTransDetail.transNumber, 2);
+								if (listOriginalSubTransDetail[j].refundNumber >= listOriginalSubTransDetail[j].transNumber)
 								{
-									list2[j].isRefund = "01";
+									listOriginalSubTransDetail[j].isRefund = "01";
 								}
 								else
 								{
-									list2[j].isRefund = "02";
-									if (!"02".Equals(text2))
+									listOriginalSubTransDetail[j].isRefund = "02";
+									if (!"02".Equals(refundType))
 									{
-										text2 = "02";
+										refundType = "02";
 									}
 								}
 							}
@@ -1238,10 +1237,10 @@ namespace WindowsFormsUI2.TranscationForm
 					}
 					// The refund header records nowRefundTotal, the sum of the selected lines, as
 					// refund_fee.
-					transDetail2 = this.RegisterRefundDetailBeforeTrans(transDetail, clientTransCode, this.nowRefundTotal, list, true);
+					refundTransDetail = this.RegisterRefundDetailBeforeTrans(transDetail, clientTransCode, this.nowRefundTotal, listRefundSubTransDetail, true);
 					// On success the window closes; on failure a message is shown and the window
 					// stays open.
-					if (PaymentManager.CashPayRefund(text2, transDetail2, list, transDetail, list2))
+					if (PaymentManager.CashPayRefund(refundType, refundTransDetail, listRefundSubTransDetail, transDetail, listOriginalSubTransDetail))
 					{
 						SmallMessage_Form smallMessage_Form10 = new SmallMessage_Form("退款成功！");
 						smallMessage_Form10.ShowDialog();
@@ -1249,7 +1248,7 @@ namespace WindowsFormsUI2.TranscationForm
 						base.Close();
 						return;
 					}
-					SmallMessage_Form smallMessage_Form11 = new SmallMessage_Form(string.Format("全额退款失败，请重试！", new object[0]));
+					SmallMessage_Form smallMessage_Form11 = new SmallMessage_Form("全额退款失败，请重试！");
 					smallMessage_Form11.ShowDialog();
 					smallMessage_Form11.Dispose();
 				}
