@@ -268,28 +268,28 @@ namespace WindowsFormsUI2.MiniBoxForm
                 // HangLists has entries, and runs modally with the 2000 argument.
                 if (GlobalVar.Instance.HangLists.Count > 0)
                 {
-                    WindowsFormsUI2.MessageForm.SmallTimerMessage_Form smallTimerMessageFormSmallTimerMessageForm = new WindowsFormsUI2.MessageForm.SmallTimerMessage_Form("您有未处理的挂单，退出后将清空！", 2000);
-                    smallTimerMessageFormSmallTimerMessageForm.ShowDialog();
-                    smallTimerMessageFormSmallTimerMessageForm.Dispose(); // 释放窗体 
+                    WindowsFormsUI2.MessageForm.SmallTimerMessage_Form smallTimerMessage_fm = new WindowsFormsUI2.MessageForm.SmallTimerMessage_Form("您有未处理的挂单，退出后将清空！", 2000);
+                    smallTimerMessage_fm.ShowDialog();
+                    smallTimerMessage_fm.Dispose(); // 释放窗体 
                 }
 
                 // The head's position is stored as text in local parameters "29" (X) and "30" (Y).
                 // For example, a head at (1200, 300) stores "1200" and "300". The head is still
                 // visible at this point, and a missing record (null) skips only that coordinate.
-                ClientBLLBaseOp BLLClientBaseOp = new ClientBLLBaseOp();// 业务逻辑实体类提供基本操作方法（客户端）
+                ClientBLLBaseOp baseop = new ClientBLLBaseOp();// 业务逻辑实体类提供基本操作方法（客户端）
                 // 存放上一次结果
-                SysLocalParameter sysLx_par = BLLClientBaseOp.GetSysLocalParameterByID("29");
+                SysLocalParameter sysLx_par = baseop.GetSysLocalParameterByID("29");
                 if (sysLx_par != null)
                 {
                     sysLx_par.ParValue = minibox_head_fm1.Location.X.ToString();
-                    BLLClientBaseOp.UpdateSysLocalParameter(sysLx_par);
+                    baseop.UpdateSysLocalParameter(sysLx_par);
                 }
 
-                SysLocalParameter sysLy_par = BLLClientBaseOp.GetSysLocalParameterByID("30");
+                SysLocalParameter sysLy_par = baseop.GetSysLocalParameterByID("30");
                 if (sysLy_par != null)
                 {
                     sysLy_par.ParValue = minibox_head_fm1.Location.Y.ToString();
-                    BLLClientBaseOp.UpdateSysLocalParameter(sysLy_par);
+                    baseop.UpdateSysLocalParameter(sysLy_par);
                 }
 
 
@@ -355,15 +355,14 @@ namespace WindowsFormsUI2.MiniBoxForm
                 else if (this.IsExit == "2") // 退出程序
                 {
                     // Closing the program hides the head, then closes and disposes the main form.
-                    // It marks the client as logged out and makes the login form visible again
-                    // through its Control base.
+                    // It marks the client as logged out and makes the login form visible again.
                     minibox_head_fm1.HookStop(); // 停止钩子
                     minibox_head_fm1.Hide();
                     main_fm1.Close();//关闭
                     main_fm1.Dispose(); // 释放 
                   GlobalVar.Instance.loginState = "0"; // 当前未登录
                     sysuserlogin_fm1.setTSMenuItem(); // 设置菜单可操作性
-                    ((System.Windows.Forms.Control)(this.sysuserlogin_fm1)).Visible = true; // 设置显示登陆窗体
+                    this.sysuserlogin_fm1.Visible = true; // 设置显示登陆窗体
                     sysuserlogin_fm1.closeDailyNews(); // 关闭每日新闻子窗体
                 }
             }

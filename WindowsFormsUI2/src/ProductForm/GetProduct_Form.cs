@@ -273,7 +273,7 @@ namespace WindowsFormsUI2.ProductForm
                             {
                                 this.page = Convert.ToInt32(this.pagetota);
                             }
-                            this.List_CommodityInfo = bLLdb.GetProductInfoForPag(this.LB_AccountID.Text, (int) ((this.page - 1) * pageSize), (int) pageSize);
+                            this.List_CommodityInfo = bLLdb.GetProductInfoForPag(this.LB_AccountID.Text, (this.page - 1) * pageSize, pageSize);
                         }
                         else
                         {
@@ -491,7 +491,7 @@ namespace WindowsFormsUI2.ProductForm
                     {
                         this.page = Convert.ToInt32(this.pagetota);
                     }
-                    this.List_CommodityInfo = ProductManager.GetProductInfoPageByCheckKey(this.TB_FindCom.Text.Trim(), (int) ((this.page - 1) * pageSize), (int) pageSize, "cast(shortCode as int)", "");
+                    this.List_CommodityInfo = ProductManager.GetProductInfoPageByCheckKey(this.TB_FindCom.Text.Trim(), (this.page - 1) * pageSize, pageSize, "cast(shortCode as int)", "");
                 }
                 else
                 {
@@ -518,12 +518,10 @@ namespace WindowsFormsUI2.ProductForm
                 // Record range: page 3 at 100 per page with 50 rows fetched shows 201 to 250. With
                 // page 0 the label keeps the 0 to 0 text set just above.
                 if (this.page > 0) {
-                    Label label = this.LB_RecordExplain;
-                    string format = "显示{0}到{1}，共{2}条记录";
                     num = (Convert.ToInt32(this.page - 1) * pageSize) + 1;
                     string str = num.ToString();
                     num = (Convert.ToInt32(this.page - 1) * pageSize) + this.List_CommodityInfo.Count;
-                    label.Text = string.Format(format, str, num.ToString(), this.recodetota.ToString());
+                    this.LB_RecordExplain.Text = string.Format("显示{0}到{1}，共{2}条记录", str, num.ToString(), this.recodetota.ToString());
                 }
                 // The source is cleared before rebuilding, so the grid drops its old columns and
                 // rows even when the new list is empty.
@@ -653,15 +651,13 @@ namespace WindowsFormsUI2.ProductForm
                     int pageSizeBat = Convert.ToInt32(CB_PageSize.Text);
                     int startIndex = (this.page - 1 < 0 ? 0 : this.page - 1) * pageSizeBat;
                     int rowCount = this.List_CommodityInfo.Count - startIndex <= pageSizeBat ? this.List_CommodityInfo.Count - startIndex : pageSizeBat;
-                    Label label = this.LB_RecordExplain;
-                    string format = "显示{0}到{1}，共{2}条记录";
                     // The label multiplies by the pageSize field while the slice uses
                     // CB_PageSize.Text. The paging and scan handlers read CB_PageSize into
                     // pageSize before calling here, which keeps the two in step.
                     num = (Convert.ToInt32(this.page - 1) * pageSize) + 1;
                     string str = num.ToString();
                     num = (Convert.ToInt32(this.page - 1) * pageSize) + rowCount;
-                    label.Text = string.Format(format, str, num.ToString(), this.recodetota.ToString());
+                    this.LB_RecordExplain.Text = string.Format("显示{0}到{1}，共{2}条记录", str, num.ToString(), this.recodetota.ToString());
                 }
                 this.dataGridView1.DataSource = null;
                 this.List_ProductShow = new List<ProductShow>();
@@ -1067,13 +1063,13 @@ namespace WindowsFormsUI2.ProductForm
                 {
                     if ((this.List_ProductShow != null) && (this.List_ProductShow.Count > 0))
                     {
-                        List<int> list3 = new List<int>();
+                        List<int> source = new List<int>();
                         if (this.update_List_int.Count > 0)
                         {
-                            list3 = this.update_List_int.Distinct<int>().ToList<int>();
+                            source = this.update_List_int.Distinct<int>().ToList<int>();
                         }
                         this.update_List_CommodityInfo = new List<Shop_ComInfo>();
-                        foreach (int num in list3)
+                        foreach (int num in source)
                         {
                             // In batch mode the product is built only from grid values; the stored
                             // record is not read first.
@@ -1764,16 +1760,16 @@ namespace WindowsFormsUI2.ProductForm
                 {
                     this.TB_CurrentPage.Text = "0";
                 }
-                int num2 = Convert.ToInt32(this.TB_CurrentPage.Text) - 1;
-                if (num2 < 0)
+                int val = Convert.ToInt32(this.TB_CurrentPage.Text) - 1;
+                if (val < 0)
                 {
-                    num2 = 0;
+                    val = 0;
                 }
-                else if (num2 == 0)
+                else if (val == 0)
                 {
-                    num2 = 1;
+                    val = 1;
                 }
-                this.TB_CurrentPage.Text = num2.ToString();
+                this.TB_CurrentPage.Text = val.ToString();
                 if (this.TB_CurrentPage.Text == "")
                 {
                     this.TB_CurrentPage.Text = "0";
@@ -1828,16 +1824,16 @@ namespace WindowsFormsUI2.ProductForm
                 {
                     this.TB_CurrentPage.Text = "0";
                 }
-                int num2 = Convert.ToInt32(this.TB_CurrentPage.Text) + 1;
-                if (num2 < 0)
+                int val = Convert.ToInt32(this.TB_CurrentPage.Text) + 1;
+                if (val < 0)
                 {
-                    num2 = 0;
+                    val = 0;
                 }
-                else if (num2 == 0)
+                else if (val == 0)
                 {
-                    num2 = 1;
+                    val = 1;
                 }
-                this.TB_CurrentPage.Text = num2.ToString();
+                this.TB_CurrentPage.Text = val.ToString();
                 if (this.TB_CurrentPage.Text == "")
                 {
                     this.TB_CurrentPage.Text = "0";
@@ -1892,16 +1888,16 @@ namespace WindowsFormsUI2.ProductForm
                 {
                     this.TB_CurrentPage.Text = "0";
                 }
-                int num2 = Convert.ToInt32(this.TB_CurrentPage.Text);
-                if (num2 < 0)
+                int val = Convert.ToInt32(this.TB_CurrentPage.Text);
+                if (val < 0)
                 {
-                    num2 = 0;
+                    val = 0;
                 }
-                else if (num2 == 0)
+                else if (val == 0)
                 {
-                    num2 = 1;
+                    val = 1;
                 }
-                this.TB_CurrentPage.Text = num2.ToString();
+                this.TB_CurrentPage.Text = val.ToString();
                 if (this.TB_CurrentPage.Text == "")
                 {
                     this.TB_CurrentPage.Text = "0";
