@@ -244,62 +244,62 @@ namespace WindowsFormsUI2.MainForm
                     }
                     if (this.aliPay_hl)
                     {
-                        Color color2 = this.BT_AliPay.BackColor;
+                        Color color = this.BT_AliPay.BackColor;
                         this.BT_AliPay.BackColor = this.BT_AliPay.ForeColor;
-                        this.BT_AliPay.ForeColor = color2;
+                        this.BT_AliPay.ForeColor = color;
                         this.aliPay_hl = false;
                     }
                     if (!this.cash_hl)
                     {
-                        Color color3 = this.BT_CashCheck.BackColor;
+                        Color color = this.BT_CashCheck.BackColor;
                         this.BT_CashCheck.BackColor = this.BT_CashCheck.ForeColor;
-                        this.BT_CashCheck.ForeColor = color3;
+                        this.BT_CashCheck.ForeColor = color;
                         this.cash_hl = true;
                     }
                     break;
                 case "Wechat":
                     if (this.cash_hl)
                     {
-                        Color color4 = this.BT_CashCheck.BackColor;
+                        Color color = this.BT_CashCheck.BackColor;
                         this.BT_CashCheck.BackColor = this.BT_CashCheck.ForeColor;
-                        this.BT_CashCheck.ForeColor = color4;
+                        this.BT_CashCheck.ForeColor = color;
                         this.cash_hl = false;
                     }
                     if (this.aliPay_hl)
                     {
-                        Color color5 = this.BT_AliPay.BackColor;
+                        Color color = this.BT_AliPay.BackColor;
                         this.BT_AliPay.BackColor = this.BT_AliPay.ForeColor;
-                        this.BT_AliPay.ForeColor = color5;
+                        this.BT_AliPay.ForeColor = color;
                         this.aliPay_hl = false;
                     }
                     if (!this.wechat_hl)
                     {
-                        Color color6 = this.BT_WeChatPay.BackColor;
+                        Color color = this.BT_WeChatPay.BackColor;
                         this.BT_WeChatPay.BackColor = this.BT_WeChatPay.ForeColor;
-                        this.BT_WeChatPay.ForeColor = color6;
+                        this.BT_WeChatPay.ForeColor = color;
                         this.wechat_hl = true;
                     }
                     break;
                 case "aliPay":
                     if (this.cash_hl)
                     {
-                        Color color7 = this.BT_CashCheck.BackColor;
+                        Color color = this.BT_CashCheck.BackColor;
                         this.BT_CashCheck.BackColor = this.BT_CashCheck.ForeColor;
-                        this.BT_CashCheck.ForeColor = color7;
+                        this.BT_CashCheck.ForeColor = color;
                         this.cash_hl = false;
                     }
                     if (this.wechat_hl)
                     {
-                        Color color8 = this.BT_WeChatPay.BackColor;
+                        Color color = this.BT_WeChatPay.BackColor;
                         this.BT_WeChatPay.BackColor = this.BT_WeChatPay.ForeColor;
-                        this.BT_WeChatPay.ForeColor = color8;
+                        this.BT_WeChatPay.ForeColor = color;
                         this.wechat_hl = false;
                     }
                     if (!this.aliPay_hl)
                     {
-                        Color color9 = this.BT_AliPay.BackColor;
+                        Color color = this.BT_AliPay.BackColor;
                         this.BT_AliPay.BackColor = this.BT_AliPay.ForeColor;
-                        this.BT_AliPay.ForeColor = color9;
+                        this.BT_AliPay.ForeColor = color;
                         this.aliPay_hl = true;
                     }
                     break;

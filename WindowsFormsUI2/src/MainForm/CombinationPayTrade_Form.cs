@@ -380,11 +380,11 @@ namespace WindowsFormsUI2.MainForm
                     // refund flag "00" and the description 零售 are the same for all three paths.
                     TransDetail transDetail = this.RegisterTransDetailBeforeTrans(transcode, "00", "零售", payChannelFlag, "", out listSubTransDetail);
                     double changpaymentamount = 0;
-                    string payChannelform = "";
+                    string returnedCombinationCode = "";
                     // CashPay receives the due total from the record and the tendered amount. It
-                    // fills changpaymentamount and payChannelform through ref; payChannelform is
-                    // what the choice window receives on success.
-                    if (CombinationPaymentManager.CashPay(transDetail.customerPayTotal, paymentamount, transDetail, out changpaymentamount, out payChannelform))
+                    // fills changpaymentamount and returnedCombinationCode through out;
+                    // returnedCombinationCode is what the choice window receives on success.
+                    if (CombinationPaymentManager.CashPay(transDetail.customerPayTotal, paymentamount, transDetail, out changpaymentamount, out returnedCombinationCode))
                     {
                         // Stock is updated on a background thread from the saved lines, which are
                         // null for an empty sale.
@@ -433,7 +433,7 @@ namespace WindowsFormsUI2.MainForm
                         // Reports state "0" for this share to the choice window together with the
                         // channel text from CashPay. Close follows immediately, so nothing else
                         // should run on this window after it.
-                        form1.setTransState("Cash", "0", payChannelform);
+                        form1.setTransState("Cash", "0", returnedCombinationCode);
                         this.Close();
                     }
                     else
@@ -486,7 +486,7 @@ namespace WindowsFormsUI2.MainForm
                     TransDetail returntransdetail = null;
                     string msg = "";
                     // MicroPay receives the trimmed scanned code and returns a result record and a
-                    // message through ref. The branches below act on the returned transState. A
+                    // message through out. The branches below act on the returned transState. A
                     // false result or a null record falls to the final else.
                     bool result = CombinationPaymentManager.MicroPay(transDetail, this.TB_Insert.Text.Trim(), out returntransdetail, out msg);
                     if (result && returntransdetail != null && returntransdetail.transState == "0") //0已结算

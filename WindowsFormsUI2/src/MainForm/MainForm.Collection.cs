@@ -218,7 +218,7 @@ namespace WindowsFormsUI2.MainForm
         {
             try
             {
-                System.Diagnostics.Process.Start("https://" + ((string)HttpConfig.getConfig("DomainName", HttpConfig.DomainName)) + "/video.html");
+                System.Diagnostics.Process.Start("https://" + HttpConfig.getConfig("DomainName", HttpConfig.DomainName) + "/video.html");
             }
             catch (Exception ex)
             {
@@ -237,7 +237,7 @@ namespace WindowsFormsUI2.MainForm
             try
             {
                 // Same pattern as the video link, but for the /help/index.html page.
-                System.Diagnostics.Process.Start("https://" + ((string)HttpConfig.getConfig("DomainName", HttpConfig.DomainName)) + "/help/index.html");
+                System.Diagnostics.Process.Start("https://" + HttpConfig.getConfig("DomainName", HttpConfig.DomainName) + "/help/index.html");
             }
             catch (Exception ex)
             {
@@ -255,7 +255,7 @@ namespace WindowsFormsUI2.MainForm
             {
                 // Opens the back-office site; the base address is the configured domain followed
                 // by /angular-retail, and a login path is added below.
-                string url = string.Format("https://{0}/angular-retail", ((string)HttpConfig.getConfig("DomainName", HttpConfig.DomainName)));
+                string url = string.Format("https://{0}/angular-retail", HttpConfig.getConfig("DomainName", HttpConfig.DomainName));
 
                 // code starts empty and getServerLoginCode fills it by reference; auto-login needs
                 // both a true return and a non-empty code.
@@ -264,7 +264,7 @@ namespace WindowsFormsUI2.MainForm
                 {
                     // Auto-login path: the code and the value configured for SrvLogin_redirectUrl
                     // go into the loginAuto query string.
-                    url = url + string.Format("/loginAuto?code={0}&redirectUrl={1}", code, ((string)HttpConfig.getConfig("SrvLogin_redirectUrl", HttpConfig.SrvLogin_redirectUrl)));
+                    url = url + string.Format("/loginAuto?code={0}&redirectUrl={1}", code, HttpConfig.getConfig("SrvLogin_redirectUrl", HttpConfig.SrvLogin_redirectUrl));
                 }
                 else
                 {

@@ -34,8 +34,7 @@ namespace WindowsFormsUI2.MainForm
     public partial class MainForm : System.Windows.Forms.Form
     {
         /// <summary>
-        /// String flag that the constructor sets to "0"; the flag is not read or changed elsewhere
-        /// in this class.
+        /// String flag that the constructor sets to "0".
         /// </summary>
         private string IsExit;
         public string keypressTrue;

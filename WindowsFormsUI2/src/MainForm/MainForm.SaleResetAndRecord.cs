@@ -310,10 +310,10 @@ namespace WindowsFormsUI2.MainForm
             this.dataGridViewShowTrans.GridColor = ColorTranslator.FromHtml("#E5E5E5");
             this.dataGridViewShowTrans.RowsDefaultCellStyle.BackColor = ColorTranslator.FromHtml("#E7EAED");
             this.dataGridViewShowTrans.AlternatingRowsDefaultCellStyle.BackColor = ColorTranslator.FromHtml("#FFFCF5");
-            this.dataGridViewShowTrans.ColumnHeadersDefaultCellStyle.Font = new Font("微软雅黑", (float)10, FontStyle.Bold);
+            this.dataGridViewShowTrans.ColumnHeadersDefaultCellStyle.Font = new Font("微软雅黑", 10, FontStyle.Bold);
             this.dataGridViewShowTrans.ColumnHeadersDefaultCellStyle.ForeColor = ColorTranslator.FromHtml("#6E7DF4");
 
-            this.dataGridViewShowTrans.RowsDefaultCellStyle.Font = new Font("微软雅黑", (float)9, FontStyle.Regular);
+            this.dataGridViewShowTrans.RowsDefaultCellStyle.Font = new Font("微软雅黑", 9, FontStyle.Regular);
             this.dataGridViewShowTrans.RowsDefaultCellStyle.ForeColor = ColorTranslator.FromHtml("#1E1E1E");
 
             this.dataGridViewShowTrans.BorderStyle = BorderStyle.None;

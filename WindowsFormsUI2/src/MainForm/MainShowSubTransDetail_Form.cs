@@ -379,11 +379,11 @@ namespace WindowsFormsUI2.MainForm
             set_load();
 
             //窗体定位
-            Top = (int)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 6;
+            Top = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 6;
             // Centres the form horizontally and places it a sixth of the way down the primary
             // screen. For example, a 1920x1080 screen and a form 989 pixels wide give Top 180 and
             // Left 960 - 494 = 466, using integer division.
-            Left = (int)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 2 - this.Width / 2;
+            Left = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 2 - this.Width / 2;
 
             listprintstyle();
             // Rows are built only here, so the grid is filled once each time the form loads.
