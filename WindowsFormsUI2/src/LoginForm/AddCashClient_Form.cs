@@ -119,7 +119,7 @@ namespace WindowsFormsUI2.LoginForm
                     bindmodel.ReMark = TB_ReMark.Text;
                     bindmodel.IsBind = "1";
                     string newid = "";
-                    // newid is filled by the manager through the ref parameter. Only on a true
+                    // newid is filled by the manager through the out parameter. Only on a true
                     // result is it passed to the caller and the form closed; otherwise the form
                     // stays open with the input intact for another try.
                     if (CashClientManager.NewAddShopCashClient(bindmodel, LB_AccountID.Text, LB_ShopID.Text,"", "2", out newid) == true)

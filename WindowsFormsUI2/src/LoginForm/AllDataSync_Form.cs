@@ -280,7 +280,7 @@ namespace WindowsFormsUI2.LoginForm
 
             //------------------------- 同步主界面菜单
             List<ClientMainMenu> mainmenulist = null;
-            // Only the boolean result decides success here; the menu list returned through ref is
+            // Only the boolean result decides success here; the menu list returned through out is
             // not used by this method.
             if (AuthControlManager.getClientMainMenus(GlobalVar.Instance.accountid,
                                                         out mainmenulist) == false)

@@ -32,7 +32,7 @@ namespace WindowsFormsUI2.MainForm
         {
             // a_transdetail is the record registered before payment; it is the one printed on
             // success. transdetail starts null and is filled by the payment and query calls
-            // through ref.
+            // through out.
             TransDetail a_transdetail = null;
             TransDetail transdetail = null;
             string errMessage = "";

@@ -1505,7 +1505,7 @@ namespace WindowsFormsUI2.MiniBoxForm
                 IntPtr temp_hwnd = IntPtr.Zero;
                 // With a picked target, saved location data is deleted and rebuilt.
                 // GetAndSavScrCapLocInf is called first with _hWnd, then with each handle it
-                // returns through the ref argument, until that handle is zero. Without a target,
+                // returns through the out argument, until that handle is zero. Without a target,
                 // nothing is deleted.
                 ScreenCapManager.GetAndSavScrCapLocInf(_hWnd, LB_AccountID.Text, LB_ShopID.Text, "", out temp_hwnd);
                 while (temp_hwnd != IntPtr.Zero)

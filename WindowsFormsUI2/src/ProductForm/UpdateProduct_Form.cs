@@ -122,7 +122,7 @@ namespace WindowsFormsUI2.ProductForm
                 shop_ComInfo.LastEditTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                 shop_ComInfo.ShopID = LB_ShopID.Text;
 
-                // Filled by isCanUpdateCom through ref with the reason for a refusal; it is only
+                // Filled by isCanUpdateCom through out with the reason for a refusal; it is only
                 // shown when the check returns false.
                 var returnstring = "";
                 // The record is already fully modified at this point. A refusal leaves those edits

@@ -2127,7 +2127,7 @@ namespace WindowsFormsUI2.TranscationForm
 
 			ClientBLLBaseOp opt = new ClientBLLBaseOp();
 
-			// Returns the count and fills the total and fee through the ref arguments; only counts
+			// Returns the count and fills the total and fee through the out arguments; only counts
 			// and totals are copied to the ticket.
 			TransCount = opt.GetTransDetailCntSumTalSumFee(LB_AccountID.Text, begintimeStr, endtimeStr, TB_TransCode.Text.Trim(), "", out TransTotal, out TransFeeTotal);
 			if (!string.IsNullOrEmpty(paymethod))

@@ -39,7 +39,7 @@ namespace WindowsFormsUI2.CommodityForm.CommodityBreak
         /// </summary>
         public bool ifcommit = false;
         /// <summary>
-        /// Filled through the ref argument of CommodityManager.getBreakReason in Load. It is also
+        /// Filled through the out argument of CommodityManager.getBreakReason in Load. It is also
         /// the combo's DataSource, so a combo SelectedIndex is used directly as an index into this
         /// list.
         /// </summary>

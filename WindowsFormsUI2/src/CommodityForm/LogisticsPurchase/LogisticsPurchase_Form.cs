@@ -462,7 +462,7 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
             TB_FindCom.Location = new Point(TB_FindCom.Location.X, Y + 41);
             BT_Commit.Location = new Point(BT_Commit.Location.X, Y + 10);
             TB_FindCom.Focus();
-            // listSupplier is filled through the ref argument; a false return means the supplier
+            // listSupplier is filled through the out argument; a false return means the supplier
             // list cannot be trusted, so the screen does not stay open.
             if (!CommodityManager.getSupplier(GlobalVar.Instance.accountid, out listSupplier))
             {
