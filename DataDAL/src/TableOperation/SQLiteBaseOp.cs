@@ -1027,11 +1027,10 @@ namespace DataDAL.TableOperation
         /// </summary>
         /// <param name="condition">查询条件</param>
         /// <returns>一个交易详细的金额合计</returns>
-        public string GetTransDetailSum(string condition, string countfield)
+        public string GetTransDetailSum(string condition, string sumfield)
         {
-            // The sum is also returned as a string. countfield here names the column being summed,
-            // despite the parameter name.
-            return iTransDetail.GetTransDetailSum(condition, countfield);
+            // The sum is also returned as a string. sumfield names the column being summed.
+            return iTransDetail.GetTransDetailSum(condition, sumfield);
         }
 
         /// <summary>
@@ -1350,10 +1349,10 @@ namespace DataDAL.TableOperation
         /// </summary>
         /// <param name="condition">查询条件</param>
         /// <returns>物流单信息的金额合计</returns>
-        public string GetLogisticsDetailSum(string condition, string countfield)
+        public string GetLogisticsDetailSum(string condition, string sumfield)
         {
-            // The sum is returned as a string, and countfield names the column being summed.
-            return iLogisticsDetail.GetLogisticsDetailSum(condition, countfield);
+            // The sum is returned as a string, and sumfield names the column being summed.
+            return iLogisticsDetail.GetLogisticsDetailSum(condition, sumfield);
         }
 
         #endregion 物流单信息表

@@ -292,10 +292,10 @@ namespace DataDAL.TableOperation
             }
             return resultVal;
         }
-        public string GetLogisticsDetailSum(string condition, string countfield)
+        public string GetLogisticsDetailSum(string condition, string sumfield)
         {
             string resultVal = "";
-            string strSQL = SQLHelper.SumSelectSQL("LogisticsDetail", condition, countfield);
+            string strSQL = SQLHelper.SumSelectSQL("LogisticsDetail", condition, sumfield);
             SQLiteCommand cmd = null;
             SQLiteConnection conn = null;
             SQLiteDataReader rds = null;

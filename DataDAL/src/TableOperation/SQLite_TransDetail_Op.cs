@@ -393,13 +393,13 @@ namespace DataDAL.TableOperation
         /// 获取某列之和
         /// </summary>
         /// <param name="condition"></param>
-        /// <param name="countfield"></param>
+        /// <param name="sumfield"></param>
         /// <returns></returns>
-        public string GetTransDetailSum(string condition, string countfield)
+        public string GetTransDetailSum(string condition, string sumfield)
         {
             string SumResult = "";
 
-            string strSQL = SQLHelper.SumSelectSQL("TransDetail", condition, countfield);
+            string strSQL = SQLHelper.SumSelectSQL("TransDetail", condition, sumfield);
 
             SQLiteCommand cmd = null;
             SQLiteConnection conn = null;

@@ -84,9 +84,9 @@ namespace DataDAL.Utilities
         /// </summary>
         /// <param name="table"></param>
         /// <returns></returns>
-        public static String SumSelectSQL(String table, String condition, String countfield)
+        public static String SumSelectSQL(String table, String condition, String sumfield)
         {
-            return string.Format("Select sum({0}) from {1} where {2}", countfield.ToLower(), table.ToLower(), condition);
+            return string.Format("Select sum({0}) from {1} where {2}", sumfield.ToLower(), table.ToLower(), condition);
         }
 
         /// <summary>

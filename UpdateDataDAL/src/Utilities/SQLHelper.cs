@@ -49,11 +49,11 @@ namespace UpdateDataDAL.Utilities
         {
             return "Select * from " + table.ToLower() + " order by " + field + " desc;";
         }
-        public static string SumSelectSQL(string table, string condition, string countfield)
+        public static string SumSelectSQL(string table, string condition, string sumfield)
         {
             // Only the field and table are lower-cased, and this builder adds no trailing
             // semicolon; CountSelectSQL below works the same way.
-            return string.Format("Select sum({0}) from {1} where {2}", countfield.ToLower(), table.ToLower(), condition);
+            return string.Format("Select sum({0}) from {1} where {2}", sumfield.ToLower(), table.ToLower(), condition);
         }
         public static string CountSelectSQL(string table, string condition, string countfield)
         {
