@@ -1104,7 +1104,7 @@ namespace WindowsFormsUI2.CommodityForm.LogisticsPurchase
                         return;
                     }
                 }
-                // Reached from the last row or when no code matches.
+                // Reached from the last row.
                 dataGridView1.CurrentCell = dataGridView1.CurrentRow.Cells["purchaseNum"];
                 dataGridView1.BeginEdit(true);
             }
