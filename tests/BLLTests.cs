@@ -205,6 +205,10 @@ namespace Tests
             Assert.True(op.DeleteProduct(new List<Shop_ComInfo> { com }, "A10001", "A10001", "admin", "3"));
             Assert.Null(CommodityManager.getComInfoByComCode(com.ComCode));
             Assert.Null(Cloud("commodities", "ComCode", com.ComCode));
+
+            // 标准商品库：只查不存（addtoLocal = false）时本地不添加
+            Assert.Equal("软毛牙刷", op.GetProductInfoFromStandard("6920000000055", "A10001", "A10001", "admin", "3", false).ComName);
+            Assert.Null(CommodityManager.getComInfoByComCode("6920000000055"));
         }
 
         [Fact]

@@ -501,9 +501,12 @@ namespace ClientBusinessBLL
                     Shop_ComInfo commodityinfo = JsonUtil.JsonString2Object<Shop_ComInfo>(mResponse.result.ToString());
                     if (commodityinfo != null)
                     {
-                        SQLiteBaseOp _sqlitebase = new SQLiteBaseOp();
-                        _sqlitebase.DeleteCommodityInfo(commodityinfo);
-                        _sqlitebase.AddCommodityInfo(commodityinfo);
+                        if (addtoLocal)
+                        {
+                            SQLiteBaseOp _sqlitebase = new SQLiteBaseOp();
+                            _sqlitebase.DeleteCommodityInfo(commodityinfo);
+                            _sqlitebase.AddCommodityInfo(commodityinfo);
+                        }
 
                         return commodityinfo;
                     }
