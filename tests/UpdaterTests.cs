@@ -37,18 +37,9 @@ namespace Tests
         /// </summary>
         private int RunUpdate(string versionType, bool servesB)
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string updateDir = Path.Combine(root, "autoUpdate") + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(updateDir);
+            string updateDir = UpdaterFolder();
             Directory.CreateDirectory(Path.Combine(root, "Database"));
             Directory.CreateDirectory(Path.Combine(root, "cloud"));
-            foreach (string file in Directory.GetFiles(bin))
-            {
-                if (file.EndsWith(".dll") || file.EndsWith(".dll.config") || file.EndsWith("AutoUpdate.exe"))
-                {
-                    File.Copy(file, updateDir + Path.GetFileName(file));
-                }
-            }
             File.WriteAllText(Path.Combine(root, "a.txt"), "old");
             File.WriteAllText(Path.Combine(root, "cloud", "a.txt"), "new");
             File.WriteAllText(Path.Combine(root, "cloud", "b.txt"), "added");
@@ -71,7 +62,7 @@ namespace Tests
                 Cloud("versionData", new ClientVersionData { id = versionType + "d2", versionId = "new", databaseName = "ClientCapDB", executeStatement = "INSERT INTO CapNote VALUES ('1.0.0.2')" }, null);
             }
 
-            AppDomain domain = AppDomain.CreateDomain("AutoUpdate", null, new AppDomainSetup { ApplicationBase = updateDir, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile });
+            AppDomain domain = UpdaterDomain(updateDir);
             try
             {
                 return domain.ExecuteAssembly(updateDir + "AutoUpdate.exe");
@@ -80,6 +71,26 @@ namespace Tests
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        /// <summary>root\autoUpdate\ with the updater and its libraries, as the client folder holds it.</summary>
+        private string UpdaterFolder()
+        {
+            string updateDir = Path.Combine(root, "autoUpdate") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(updateDir);
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+            {
+                if (file.EndsWith(".dll") || file.EndsWith(".dll.config") || file.EndsWith("AutoUpdate.exe"))
+                {
+                    File.Copy(file, updateDir + Path.GetFileName(file));
+                }
+            }
+            return updateDir;
+        }
+
+        private static AppDomain UpdaterDomain(string updateDir)
+        {
+            return AppDomain.CreateDomain("AutoUpdate", null, new AppDomainSetup { ApplicationBase = updateDir, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile });
         }
 
         /// <summary>A row of the cloud stand-in; a file row is served from root\cloud\ with its MD5 and size.</summary>
@@ -122,6 +133,21 @@ namespace Tests
         }
 
         [Fact]
+        public void AWriteThatCouldNotOpenTheDatabase_LeavesTheNextWriteWorking()
+        {
+            AppDomain domain = UpdaterDomain(UpdaterFolder());
+            try
+            {
+                domain.DoCallBack(UpdaterDomainWrites.WriteBeforeAndAfterTheDatabaseFolderIsMade);
+                Assert.Equal("False True", domain.GetData("writes"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        [Fact]
         public void FailedDownloadRollsBackAndKeepsTheVersion()
         {
             Assert.Equal(1, RunUpdate("t2", false));
@@ -131,6 +157,18 @@ namespace Tests
             Assert.Equal("1.0.0.1", Execute("RetailSysClientDB", "SELECT SysVersion FROM Sys_Info"));
             Assert.Equal("cur", Execute("ClientUpdateDB", "SELECT group_concat(id) FROM ClientSoftwareVersion"));
             Assert.Equal("cur-a", Execute("ClientUpdateDB", "SELECT group_concat(id) FROM ClientVersionFiles"));
+        }
+    }
+
+    /// <summary>Runs in the updater's domain, which has no CloudServer for UpdaterTests' fields.</summary>
+    internal static class UpdaterDomainWrites
+    {
+        /// <summary>The first write finds no Database folder, the second finds it.</summary>
+        internal static void WriteBeforeAndAfterTheDatabaseFolderIsMade()
+        {
+            bool first = SQLBaseOption.ClientUpdateDBWriteExecuteSql("CREATE TABLE Note (a TEXT)");
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Database"));
+            AppDomain.CurrentDomain.SetData("writes", first + " " + SQLBaseOption.ClientUpdateDBWriteExecuteSql("CREATE TABLE Note (a TEXT)"));
         }
     }
 }

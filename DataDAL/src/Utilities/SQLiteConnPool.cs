@@ -57,7 +57,10 @@ namespace DataDAL.Utilities
             {
                 // The connection goes back into the same collection, so later calls reuse it instead
                 // of adding another batch.
-                connCol.Add(conn);
+                if (conn != null)
+                {
+                    connCol.Add(conn);
+                }
                 return true;
             }
         }

@@ -58,11 +58,14 @@ namespace UpdateDataDAL.Utilities
         /// <returns></returns>
         public bool ReleaseConnection(SQLiteConnection conn)
         {
-            // Any connection passed in is appended, so the pool grows past ten if it is given
-            // connections it did not hand out.
+            // Any connection passed in, but no null, is appended, so the pool grows past ten if it
+            // is given connections it did not hand out.
             lock (connCol)
             {
-                connCol.Add(conn);
+                if (conn != null)
+                {
+                    connCol.Add(conn);
+                }
             }
             return true;
         }

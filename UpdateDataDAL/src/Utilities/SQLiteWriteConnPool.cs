@@ -89,7 +89,10 @@ namespace UpdateDataDAL.Utilities
         {
             // Putting the connection back is what ends the wait of callers polling in
             // GetConnection.
-            connCol.Add(conn);
+            if (conn != null)
+            {
+                connCol.Add(conn);
+            }
             return true;
         }
 

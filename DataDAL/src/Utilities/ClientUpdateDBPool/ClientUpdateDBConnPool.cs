@@ -48,7 +48,10 @@ namespace DataDAL.Utilities.ClientUpdateDBPool
         {
             lock (connCol)
             {
-                connCol.Add(conn);
+                if (conn != null)
+                {
+                    connCol.Add(conn);
+                }
                 return true;
             }
         }

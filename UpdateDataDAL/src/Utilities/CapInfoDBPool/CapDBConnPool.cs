@@ -55,8 +55,11 @@ namespace UpdateDataDAL.Utilities.CapInfoDBPool
         /// <returns></returns>
         public bool ReleaseConnection(SQLiteConnection conn)
         {
-            // Every connection passed in is appended, so the list can grow past ten.
-            connCol.Add(conn);
+            // Every connection passed in, but no null, is appended, so the list can grow past ten.
+            if (conn != null)
+            {
+                connCol.Add(conn);
+            }
             return true;
         }
 

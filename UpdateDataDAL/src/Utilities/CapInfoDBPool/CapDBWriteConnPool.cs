@@ -102,7 +102,10 @@ namespace UpdateDataDAL.Utilities.CapInfoDBPool
             // Returning the connection here ends the wait of any caller polling in GetConnection.
             lock (connLock)
             {
-                connCol.Add(conn);
+                if (conn != null)
+                {
+                    connCol.Add(conn);
+                }
             }
             return true;
         }

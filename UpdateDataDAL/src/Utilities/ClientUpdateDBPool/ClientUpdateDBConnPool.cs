@@ -56,9 +56,12 @@ namespace UpdateDataDAL.Utilities.ClientUpdateDBPool
         /// <returns></returns>
         public bool ReleaseConnection(SQLiteConnection conn)
         {
-            // Every connection passed in is appended, so the list grows past ten if it is given
-            // connections it did not hand out.
-            connCol.Add(conn);
+            // Every connection passed in, but no null, is appended, so the list grows past ten if it
+            // is given connections it did not hand out.
+            if (conn != null)
+            {
+                connCol.Add(conn);
+            }
             return true;
         }
 

@@ -107,7 +107,10 @@ namespace UpdateDataDAL.Utilities.ClientUpdateDBPool
             // GetConnection.
             lock (syncRoot)
             {
-                connCol.Add(conn);
+                if (conn != null)
+                {
+                    connCol.Add(conn);
+                }
             }
             return true;
         }
