@@ -353,7 +353,11 @@ namespace DataDAL.TableOperation
                 }
                 reader.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                LogHelper.WriteError("CheckAccount", ex.Message);
+                throw;
+            }
             finally
             {
                 if (reader != null) { reader.Dispose(); }
