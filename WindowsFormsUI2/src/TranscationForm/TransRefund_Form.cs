@@ -1251,6 +1251,9 @@ namespace WindowsFormsUI2.TranscationForm
 					SmallMessage_Form smallMessage_Form11 = new SmallMessage_Form("全额退款失败，请重试！");
 					smallMessage_Form11.ShowDialog();
 					smallMessage_Form11.Dispose();
+					// The stored item lines replace the ones updated above, so a retry adds the
+					// entered quantities to the stored refunded quantities only once.
+					this.listSubTransDetail = clientBLLBaseOp.GetSubTransDetail(transDetail.accountId, transDetail.clientTransCode);
 				}
 			}
 		}
