@@ -158,6 +158,41 @@ namespace Tests
         }
 
         [Fact]
+        public void QrPay_TheCloudKnowsTheSaleOnlyDuringTheWait_TheWindowHandlesMessagesMeanwhile_AndTheSaleSettles()
+        {
+            OnMainForm(main =>
+            {
+                Scan(main, "6920000000017");
+                object[] args = { PaymentManager.GetClientTransCode(), "00", "零售", GlobalVar.Instance.getPayChannelByCode("wx").payChanelFlag, "1", null };
+                TransDetail sale = (TransDetail)Call(main, "RegisterTransDetailBeforeTrans", args);
+                CommonParameters.Instance.scanningPayTransDetail = sale;
+                CommonParameters.Instance.scanningListSubTransDetail = (List<SubTransDetail>)args[5];
+                CommonParameters.Instance.showQrCodeForm = new WindowsFormsUI2.MainForm.ShowQrCode_Form("wx", "");
+                CommonParameters.Instance.isShowQrCode = true;
+                // 窗口在轮询的等待里处理消息时，这个计时器才把预支付送到云端；也关掉失败时的消息框
+                bool sent = false;
+                Timer cloud = new Timer { Interval = 500 };
+                cloud.Tick += (s, e) =>
+                {
+                    string url, message;
+                    sent = sent || PaymentManager.scanningPrePay(sale, out url, out message);
+                    Application.OpenForms.OfType<MediumMessage_Form>().ToList().ForEach(m => m.Close());
+                };
+                cloud.Start();
+                try
+                {
+                    main.scanningPayQuery();
+                }
+                finally
+                {
+                    cloud.Dispose();
+                    CommonParameters.Instance.showQrCodeForm.Dispose();
+                }
+                Assert.Equal("提示：交易成功！", Field<RichTextBox>(main, "richtextmsg").Text);
+            });
+        }
+
+        [Fact]
         public void PartialRefund_ChosenQuantity_IsRefundedForItsSubtotal()
         {
             // 一笔现金交易：矿泉水 2 元 + 打火机 1 元，云端结算

@@ -456,11 +456,12 @@ namespace WindowsFormsUI2.MainForm
                         {
                             if (updateTransVar.transState == "2")
                             {
-                                // Refresh paints the message now, because the Sleep below blocks
-                                // the UI thread that would otherwise redraw it.
+                                // Refresh paints the message now. The 5-second wait runs on the UI
+                                // thread, so it handles the window messages every 50 ms to keep
+                                // the register and the QR form drawn and answering.
                                 this.richtextmsg.Text = "提示：" + string.Format("交易处理中，请等待：{0}。等待次数：{1}", "等待客户支付", queryNum);
                                 this.richtextmsg.Refresh();
-                                Thread.Sleep(5000);// 同步执行
+                                for (int wait = 0; wait < 100; wait++) { Application.DoEvents(); Thread.Sleep(50); }// 同步执行
                             }
                             else if (updateTransVar.transState == "0")
                             {
@@ -548,7 +549,7 @@ namespace WindowsFormsUI2.MainForm
                         }
                         else
                         {
-                            Thread.Sleep(5000);// 同步执行
+                            for (int wait = 0; wait < 100; wait++) { Application.DoEvents(); Thread.Sleep(50); }// 同步执行
                         }
                     }
 
